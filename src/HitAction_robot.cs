@@ -1,0 +1,41 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class HitAction_robot : MonoBehaviour
+{
+	public Texture playerTexture1;
+	public AudioClip[] BGM = new AudioClip[6];
+	public AudioSource audioSource;
+	public int FlagInt ;
+	public int tex_val;
+	public GameObject aa;
+	public Game_item_miko js;
+	
+	/// <summary>
+	/// Caches the flag holder once. aa must carry Game_item_miko, otherwise js stays null.
+	/// </summary>
+	public virtual void Start (){
+		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
+	}
+	/// <summary>
+	/// No reaction is defined here. The coroutine ends at once on every physics step.
+	/// </summary>
+	public virtual IEnumerator OnTriggerStay (Collider other)
+	{
+		
+		yield break;
+	}
+	/// <summary>
+	/// BGMno must lie within the BGM array bounds.
+	/// </summary>
+	public virtual void  BGMplay (int BGMno)
+	{
+		audioSource.clip = BGM[BGMno];
+		audioSource.Play();
+	}
+	public virtual void  Main (){
+		
+	}
+	
+}

@@ -1,0 +1,40 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class HitAction_robot_meshcol : MonoBehaviour
+{
+	public Texture playerTexture1;
+	public AudioClip[] BGM = new AudioClip[6];
+	public AudioSource audioSource;
+	public int FlagInt ;
+	public int tex_val;
+	public GameObject aa;
+	public Game_item_miko js;
+	
+	/// <summary>
+	/// js is resolved once at start. A missing Game_item_miko on aa leaves it null.
+	/// </summary>
+	public virtual void Start (){
+		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
+	}
+	/// <summary>
+	/// The trigger is accepted but ends immediately, with no animation or collider change.
+	/// </summary>
+	public virtual IEnumerator OnTriggerStay (Collider other)
+	{
+		yield break;
+	}
+	/// <summary>
+	/// BGMno must lie within the BGM array bounds.
+	/// </summary>
+	public virtual void  BGMplay (int BGMno)
+	{
+		audioSource.clip = BGM[BGMno];
+		audioSource.Play();
+	}
+	public virtual void  Main (){
+		
+	}
+	
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections;
+
+[System.Serializable]
+public class HitAction_robot_meshon : MonoBehaviour
+{
+	public AudioClip[] BGM = new AudioClip[6];
+	public AudioSource audioSource;
+	public GameObject obj;
+	
+	/// <summary>
+	/// Ends at once, so touching this object has no effect.
+	/// </summary>
+	public virtual IEnumerator OnTriggerStay (Collider other)
+	{
+		yield break;
+	}
+	/// <summary>
+	/// BGMno must be from 0 to BGM.Length - 1.
+	/// </summary>
+	public virtual void  BGMplay (int BGMno)
+	{
+		audioSource.clip = BGM[BGMno];
+		audioSource.Play();
+	}
+	public virtual void  Main (){
+		
+	}
+	
+}
