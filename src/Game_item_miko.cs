@@ -26,6 +26,13 @@ public class Game_item_miko : MonoBehaviour
 
 	public GameObject mk_06;
 
+	// The player's object, and its stored position and Y angle (set by HitAction_NurseOpen).
+	public GameObject character;
+
+	public Vector3 posi;
+
+	public float rota;
+
 	public Game_item_miko()
 	{
 		// Nine item slots, but Update only mirrors slots 0 to 5 onto icons, so itemIcom entries 0

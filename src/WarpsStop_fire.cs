@@ -175,12 +175,12 @@ public class WarpsStop_fire : MonoBehaviour
 		else if(charaval == 2)
 		{
 			//カメラを消す
-			( UIcamera3.GetComponent(typeof(puniCon_belbevik)) as puniCon_belbevik ).enabled = false;
-			( UIcamera3.GetComponent(typeof(puniCon_belbevik)) as puniCon_belbevik ).flg = false;
-			// Neo's branch reads a puniCon_belbevik component from UIcamera3, so that object must
+			( UIcamera3.GetComponent(typeof(PuniCon_belbevik)) as PuniCon_belbevik ).enabled = false;
+			( UIcamera3.GetComponent(typeof(PuniCon_belbevik)) as PuniCon_belbevik ).flg = false;
+			// Neo's branch reads a PuniCon_belbevik component from UIcamera3, so that object must
 			// carry it.
-			Destroy( ( UIcamera3.GetComponent(typeof(puniCon_belbevik)) as puniCon_belbevik ).insObj );
-			Destroy( ( UIcamera3.GetComponent(typeof(puniCon_belbevik)) as puniCon_belbevik ).insObj2 );
+			Destroy( ( UIcamera3.GetComponent(typeof(PuniCon_belbevik)) as PuniCon_belbevik ).insObj );
+			Destroy( ( UIcamera3.GetComponent(typeof(PuniCon_belbevik)) as PuniCon_belbevik ).insObj2 );
 			iconset.SetActive(false);
         		clickstop.SetActive(true);
 			itemselect.SetActive(false);
