@@ -1,4 +1,4 @@
-// The host's level table: the objects of the Gacha scenes that carry game scripts.
+// The host's level table: the objects of the gacha scenes that carry game scripts.
 using System.Collections.Generic;
 
 static partial class Levels

@@ -1,4 +1,4 @@
-// The host's level table: the objects of the MinamiNagara scenes that carry game scripts.
+// The host's level table: the objects of the Minami and Nagara stages that carry game scripts.
 using System.Collections.Generic;
 
 static partial class Levels

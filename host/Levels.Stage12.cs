@@ -1,4 +1,4 @@
-// The host's level table: the objects of the Stage12 scenes that carry game scripts.
+// The host's level table: the objects of Stage12, the seating puzzle that carry game scripts.
 using System.Collections.Generic;
 
 static partial class Levels

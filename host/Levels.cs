@@ -54,6 +54,6 @@ static partial class Levels
 	/// <summary>OBJECT hidden when the level loads.</summary>
 	static Hold Hidden(string obj) { return new Hold { Object = obj, Inactive = true }; }
 
-	public static readonly Dictionary<string, Hold[]> Holds = new[] { Menus(), MikoTaro(), MinamiNagara(), Joint(), Stage12(), Gacha() }
+	public static readonly Dictionary<string, Hold[]> Holds = new[] { Menus(), Stories(), Miko(), Taro(), MinamiNagara(), Joint1(), Joint2(), Stage12(), Scenes(), Gacha() }
 		.SelectMany(x => x).ToDictionary(x => x.Key, x => x.Value);
 }
