@@ -17,6 +17,7 @@ public sealed class Player
 	const BindingFlags Public = BindingFlags.Public | BindingFlags.Instance;
 	static readonly Vector3 ScreenCentre = new Vector3(480f, 320f, 0f);
 
+	static bool ran;
 	readonly Action<string> output;
 	public string Level { get; private set; }
 	public bool Quit { get; private set; }
@@ -32,9 +33,14 @@ public sealed class Player
 		Engine.QuitAsked = false;
 		Time.time = 0f;
 		Time.timeScale = 1f;
-		// Static fields start as a new process starts them.
-		foreach (Type t in Game.GetTypes().Where(t => t.TypeInitializer != null && !t.ContainsGenericParameters))
-			t.TypeInitializer.Invoke(null, null);
+		// The first run of a process loads the flags from its PlayerPrefs file as the game's statics
+		// are first read; a later run in the same process (a test's) starts them cleared, as a new
+		// process on a new file would.
+		if (ran)
+			foreach (Type t in Game.GetTypes().Where(t => !t.ContainsGenericParameters))
+				foreach (FieldInfo f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Where(f => !f.IsLiteral && !f.IsInitOnly))
+					f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+		ran = true;
 	}
 
 	// ----- levels -----
@@ -60,7 +66,7 @@ public sealed class Player
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
 				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
-				if (h.Inactive) Object(h.Object).SetActive(false);
+				if (h.Inactive) Object(h.Object).active = false;
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
 		foreach (MonoBehaviour mb in placed) Send(mb, "Awake");

@@ -24,11 +24,11 @@ public class Scene_Archive : MonoBehaviour
 	public int stagearea=0;
 	
 	public GameObject[] charaIcon = new GameObject[16];
-	public GameObject[] miniIcon = new GameObject[11];
+	public GameObject[] miniIcon = new GameObject[12];
 	
 	public GameObject rogo;
 	
-	public GameObject[] arc= new GameObject[16];
+	public GameObject[] arc= new GameObject[17];
 	public GameObject[] arc_none= new GameObject[16];
 	
 	public GameObject[] arc_mini= new GameObject[12];

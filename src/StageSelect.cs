@@ -566,6 +566,7 @@ public class StageSelect : MonoBehaviour{
 		// The ending ids 5010 to 5060 sit apart from the route ranges, so ending scenes are
 		// grouped by the joint chapter that leads to them rather than by id order.
 		if(stagearea==5040)	Application.LoadLevel("stageED04");
+		if(stagearea==5050)	Application.LoadLevel("stageED05");
 
 		if(stagearea==2000)	Application.LoadLevel("OP_minami");
 		if(stagearea==2010)	Application.LoadLevel("stage01_minami");

@@ -14,9 +14,9 @@ public sealed class Play : IDisposable
 	public readonly string Prefs;
 	public readonly Player Player;
 
-	public Play(string level = null, string prefs = null)
+	public Play(string level = null)
 	{
-		Prefs = prefs ?? Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
+		Prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid().ToString("N") + ".txt");
 		Player = new Player(Prefs, Lines.Add);
 		if (level != null) Go(level);
 	}

@@ -96,7 +96,7 @@ namespace UnityEngine
 			Values()[key] = value;
 			var sb = new StringBuilder();
 			foreach (var kv in values) sb.Append(kv.Key).Append('\t').Append(kv.Value).Append('\n');
-			System.IO.File.WriteAllText(File, sb.ToString(), Encoding.UTF8);
+			System.IO.File.WriteAllText(File, sb.ToString(), new UTF8Encoding(false));
 		}
 	}
 

@@ -57,7 +57,7 @@ namespace UnityEngine
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		bool active = true;
+		internal bool active = true;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
