@@ -7,7 +7,7 @@ static partial class Levels
 	static Dictionary<string, Hold[]> MinamiNagara()
 	{
 		// The boxes and banners that the scenes hold hidden until the script shows them.
-		string[] boxes = { "stageclear", "gameend", "giveup", "help", "fadein", "charapic", "charapic_face", "memopic", "itempic", "flame02", "flame03" };
+		string[] boxes = { "stageclear", "gameend", "giveup", "help", "fadein", "charapic", "charapic_face", "memopic", "itempic", "flame02", "flame03", "action_col[0]" };
 		// A stage of Minami's or Nagara's (01nagara): the item manager on aa, the joystick on UIcamera2 walking
 		// the heroine, whom the script also animates; BGM as long as the highest clip that the script plays.
 		Hold[] Escape(string script, string heroine, int clips, string[] hidden, params string[] flags)

@@ -1,0 +1,284 @@
+using System.Collections.Generic;
+using System.Linq;
+using Xunit;
+
+public class MinamiNagaraStageTests
+{
+	// Each test starts as a first game would: no stage of these cleared, no tablet found.
+	// (Play does not bring static fields back to their first values in this runtime.)
+	public MinamiNagaraStageTests()
+	{
+		foreach (string f in new[] { "stage02", "stage02minami", "stage03minami", "stage04minami", "stage05minami", "stage12minami",
+			"stageOPnagara", "stage02nagara", "stageEDnagara", "archives07", "archives08", "archives12", "soundONOFF" })
+			typeof(StageSaveFlag).GetField(f).SetValue(null, 0);
+	}
+
+	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
+
+	static void NoException(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }
+
+	[Theory]
+	[InlineData("stage02_minami", "Scene_Stage02minami", "stage03minami")]
+	[InlineData("stage03_minami", "Scene_Stage03minami", "stage04minami")]
+	[InlineData("stage04_minami", "Scene_Stage04minami", "stage05minami")]
+	public void MinamiWalkingIntoTheExitClearsTheStage(string level, string script, string flag)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "touch " + script + " chara_minami", "wait 1");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			Assert.Equal(0, Flag(flag));
+			p.Do("wait 1.1");
+			Assert.Equal(1, Flag(flag));
+			Assert.Equal("Stage_select", p.Level);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage01MinamiTheSportsDrinkBoughtWithTheCoinRevivesMiwa()
+	{
+		using (var p = new Play("stage01_minami"))
+		{
+			p.Do("click SpeakFalse", "tap chara_miwa");
+			Assert.StartsWith("お金を落としてしまって", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click SpeakFalse", "tap shine_coin", "click SpeakFalse", "tap BG_CrossPassage_Beverages05", "click SpeakFalse", "tap chara_miwa",
+				"click speaknext", "click speaknext", "click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage02minami);
+			Assert.Equal(0, StageSaveFlag.stage02);
+			Assert.Equal("Stage_select", p.Level);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage01MinamiAnyOtherDrinkEndsTheGameWithoutTheFlag()
+	{
+		using (var p = new Play("stage01_minami"))
+		{
+			p.Do("click SpeakFalse", "tap BG_CrossPassage_Beverages02");
+			Assert.Contains("買えそうなのは[FFFF00]「おしるこ」", p.Obj("speaktext").GetComponent<UILabel>().text);
+			Assert.False(p.Script<Game_item_miko>().gameflag[2]);
+			p.Do("click SpeakFalse", "tap shine_coin", "click SpeakFalse", "tap BG_CrossPassage_Beverages02", "click SpeakFalse", "tap chara_miwa", "click speaknext2");
+			Assert.StartsWith("ごくご…", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click speaknext2", "click speaknext2", "wait 1");
+			Assert.True(p.Obj("gameend").activeSelf);
+			p.Do("wait 2.1");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(0, StageSaveFlag.stage02minami);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage03MinamiTheLiftRunsOnlyWithEveryLightOff()
+	{
+		using (var p = new Play("stage03_minami"))
+		{
+			p.Do("click SpeakFalse", "tap obj_switch02");
+			Assert.True(p.Obj("Light02").activeSelf);
+			var lines = p.Do("click SpeakFalse", "tap EV_buttun");
+			Assert.StartsWith("あれ…？反応が無いっす", p.Obj("speaktext").GetComponent<UILabel>().text);
+			Assert.DoesNotContain(lines, l => l.StartsWith("move EV"));
+			p.Do("click SpeakFalse", "tap obj_switch02", "click SpeakFalse");
+			Assert.False(p.Obj("Light02").activeSelf);
+			Assert.Contains(p.Do("tap EV_buttun", "wait 2"), l => l.StartsWith("move EV"));
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage05MinamiTheFourActsOpenTheStairsAndTheTabletOpensNagara()
+	{
+		using (var p = new Play("stage05_minami"))
+		{
+			p.Do("click SpeakFalse", "tap obj_archive", "click SpeakFalse");
+			Assert.Equal(1, StageSaveFlag.stageOPnagara);
+			Assert.Equal(1, StageSaveFlag.archives08);
+			var js = p.Script<Game_item_miko>();
+			// Act one: switches 1 and 3, Miwa and the chairman on their first pose.
+			p.Do("tap obj_switch01", "click SpeakFalse", "tap obj_switch03", "click SpeakFalse", "tap chara_miwa", "tap chara_kaicyo");
+			Assert.True(js.gameflag[4]);
+			// Act two: every switch, everyone on the second pose.
+			p.Do("tap obj_switch02", "click SpeakFalse", "tap chara_miwa", "tap chara_homare", "tap chara_homare", "tap chara_kaicyo");
+			Assert.True(js.gameflag[5]);
+			// Act three: switch 1 off, Homare and the chairman back to the start.
+			p.Do("tap obj_switch01", "click SpeakFalse", "tap chara_homare", "tap chara_kaicyo");
+			Assert.True(js.gameflag[6]);
+			// Act four: only switch 1, Miwa back to the start.
+			p.Do("tap obj_switch01", "click SpeakFalse", "tap obj_switch02", "click SpeakFalse", "tap obj_switch03", "click SpeakFalse", "tap chara_miwa", "wait 1.6");
+			Assert.True(js.gameflag[8]);
+			Assert.Equal("謎を解いたと思うんすけど…\n何もおきないっすー！！", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage12minami);
+			Assert.Equal(0, StageSaveFlag.stage02);
+			Assert.Equal("Stage_select", p.Level);
+			NoException(p);
+		}
+	}
+
+	// Answers by room: 0 is C,C,C,B,A; 1 is B,A,B,A,B; 2 is A,B,A,C,C.
+	static readonly string[] Answers = { "CCCBA", "BABAB", "ABACC" };
+
+	[Fact]
+	public void Stage01NagaraTheQuizAtTheDoorAnsweredForTheRoomClearsTheStage()
+	{
+		using (var p = new Play("stage01_nagara"))
+		{
+			int room = p.Script<Scene_Stage01nagara>().room_num;
+			Assert.True(p.Obj("room0" + room).activeSelf);
+			p.Do("click SpeakFalse", "touch Scene_Stage01nagara chara_nagara");
+			Assert.True(p.Obj("QUIZ").activeSelf);
+			for (int q = 0; q < 5; q++) p.Do("click QUIZ_0" + (q + 1) + "_" + Answers[room][q]);
+			Assert.True(p.Obj("QUIZ_no[5]").activeSelf);
+			p.Do("click QUIZ_06", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage02nagara);
+			Assert.Equal("Stage_select", p.Level);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage01NagaraAWrongAnswerEndsTheGameWithoutTheFlag()
+	{
+		using (var p = new Play("stage01_nagara"))
+		{
+			int room = p.Script<Scene_Stage01nagara>().room_num;
+			char wrong = "ABC".First(c => c != Answers[room][0]);
+			p.Do("click SpeakFalse", "touch Scene_Stage01nagara chara_nagara", "click QUIZ_01_" + wrong, "wait 1.1");
+			Assert.False(p.Obj("QUIZ").activeSelf);
+			Assert.True(p.Obj("gameend").activeSelf);
+			p.Do("wait 2.3");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(0, StageSaveFlag.stage02nagara);
+			NoException(p);
+		}
+	}
+
+	static readonly string[] People = { "miko", "belbevik", "runaru", "bucyo", "minami", "miwa", "homare", "kaicyo", "kasumi", "takuto" };
+
+	[Fact]
+	public void Stage02NagaraNineRightNamesReachTheClosingLines()
+	{
+		using (var p = new Play("stage02_nagara"))
+		{
+			var s = p.Script<Scene_Stage02nagara>();
+			p.Do("click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "wait 1.6");
+			for (int q = 0; q < 8; q++)
+			{
+				Assert.True(p.Obj("who_chara").activeSelf);
+				p.Do("click Sel_" + People[s.chara01_num], "click speaknext2", "wait 1.6");
+			}
+			Assert.Equal(8, s.test_val);
+			p.Do("click Sel_" + People[s.chara01_num]);
+			Assert.Equal("\n　[ffff00]お見事！！\n　　　　これにて終了！！", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click speaknext3", "wait 2.9");
+			Assert.Equal(1, StageSaveFlag.stageEDnagara);
+			Assert.Equal("Stage_select", p.Level);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void Stage02NagaraAWrongNameEndsTheGame()
+	{
+		using (var p = new Play("stage02_nagara"))
+		{
+			var s = p.Script<Scene_Stage02nagara>();
+			p.Do("click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "wait 1.6");
+			string wrong = People.Where((n, i) => i != s.chara01_num && n != "bucyo").First();
+			p.Do("click Sel_" + wrong, "wait 1.1");
+			Assert.True(p.Obj("gameend").activeSelf);
+			p.Do("wait 2.5");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(0, StageSaveFlag.stageEDnagara);
+			NoException(p);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_minami", "chara_minami")]
+	[InlineData("stage01_nagara", "chara_nagara")]
+	public void TheJoystickWalksTheHeroineOnlyOnceTheMessageIsClosed(string level, string heroine)
+	{
+		using (var p = new Play(level))
+		{
+			var at = p.Obj(heroine).transform.position;
+			p.Do("walk 30 0 0.5");
+			Assert.Equal(at, p.Obj(heroine).transform.position);
+			p.Do("click SpeakFalse", "walk 30 0 0.5");
+			Assert.True(p.Obj(heroine).transform.position.x > at.x + 0.8f);
+			at = p.Obj(heroine).transform.position;
+			p.Do("click GiveupSel", "walk 0 30 0.5");
+			Assert.Equal(at, p.Obj(heroine).transform.position);
+			p.Do("click GiveupNG", "walk 0 30 0.5");
+			Assert.True(p.Obj(heroine).transform.position.z > at.z + 0.8f);
+			NoException(p);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage04_minami")]
+	[InlineData("stage02_nagara")]
+	public void GivingUpLeavesForTheStageSelectWithNoFlag(string level)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click GiveupSel");
+			Assert.True(p.Obj("giveup").activeSelf);
+			p.Do("click GiveupNG");
+			Assert.False(p.Obj("giveup").activeSelf);
+			Assert.Equal(level, p.Level);
+			p.Do("click GiveupSel", "click GiveupOK");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(0, StageSaveFlag.stage05minami + StageSaveFlag.stageEDnagara);
+			NoException(p);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_minami", "-ステージ01・ミナミ-")]
+	[InlineData("stage02_minami", "-ステージ02・ミナミ-")]
+	[InlineData("stage03_minami", "-ステージ03・ミナミ-")]
+	[InlineData("stage04_minami", "-ステージ04・ミナミ-")]
+	[InlineData("stage05_minami", "-ステージ05・ミナミ-")]
+	[InlineData("stage01_nagara", "-ステージ01・ナガラ-")]
+	public void HelpCameraSoundAndTweetButtons(string level, string help)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "click HELP");
+			Assert.True(p.Obj("help").activeSelf);
+			Assert.Contains(help, p.Obj("helptext").GetComponent<UILabel>().text);
+			p.Do("click Back", "click CamaraOut");
+			Assert.False(p.Obj("help").activeSelf);
+			Assert.Equal(1, CharaMainCamera.cameraPoint);
+			p.Do("click CamaraIn", "click SoundONOFF");
+			Assert.Equal(0, CharaMainCamera.cameraPoint);
+			Assert.Equal(1, StageSaveFlag.soundONOFF);
+			Assert.Equal("miniicon_sound-", p.Obj("BGMicon_onoff").GetComponent<UISprite>().spriteName);
+			Assert.Contains(p.Do("click SoundONOFF", "click TWT"), l => l.StartsWith("url http://twitter.com/share?url="));
+			Assert.Equal(0, StageSaveFlag.soundONOFF);
+			NoException(p);
+		}
+	}
+
+	[Fact]
+	public void TheActionSwingsOnlyInTheFirstCostume()
+	{
+		using (var p = new Play("stage02_minami"))
+		{
+			p.Do("click SpeakFalse", "click aa.equip_1");
+			Assert.True(p.Obj("mk_01").activeSelf);
+			Assert.False(p.Obj("mk_00").activeSelf);
+			Assert.DoesNotContain("active action_col[0] True", p.Do("click ACTION", "wait 1.4"));
+			p.Do("click aa.equip_0", "click ACTION", "wait 0.65");
+			Assert.True(p.Obj("action_col[0]").activeSelf);
+			Assert.True(p.Obj("clickstop").activeSelf);
+			p.Do("wait 0.8");
+			Assert.False(p.Obj("action_col[0]").activeSelf);
+			Assert.False(p.Obj("clickstop").activeSelf);
+			NoException(p);
+		}
+	}
+}
