@@ -825,13 +825,13 @@ public class Gacya_gacya_buckup : UnityEngine.MonoBehaviour {
         buttun_ok.SetActive(true);
     }
     /// <summary>
-    /// Top-tier pull. A is in 0..105, which gives 106 values.
+    /// Top-tier pull. A is in 1..105, which gives 105 values.
     /// </summary>
     public virtual System.Collections.IEnumerator gacya_03() {
-        // Weights out of 106: B=21..40 cover A 1..20, one value each (1/106). B=41..55 cover A
-        // 21..95, five values each (5/106, so S-rare totals 75/106). B=56..65 cover A 96..105, one
-        // value each (1/106).
-        A = UnityEngine.Random.Range(0, 106);
+        // Weights out of 105: B=21..40 cover A 1..20, one value each (1/105). B=41..55 cover A
+        // 21..95, five values each (5/105, so S-rare totals 75/105). B=56..65 cover A 96..105, one
+        // value each (1/105).
+        A = UnityEngine.Random.Range(1, 106);
         if (A == 1) B = 21;
         if (A == 2) B = 22;
         if (A == 3) B = 23;
