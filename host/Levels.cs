@@ -43,7 +43,8 @@ static partial class Levels
 		public readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 	}
 
-	/// <summary>SCRIPT on OBJECT; each link "field=object".</summary>
+	/// <summary>SCRIPT on OBJECT; each link "field=object", or a value that the scene holds: "field=3",
+	/// "flag=true", an array's length "BGM=19", one slot "gameflag[7]=true".</summary>
 	static Hold On(string obj, string script, params string[] links)
 	{
 		var h = new Hold { Object = obj, Script = script };

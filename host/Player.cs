@@ -59,7 +59,7 @@ public sealed class Player
 			foreach (Levels.Hold h in holds)
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
-				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
+				foreach (var link in h.Links) Field(Object(h.Object), link.Key, link.Value);
 				if (h.Inactive) Object(h.Object).SetActive(false);
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
@@ -84,13 +84,16 @@ public sealed class Player
 		return (MonoBehaviour)Object(obj).AddComponent(type);
 	}
 
-	static void Field(GameObject obj, string field, GameObject value)
+	/// <summary>A value that the scene holds: an object, a number or flag, an array's length ("BGM=19"), or one slot ("gameflag[7]=true").</summary>
+	void Field(GameObject obj, string field, string value)
 	{
+		int at = field.IndexOf('[');
 		foreach (Component c in obj.Components)
 		{
-			FieldInfo f = c.GetType().GetField(field, Public);
+			FieldInfo f = c.GetType().GetField(at < 0 ? field : field.Substring(0, at), Public);
 			if (f == null) continue;
-			f.SetValue(c, f.FieldType == typeof(GameObject) ? value : f.FieldType == typeof(Transform) ? value.transform : (object)value.GetComponent(f.FieldType));
+			if (at < 0) f.SetValue(c, Arg(value, f.FieldType));
+			else ((Array)f.GetValue(c)).SetValue(Arg(value, f.FieldType.GetElementType()), int.Parse(field.Substring(at + 1).TrimEnd(']')));
 		}
 	}
 
@@ -293,7 +296,10 @@ public sealed class Player
 
 	object Arg(string s, Type t)
 	{
+		if (t.IsArray) return Array.CreateInstance(t.GetElementType(), int.Parse(s));
 		if (t == typeof(GameObject)) return Object(s);
+		if (t == typeof(Transform)) return Object(s).transform;
+		if (typeof(Component).IsAssignableFrom(t)) return Object(s).GetComponent(t);
 		if (t == typeof(string)) return s;
 		return Convert.ChangeType(s, t, CultureInfo.InvariantCulture);
 	}
