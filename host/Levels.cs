@@ -27,7 +27,7 @@ static partial class Levels
 		{ "Stage08ss", "Story_08ss" }, { "Stage12ss", "Story_12ss" }, { "Stage14ss", "Story_14ss" },
 		{ "Stage08", "Scene_Stage08" }, { "Stage09", "Scene_Stage09" }, { "Stage10", "Scene_Stage10" }, { "Stage11", "Scene_Stage11" },
 		{ "Stage12", "Scene_Stage12" }, { "Stage13", "Scene_Stage13" }, { "Stage14", "Scene_Stage14" }, { "stageEX", "Scene_StageEX" },
-		{ "stageED01", "Story_ED01" }, { "stageED02", "Story_ED02" }, { "stageED03", "Story_ED03" }, { "stageED04", "Story_ED04" },
+		{ "stageED01", "Story_ED01" }, { "stageED02", "Story_ED02" }, { "stageED03", "Story_ED03" }, { "stageED04", "Story_ED04" }, { "stageED05", "Story_ED05" },
 		{ "stageED_EX", "Story_EDEX" }, { "stageED_nagara", null }, { "EX03", null },
 		{ "Gacya_game", "Gacya_gacya_buckup" }, { "Gacya_home", null }, { "Gacya_story", null }, { "Gacya_archive", null },
 		{ "Gacya_story_15", "Gacya_story_15" }, { "Gacya_story_16", "Gacya_story_16" }, { "Gacya_story_17", "Gacya_story_17" },
