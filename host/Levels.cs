@@ -41,6 +41,7 @@ static partial class Levels
 		public string Object, Script;
 		public bool Inactive;
 		public readonly Dictionary<string, string> Links = new Dictionary<string, string>();
+		public readonly Dictionary<string, int> Lengths = new Dictionary<string, int>();
 	}
 
 	/// <summary>SCRIPT on OBJECT; each link "field=object".</summary>
@@ -48,6 +49,15 @@ static partial class Levels
 	{
 		var h = new Hold { Object = obj, Script = script };
 		foreach (string l in links) h.Links[l.Split('=')[0]] = l.Split('=')[1];
+		return h;
+	}
+
+	/// <summary>OBJECT's array fields as long as the scene holds them (the initializer's length is
+	/// only a default that the scene's serialized array replaces); each "field=length".</summary>
+	static Hold Sized(string obj, params string[] lengths)
+	{
+		var h = new Hold { Object = obj };
+		foreach (string l in lengths) h.Lengths[l.Split('=')[0]] = int.Parse(l.Split('=')[1]);
 		return h;
 	}
 

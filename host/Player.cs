@@ -60,6 +60,7 @@ public sealed class Player
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
 				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
+				foreach (var n in h.Lengths) Length(Object(h.Object), n.Key, n.Value);
 				if (h.Inactive) Object(h.Object).SetActive(false);
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
@@ -91,6 +92,20 @@ public sealed class Player
 			FieldInfo f = c.GetType().GetField(field, Public);
 			if (f == null) continue;
 			f.SetValue(c, f.FieldType == typeof(GameObject) ? value : f.FieldType == typeof(Transform) ? value.transform : (object)value.GetComponent(f.FieldType));
+		}
+	}
+
+	/// <summary>The array FIELD of the scripts on OBJECT made LENGTH long, as the scene serializes it.</summary>
+	static void Length(GameObject obj, string field, int length)
+	{
+		foreach (Component c in obj.Components)
+		{
+			FieldInfo f = c.GetType().GetField(field, Public);
+			if (f == null || !f.FieldType.IsArray) continue;
+			var was = (Array)f.GetValue(c);
+			var now = Array.CreateInstance(f.FieldType.GetElementType(), length);
+			if (was != null) Array.Copy(was, now, Math.Min(was.Length, length));
+			f.SetValue(c, now);
 		}
 	}
 
