@@ -1,12 +1,13 @@
-// The host's level table: the objects of the story scenes that carry game scripts.
+// The host's level table: the story scenes. Each holds its give-up box hidden, and more tap sounds
+// than its script's BGM initializer (6): GiveupNG plays BGM[7], and Story_08ss's line 17 BGM[8].
 using System.Collections.Generic;
+using System.Linq;
 
 static partial class Levels
 {
 	static Dictionary<string, Hold[]> Stories()
 	{
-		return new Dictionary<string, Hold[]>
-		{
-		};
+		return Scripts.Where(s => s.Value != null && s.Value.StartsWith("Story_")).ToDictionary(s => s.Key,
+			s => new[] { Sized(s.Value, "BGM=" + (s.Value == "Story_08ss" ? 9 : 8)), Hidden("giveup") });
 	}
 }
