@@ -8,6 +8,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -34,7 +35,18 @@ public sealed class Player
 		Time.timeScale = 1f;
 		// Static fields start as a new process starts them.
 		foreach (Type t in Game.GetTypes().Where(t => t.TypeInitializer != null && !t.ContainsGenericParameters))
-			t.TypeInitializer.Invoke(null, null);
+			Again(t.TypeInitializer);
+	}
+
+	/// <summary>Runs a type initializer again: called directly, as a reflected Invoke of one that
+	/// has run does nothing.</summary>
+	static void Again(ConstructorInfo init)
+	{
+		var run = new DynamicMethod("init", null, Type.EmptyTypes, init.Module, true);
+		ILGenerator il = run.GetILGenerator();
+		il.Emit(OpCodes.Call, init);
+		il.Emit(OpCodes.Ret);
+		((Action)run.CreateDelegate(typeof(Action)))();
 	}
 
 	// ----- levels -----
