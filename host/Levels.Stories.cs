@@ -1,5 +1,7 @@
 // The host's level table: the story scenes. Each holds its give-up box hidden, and more tap sounds
 // than its script's BGM initializer (6): GiveupNG plays BGM[7], and Story_08ss's line 17 BGM[8].
+// The two-part openings show only flame02 (speaknext) at first: flame01 (COMEON) comes with the
+// last line of the first part, flame03 while the event plays, flame04 (speaknext2) after it.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -8,6 +10,7 @@ static partial class Levels
 	static Dictionary<string, Hold[]> Stories()
 	{
 		return Scripts.Where(s => s.Value != null && s.Value.StartsWith("Story_")).ToDictionary(s => s.Key,
-			s => new[] { Sized(s.Value, "BGM=" + (s.Value == "Story_08ss" ? 9 : 8)), Hidden("giveup") });
+			s => new[] { Sized(s.Value, "BGM=" + (s.Value == "Story_08ss" ? 9 : 8)), Hidden("giveup") }
+				.Concat(s.Key == "OP_miko" || s.Key == "OP_belbevik" ? new[] { Hidden("flame01"), Hidden("flame03"), Hidden("flame04") } : new Hold[0]).ToArray());
 	}
 }
