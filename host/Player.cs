@@ -59,7 +59,7 @@ public sealed class Player
 			foreach (Levels.Hold h in holds)
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
-				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
+				foreach (var link in h.Links) Field(Object(h.Object), link.Key, link.Value);
 				if (h.Inactive) Object(h.Object).SetActive(false);
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
@@ -84,13 +84,23 @@ public sealed class Player
 		return (MonoBehaviour)Object(obj).AddComponent(type);
 	}
 
-	static void Field(GameObject obj, string field, GameObject value)
+	/// <summary>The field pointed at the level's object of that name; an array field given that many slots, as the scene sizes it.</summary>
+	void Field(GameObject obj, string field, string value)
 	{
 		foreach (Component c in obj.Components)
 		{
 			FieldInfo f = c.GetType().GetField(field, Public);
 			if (f == null) continue;
-			f.SetValue(c, f.FieldType == typeof(GameObject) ? value : f.FieldType == typeof(Transform) ? value.transform : (object)value.GetComponent(f.FieldType));
+			if (f.FieldType.IsArray)
+			{
+				var old = (Array)f.GetValue(c);
+				var arr = Array.CreateInstance(f.FieldType.GetElementType(), int.Parse(value));
+				if (old != null) Array.Copy(old, arr, Math.Min(old.Length, arr.Length));
+				f.SetValue(c, arr);
+				continue;
+			}
+			GameObject o = Object(value);
+			f.SetValue(c, f.FieldType == typeof(GameObject) ? o : f.FieldType == typeof(Transform) ? o.transform : (object)o.GetComponent(f.FieldType));
 		}
 	}
 
