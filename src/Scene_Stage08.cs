@@ -644,7 +644,7 @@ public class Scene_Stage08 : MonoBehaviour
             stageclear.SetActive(true);
             BGMplay(6);
             yield return new WaitForSeconds(1.4F);
-            StageSaveFlag.stage07 = 1;
+            StageSaveFlag.stage09 = 1;
             Application.LoadLevel("Stage_select");
         }
     }
