@@ -1,0 +1,206 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// The joint stages Stage08 to Stage11, played from their levels: Game_item_twin on aa, a joystick
+// for each heroine, CHANGE between them. Flags that only the scene's own triggers set (the goal
+// zones) are set here as those triggers would.
+public class JointStageTests1
+{
+	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
+	// Progress not yet made, whatever an earlier run in this process left in the static flags.
+	static void Unset(params string[] names) { foreach (string n in names) typeof(StageSaveFlag).GetField(n).SetValue(null, 0); }
+	static void NoErrors(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }
+
+	[Theory]
+	[InlineData("Stage08", "touch Scene_Stage08 chara_miko", "stage09")]
+	[InlineData("Stage09", "click CLEAR", "stage10")]
+	[InlineData("Stage10", "click CLEAR", "stage11")]
+	public void ClearUnlocksTheNextStage(string level, string clear, string next)
+	{
+		using (var p = new Play(level))
+		{
+			Unset(next);
+			p.Do("click SpeakFalse", clear, "wait 0.7");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			Assert.Equal(0, Flag(next));
+			p.Do("wait 1.5");
+			Assert.Equal(1, Flag(next));
+			Assert.Equal("Stage_select", p.Level);
+			NoErrors(p);
+		}
+	}
+
+	[Fact]
+	public void Stage08TeamsFormedInTheNewCostumesOpenBothGoalsAndTheElevatorClears()
+	{
+		using (var p = new Play("Stage08"))
+		{
+			Unset("stage09");
+			p.Do("click SpeakFalse", "tap obj_box1");
+			Assert.False(p.Script<Game_item_twin>().item[9]);
+			p.Do("click SpeakFalse", "tap obj_box2", "click SpeakFalse", "click aa.equip_4");
+			Assert.True(p.Script<Game_item_twin>().item[3]);
+			foreach (string c in new[] { "chara_runaru", "chara_bucyo", "chara_kasumi" }) p.Do("tap " + c, "click SpeakFalse");
+			Assert.True(p.Obj("goal01").activeSelf);
+			Assert.False(p.Obj("goal02").activeSelf);
+			p.Do("click CHANGE", "tap obj_box1", "click SpeakFalse", "click aa.equip_11");
+			foreach (string c in new[] { "chara_dornemex", "chara_takuto", "chara_lcium" }) p.Do("tap " + c, "click SpeakFalse");
+			Assert.True(p.Obj("goal02").activeSelf);
+			Assert.True(p.Obj("bule_icon[0]").activeSelf);
+			Assert.False(p.Obj("red_icon[0]").activeSelf);
+
+			bool[] flag = p.Script<Game_item_twin>().gameflag;
+			flag[14] = flag[15] = flag[7] = true;
+			p.Do("wait 0.1");
+			Assert.True(p.Obj("flame02").activeSelf);
+			Assert.Contains("正しいチームメンバー", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage09);
+			Assert.Equal("Stage_select", p.Level);
+			NoErrors(p);
+		}
+	}
+
+	[Theory]
+	[InlineData(7, 14, 15, "stage12", "stageED04", "stageclear")]
+	[InlineData(20, 21, 22, "stageED04", "stage12", "stageclear2")]
+	public void Stage11EndsByItsBranch(int a, int b, int c, string flag, string other, string banner)
+	{
+		using (var p = new Play("Stage11"))
+		{
+			Unset(flag, other);
+			bool[] f = p.Script<Game_item_twin>().gameflag;
+			f[a] = f[b] = f[c] = true;
+			p.Do("wait 0.7");
+			Assert.True(p.Obj(banner).activeSelf);
+			p.Do("wait 1.5");
+			Assert.Equal(1, Flag(flag));
+			Assert.Equal(0, Flag(other));
+			Assert.Equal("Stage_select", p.Level);
+			NoErrors(p);
+		}
+	}
+
+	[Fact]
+	public void Stage11RobotPosesAndTheCostumeStoriesCompleteTheirPuzzles()
+	{
+		using (var p = new Play("Stage11"))
+		{
+			bool[] f = p.Script<Game_item_twin>().gameflag;
+			f[0] = f[1] = f[2] = f[3] = f[4] = true;
+			p.Do("click SpeakFalse", "tap robot_01", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03", "tap robot_04", "tap robot_04");
+			Assert.False(p.Obj("robot05").activeSelf);
+			p.Do("tap robot_02", "tap robot_04");
+			Assert.True(p.Obj("robot05").activeSelf);
+			Assert.True(p.Obj("maru_miko").activeSelf);
+			Assert.False(f[0]);
+
+			p.Do("click aa.equip_6", "tap Item_witch", "click speaknext", "click speaknext", "click SpeakFalse");
+			Assert.True(f[6]);
+			Assert.True(p.Obj("item_miko02").activeSelf);
+			p.Do("click CHANGE", "click aa.equip_13", "tap Item_angel", "click speaknext2", "click speaknext2");
+			Assert.True(f[17]);
+			Assert.True(p.Obj("item_belbevik02").activeSelf);
+			Assert.Contains(p.Do("click SpeakFalse", "click ACTION", "wait 2"), l => l == "anim chara_belbevik chara_belbevik@angel");
+			NoErrors(p);
+		}
+	}
+
+	[Theory]
+	[InlineData("Stage08")]
+	[InlineData("Stage11")]
+	public void ChangeHandsTheJoystickToTheOtherHeroine(string level)
+	{
+		using (var p = new Play(level))
+		{
+			Transform miko = p.Obj("chara_miko").transform, taro = p.Obj("chara_belbevik").transform;
+			p.Do("click SpeakFalse", "walk 30 0 0.5");
+			Assert.True(miko.position.x > 0.5f);
+			Assert.Equal(0f, taro.position.x);
+			float mx = miko.position.x;
+			p.Do("click CHANGE", "walk 0 30 0.5");
+			Assert.True(taro.position.z > 0.5f);
+			Assert.Equal(mx, miko.position.x);
+			Assert.Equal(0f, miko.position.z);
+			Assert.True(p.Obj("itemselect_belbevik").activeSelf);
+			Assert.False(p.Obj("itemselect_miko").activeSelf);
+			// The belbevik side now talks to miko instead.
+			p.Do("tap chara_miko");
+			Assert.NotEqual("", p.Obj("speaktext").GetComponent<UILabel>().text);
+			Assert.False(p.Script<PuniCon_belbevik>().enabled);
+			p.Do("click SpeakFalse", "click CHANGE", "walk -30 0 0.5");
+			Assert.True(miko.position.x < mx);
+			Assert.True(p.Obj("itemselect_miko").activeSelf);
+			NoErrors(p);
+		}
+	}
+
+	[Theory]
+	[InlineData("Stage09", 9)]
+	[InlineData("Stage10", 13)]
+	[InlineData("Stage11", 13)]
+	public void TheShrinkCostumeShrinksAndGrowsUntilItsBlockingFlag(string level, int block)
+	{
+		using (var p = new Play(level))
+		{
+			Game_item_twin js = p.Script<Game_item_twin>();
+			Transform miko = p.Obj("chara_miko").transform;
+			p.Do("click SpeakFalse", "click aa.equip_4", "click ACTION", "wait 1.2");
+			Assert.Equal(0.6f, miko.localScale.x, 3);
+			Assert.False(js.item[0]);
+			Assert.True(js.gameflag[8]);
+			Assert.False(p.Obj("clickstop_miko").activeSelf);
+			p.Do("click ACTION", "wait 1.2");
+			Assert.Equal(1f, miko.localScale.x, 3);
+			Assert.True(js.item[0]);
+			js.gameflag[block] = true;
+			Assert.Contains(p.Do("click ACTION", "wait 1.2"), l => l == "anim chara_miko chara_miko@yareyare");
+			Assert.Equal(1f, miko.localScale.x, 3);
+			NoErrors(p);
+		}
+	}
+
+	[Fact]
+	public void Stage09SmallMikoIsCarriedIntoTheMachine()
+	{
+		using (var p = new Play("Stage09"))
+		{
+			p.Do("click SpeakFalse", "click speaknext");
+			Assert.True(p.Script<Game_item_twin>().gameflag[9]);
+			p.Do("click speaknext", "wait 1.6");
+			Assert.Equal(new Vector3(-25.9f, 0.45f, -20.4f), p.Obj("chara_miko").transform.position);
+			Assert.True(p.Obj("flame03").activeSelf);
+			p.Do("click speaknext2");
+			Assert.False(p.Obj("flame03").activeSelf);
+			Assert.Equal(0, p.Script<Scene_Stage09>().val);
+			NoErrors(p);
+		}
+	}
+
+	[Fact]
+	public void GiveUpAsksThenLeavesWithoutProgressOrGivesControlBack()
+	{
+		using (var p = new Play("Stage10"))
+		{
+			Unset("stage11", "soundONOFF");
+			p.Do("click SpeakFalse", "click GiveupSel");
+			Assert.True(p.Obj("giveup").activeSelf);
+			Assert.False(p.Script<PuniCon_miko>().enabled);
+			p.Do("click GiveupNG");
+			Assert.False(p.Obj("giveup").activeSelf);
+			Assert.True(p.Script<PuniCon_miko>().enabled);
+			p.Do("click HELP");
+			Assert.True(p.Obj("help").activeSelf);
+			p.Do("click Back", "click CamaraOut");
+			Assert.Equal(1, CharaMainCamera.cameraPoint);
+			p.Do("click SoundONOFF");
+			Assert.Equal(1, StageSaveFlag.soundONOFF);
+			Assert.Contains(p.Do("click TWT"), l => l.StartsWith("url http://twitter.com/share?") && l.Contains(WWW.EscapeURL("現在10面攻略中！")));
+			p.Do("click GiveupSel", "click GiveupOK");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(0, StageSaveFlag.stage11);
+			NoErrors(p);
+		}
+	}
+}
