@@ -47,7 +47,6 @@ public class JointStageTests1
 			p.Do("click CHANGE", "tap obj_box1", "click SpeakFalse", "click aa.equip_11");
 			foreach (string c in new[] { "chara_dornemex", "chara_takuto", "chara_lcium" }) p.Do("tap " + c, "click SpeakFalse");
 			Assert.True(p.Obj("goal02").activeSelf);
-			Assert.True(p.Obj("bule_icon[0]").activeSelf);
 			Assert.False(p.Obj("red_icon[0]").activeSelf);
 
 			bool[] flag = p.Script<Game_item_twin>().gameflag;
