@@ -35,7 +35,7 @@ static partial class Levels
 	};
 
 	/// <summary>A game script on a named object of the scene, the fields that the scene points at
-	/// other objects (field → object), and whether the object starts hidden.</summary>
+	/// other objects (field → object) or the values it holds, and whether the object starts hidden.</summary>
 	public sealed class Hold
 	{
 		public string Object, Script;

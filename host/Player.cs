@@ -98,7 +98,14 @@ public sealed class Player
 		{
 			FieldInfo f = c.GetType().GetField(at < 0 ? field : field.Substring(0, at), Public);
 			if (f == null) continue;
-			if (at < 0) f.SetValue(c, Arg(value, f.FieldType));
+			if (at < 0 && f.FieldType.IsArray)
+			{
+				var was = (Array)f.GetValue(c);
+				var now = (Array)Arg(value, f.FieldType);
+				if (was != null) Array.Copy(was, now, Math.Min(was.Length, now.Length));
+				f.SetValue(c, now);
+			}
+			else if (at < 0) f.SetValue(c, Arg(value, f.FieldType));
 			else ((Array)f.GetValue(c)).SetValue(Arg(value, f.FieldType.GetElementType()), int.Parse(field.Substring(at + 1).TrimEnd(']')));
 		}
 	}
