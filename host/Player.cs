@@ -59,7 +59,9 @@ public sealed class Player
 			foreach (Levels.Hold h in holds)
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
-				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
+				foreach (var link in h.Links)
+					if (int.TryParse(link.Value, out int size)) Size(Object(h.Object), link.Key, size);
+					else Field(Object(h.Object), link.Key, Object(link.Value));
 				if (h.Inactive) Object(h.Object).SetActive(false);
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
@@ -91,6 +93,16 @@ public sealed class Player
 			FieldInfo f = c.GetType().GetField(field, Public);
 			if (f == null) continue;
 			f.SetValue(c, f.FieldType == typeof(GameObject) ? value : f.FieldType == typeof(Transform) ? value.transform : (object)value.GetComponent(f.FieldType));
+		}
+	}
+
+	/// <summary>An array field as long as the scene holds it (the inspector's size replaces the script's default).</summary>
+	static void Size(GameObject obj, string field, int size)
+	{
+		foreach (Component c in obj.Components)
+		{
+			FieldInfo f = c.GetType().GetField(field, Public);
+			if (f != null && f.FieldType.IsArray) f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), size));
 		}
 	}
 
