@@ -1,0 +1,255 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class MikoStageTests
+{
+	// A new save: progress as a first game has it (a Play's static flags can outlive it in one test run).
+	static Play Fresh(string level)
+	{
+		var p = new Play();
+		foreach (var f in typeof(StageSaveFlag).GetFields()) f.SetValue(null, 0);
+		return p.Go(level);
+	}
+
+	static string Said(Play p) { return p.Obj("speaktext").GetComponent<UILabel>().text; }
+	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
+	static bool Walks(Play p) { return p.Script<PuniCon_miko>().enabled; }
+
+	[Theory]
+	[InlineData("stage01_miko", "Scene_Stage01miko", 0, "stage02")]
+	[InlineData("stage04_miko", "Scene_Stage04miko", 2, "stage05")]
+	[InlineData("stage06_miko", "Scene_Stage06miko", 3, "stage07")]
+	public void StartsWithItsMessageAndItemsThenTheHeroineAtTheExitUnlocksTheNextStage(string level, string script, int items, string next)
+	{
+		using (var p = Fresh(level))
+		{
+			Assert.Contains("クリア条件", Said(p));
+			Assert.False(Walks(p));
+			Assert.True(p.Obj("BGMBOX").activeSelf);
+			Assert.Equal("miniicon_sound", p.Obj("BGMicon_onoff").GetComponent<UISprite>().spriteName);
+			for (int i = 0; i < 6; i++) Assert.Equal(i < items, p.Obj("itemIcom[" + i + "]").activeSelf);
+
+			p.Do("click SpeakFalse", "touch " + script + " chara_dornemex", "wait 2.1");
+			Assert.Equal(level, p.Level);
+			p.Do("touch " + script + " chara_miko", "wait 1");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			Assert.False(Walks(p));
+			Assert.Equal(0, Flag(next));
+			p.Do("wait 1.1");
+			Assert.Equal(1, Flag(next));
+			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Fact]
+	public void Stage02TheCashierHandsBackAWrongPairAndOpensTheDoorForExactly1000Yen()
+	{
+		using (var p = Fresh("stage02_miko"))
+		{
+			Assert.True(p.Obj("itemIcom[0]").activeSelf);
+			p.Do("click SpeakFalse", "tap shine_bento", "click SpeakFalse", "tap shine_meet", "click SpeakFalse", "tap shine_ice");
+			Assert.Contains("もう持てない", Said(p));
+			p.Do("click SpeakFalse", "tap chara_dornemex");
+			Assert.Contains("しめて 1100円", Said(p));
+			Assert.False(p.Obj("miniitem1").activeSelf);
+			Assert.True(p.Obj("doorcol").activeSelf);
+
+			p.Do("click SpeakFalse", "tap shine_bento", "click SpeakFalse", "tap shine_fish", "click SpeakFalse", "tap chara_dornemex");
+			Assert.Contains("1000円ジャスト", Said(p));
+			Assert.False(p.Obj("doorcol").activeSelf);
+			p.Do("click SpeakFalse", "touch Scene_Stage02miko chara_miko", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage03);
+			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Fact]
+	public void Stage05TheBoxGivesTheNurseCostumeAndItsLastLineClearsTheStage()
+	{
+		using (var p = Fresh("stage05_miko"))
+		{
+			p.Do("click SpeakFalse", "tap obj_box");
+			Assert.Contains("ナース服を手に入れた", Said(p));
+			Assert.True(p.Obj("itemIcom[2]").activeSelf);
+			p.Do("click speaknext", "click speaknext");
+			Assert.Contains("恥ずかしい", Said(p));
+			p.Do("click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage06);
+			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Fact]
+	public void Stage07AWrongPasswordAsksAgainAndTheRightOneStartsTheLiftToTheClear()
+	{
+		using (var p = Fresh("stage07_miko"))
+		{
+			p.Do("click SpeakFalse", "tap EV_buttun");
+			Assert.True(p.Obj("passbord01").activeSelf);
+			var lines = p.Do("type ward01 むいしき", "click passbord01.PASS", "wait 1");
+			Assert.Contains("パスワードが違います", Said(p));
+			Assert.False(p.Obj("passbord01").activeSelf);
+			Assert.DoesNotContain("play audioSource BGM[19]", lines);
+
+			lines = p.Do("click SpeakFalse", "tap EV_buttun", "type ward01 こんがん", "click passbord01.PASS");
+			Assert.Contains("懇願", Said(p));
+			Assert.Contains("play audioSource BGM[19]", lines);
+			p.Do("wait 8.5");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			Assert.Equal(0, StageSaveFlag.stage08);
+			p.Do("wait 0.6");
+			Assert.Equal(1, StageSaveFlag.stage08);
+			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_miko", "BG_passage_shutterB03", "よほど強く叩かなきゃ")]
+	[InlineData("stage02_miko", "obj_paper", "お札１枚で買えて")]
+	[InlineData("stage04_miko", "BG_passage2_poster01", "銀は金を見習う")]
+	[InlineData("stage05_miko", "obj_paper", "ドレミの歌")]
+	[InlineData("stage07_miko", "obj_paper", "「し」→「ん」")]
+	public void TappingAnObjectStopsTheHeroineAndSaysItsLineUntilTheBoxIsClosed(string level, string obj, string line)
+	{
+		using (var p = Fresh(level))
+		{
+			p.Do("click SpeakFalse", "tap");
+			Assert.False(p.Obj("speak").activeSelf);
+			p.Do("tap " + obj);
+			Assert.True(p.Obj("speak").activeSelf);
+			Assert.Contains(line, Said(p));
+			Assert.True(p.Obj("clickstop").activeSelf);
+			Assert.False(Walks(p));
+			p.Do("click SpeakFalse");
+			Assert.Equal("", Said(p));
+			Assert.False(p.Obj("speak").activeSelf);
+			Assert.True(Walks(p));
+		}
+	}
+
+	[Fact]
+	public void Stage01TheBoxGivesTheCostumeOnceAndEquippingItChangesTheModelAndTheCompanionsLine()
+	{
+		using (var p = Fresh("stage01_miko"))
+		{
+			p.Do("click TUTO1", "click TUTO2");
+			Assert.Equal("tutorial_02", p.Obj("picturesprite_memo").GetComponent<UISprite>().spriteName);
+			p.Do("click SpeakFalse", "tap obj_box");
+			Assert.Contains("稽古着を手に入れた", Said(p));
+			Assert.True(p.Obj("itemIcom[0]").activeSelf);
+			Assert.True(p.Obj("flame_tuto3").activeSelf);
+			p.Do("click TUTO3", "click SpeakFalse", "tap obj_box");
+			Assert.Contains("からっぽ", Said(p));
+
+			p.Do("click SpeakFalse", "tap chara_dornemex");
+			Assert.Contains("衣装が手に入る", Said(p));
+			p.Do("click SpeakFalse", "click aa.equip_1", "tap chara_dornemex");
+			Assert.True(p.Obj("mk_01").activeSelf);
+			Assert.False(p.Obj("mk_00").activeSelf);
+			Assert.Contains("それが不思議な衣装かー", Said(p));
+			p.Do("click SpeakFalse", "click aa.stageselect");
+			Assert.Equal("stageselect", p.Level);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_miko", 0, "action01")]
+	[InlineData("stage02_miko", 1, "panch")]
+	[InlineData("stage05_miko", 2, "rappa")]
+	[InlineData("stage07_miko", 3, "nurse")]
+	public void ActionPlaysTheEquippedCostumesMoveAndPulsesItsColliderOnce(string level, int costume, string move)
+	{
+		using (var p = Fresh(level))
+		{
+			p.Do("click SpeakFalse", "click aa.equip_" + costume);
+			var lines = p.Do("click ACTION", "wait 0.3");
+			Assert.False(Walks(p));
+			lines.AddRange(p.Do("wait 2.2"));
+			Assert.Contains("anim chara_miko chara_miko@" + move, lines);
+			string col = "active action_col[" + costume + "] ";
+			Assert.Equal(new[] { col + "True", col + "False" }, lines.Where(l => l.StartsWith("active action_col")));
+			Assert.Equal("anim chara_miko chara_miko@idel", lines.Last(l => l.StartsWith("anim chara_miko")));
+			Assert.True(Walks(p));
+			Assert.False(p.Obj("clickstop").activeSelf);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_miko")]
+	[InlineData("stage02_miko")]
+	[InlineData("stage04_miko")]
+	[InlineData("stage05_miko")]
+	[InlineData("stage06_miko")]
+	[InlineData("stage07_miko")]
+	public void TheJoystickWalksTheHeroineOnlyWhileNothingHoldsHer(string level)
+	{
+		using (var p = Fresh(level))
+		{
+			Transform hero = p.Obj("chara_miko").transform;
+			p.Do("walk 100 20 0.5");
+			Assert.Equal(0f, hero.position.x);
+			var lines = p.Do("click SpeakFalse", "walk 100 20 0.5");
+			Assert.InRange(hero.position.x, 1.19f, 1.21f);
+			Assert.InRange(hero.position.z, 0.59f, 0.61f);
+			Assert.Contains("anim chara_miko chara_miko@walk", lines);
+			Assert.Equal("anim chara_miko chara_miko@idel", lines.Last(l => l.StartsWith("anim chara_miko")));
+			Assert.False(p.Script<PuniCon_miko>().insObj);
+
+			p.Do("click HELP", "walk 100 20 0.5");
+			Assert.True(p.Obj("help").activeSelf);
+			Assert.InRange(hero.position.x, 1.19f, 1.21f);
+			p.Do("click Back", "walk -100 0 0.5");
+			Assert.False(p.Obj("help").activeSelf);
+			Assert.InRange(hero.position.x, -0.01f, 0.01f);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_miko")]
+	[InlineData("stage02_miko")]
+	[InlineData("stage04_miko")]
+	[InlineData("stage05_miko")]
+	[InlineData("stage06_miko")]
+	[InlineData("stage07_miko")]
+	public void GivingUpAsksFirstAndThenLeavesWithoutAnyFlag(string level)
+	{
+		using (var p = Fresh(level))
+		{
+			p.Do("click SpeakFalse", "click GiveupSel");
+			Assert.True(p.Obj("giveup").activeSelf);
+			Assert.False(Walks(p));
+			p.Do("click GiveupNG");
+			Assert.False(p.Obj("giveup").activeSelf);
+			Assert.True(Walks(p));
+			Assert.Equal(level, p.Level);
+			p.Do("click GiveupSel", "click GiveupOK");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.All(typeof(StageSaveFlag).GetFields(), f => Assert.Equal(0, (int)f.GetValue(null)));
+		}
+	}
+
+	[Fact]
+	public void SoundSwitchedOffStartsMutedAndTheSwitchAndCameraButtonsFlipBack()
+	{
+		using (var p = new Play())
+		{
+			foreach (var f in typeof(StageSaveFlag).GetFields()) f.SetValue(null, f.Name == "soundONOFF" ? 1 : 0);
+			p.Go("stage04_miko");
+			Assert.False(p.Obj("BGMBOX").activeSelf);
+			Assert.Equal("miniicon_sound-", p.Obj("BGMicon_onoff").GetComponent<UISprite>().spriteName);
+			var lines = p.Do("click SpeakFalse", "click SoundONOFF");
+			Assert.Equal(0, StageSaveFlag.soundONOFF);
+			Assert.True(p.Obj("BGMBOX").activeSelf);
+			Assert.Contains("play audioSource2 null", lines);
+
+			p.Do("click CamaraOut");
+			Assert.Equal(1, CharaMainCamera.cameraPoint);
+			Assert.True(p.Obj("ZOOMINicon").activeSelf);
+			Assert.False(p.Obj("ZOOMOUTicon").activeSelf);
+			p.Do("click CamaraIn");
+			Assert.Equal(0, CharaMainCamera.cameraPoint);
+			Assert.Contains(p.Do("click TWT"), l => l.StartsWith("url http://twitter.com/share?") && l.EndsWith(WWW.EscapeURL("現在４面攻略中！ コスプレ系脱出ゲーム「れげぶ！結」")));
+		}
+	}
+}
