@@ -1,8 +1,8 @@
 // The host's level table: the objects of the Miko stages (stage0N_miko) that carry game scripts.
-// Each stage holds the item manager on `aa` and the joystick on UIcamera2, walking the heroine
-// chara_miko (the object that the stage animates and that its exit trigger waits for); its sound
-// list is as long as the stage plays, and its sound switch is the music that Start plays; boxes,
-// pictures and the action colliders start hidden.
+// Each stage holds the item manager on `aa` and the joystick on UIcamera2, both pointing at the
+// heroine chara_miko (the object that the stage animates and that its exit trigger waits for); its
+// sound list is as long as the stage plays, and its sound switch is the music that Start plays;
+// boxes, pictures and the action colliders start hidden.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -28,7 +28,7 @@ static partial class Levels
 		return new[]
 		{
 			On(script, null, "BGM=" + sounds, "mainchara=chara_miko", "BGMONOFF=audioSource2", "BGMBASE=BGMBOX"),
-			On("aa", "Game_item_miko"),
+			On("aa", "Game_item_miko", "character=chara_miko"),
 			On("UIcamera2", "PuniCon_miko", "mainChar=chara_miko"),
 		}.Concat(shut.Concat(hidden).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden)).ToArray();
 	}
