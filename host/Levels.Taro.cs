@@ -1,12 +1,32 @@
 // The host's level table: the objects of the Taromaru stages (stage0N_belbevik) that carry game scripts.
+// Each stage fetches a Game_item_miko from `aa` and reads the joystick on UIcamera2: PuniCon_belbevik,
+// but PuniCon_miko in stage 07. The joystick walks chara_belbevik, the object that the exit trigger
+// compares, which is also the stage's mainchara. The boxes and action colliders start hidden.
 using System.Collections.Generic;
+using System.Linq;
 
 static partial class Levels
 {
 	static Dictionary<string, Hold[]> Taro()
 	{
-		return new Dictionary<string, Hold[]>
+		var table = new Dictionary<string, Hold[]>();
+		for (int n = 1; n <= 7; n++)
 		{
-		};
+			string stage = "Scene_Stage0" + n + "taro";
+			var fields = typeof(Title).Assembly.GetType(stage).GetFields().Select(f => f.Name).ToList();
+			var holds = new List<Hold>
+			{
+				On(stage, null, "mainchara=chara_belbevik"),
+				On("aa", "Game_item_miko"),
+				On("UIcamera2", n == 7 ? "PuniCon_miko" : "PuniCon_belbevik", "mainChar=chara_belbevik"),
+			};
+			holds.AddRange(new[] { "giveup", "help", "stageclear", "fadein", "memopic", "itempic", "charapic", "charapic_face",
+				"flame02", "flame03", "flame_tuto2", "flame_tuto3", "passbord01", "QUIZ", "box", "itempic_mini", "itempic_mini2" }
+				.Where(fields.Contains).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden));
+			// Stage 07's lift board: the word that the hint of this stage spells (Passward_EV01 is Miko's).
+			if (n == 7) holds.Add(On("passbord01", "Passward_EV02"));
+			table["stage0" + n + "_belbevik"] = holds.ToArray();
+		}
+		return table;
 	}
 }
