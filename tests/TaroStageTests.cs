@@ -1,0 +1,243 @@
+using System;
+using UnityEngine;
+using Xunit;
+
+// The Taromaru stages (stage0N_belbevik, Scene_Stage01taro to 07taro), played from their levels.
+public class TaroStageTests
+{
+	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
+	static string Said(string text) { return "text speaktext " + text.Replace("\n", "\\n"); }
+
+	[Theory]
+	[InlineData("stage02_belbevik", "Scene_Stage02taro", "stage03taro")]
+	[InlineData("stage03_belbevik", "Scene_Stage03taro", "stage04taro")]
+	[InlineData("stage04_belbevik", "Scene_Stage04taro", "stage05taro")]
+	[InlineData("stage06_belbevik", "Scene_Stage06taro", "stage07taro")]
+	public void TheHeroineAtTheExitClearsTheStage(string level, string stage, string flag)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "touch " + stage + " chara_lcium", "wait 2.1");
+			Assert.Equal(level, p.Level);
+			var lines = p.Do("touch " + stage + " chara_belbevik", "wait 0.7");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			Assert.Equal(0, Flag(flag));
+			lines.AddRange(p.Do("wait 1.4"));
+			Assert.Equal(1, Flag(flag));
+			Assert.Contains("LoadLevel Stage_select", lines);
+			Assert.Equal("Stage_select", p.Level);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+		}
+	}
+
+	[Fact]
+	public void Stage01ClearsWhenTheTalkWithLciumEnds()
+	{
+		using (var p = new Play("stage01_belbevik"))
+		{
+			var lines = p.Do("click TUTO1", "click TUTO2", "click SpeakFalse", "tap chara_lcium");
+			Assert.Contains(Said("うっ…何？\nお…女の子？"), lines);
+			lines = p.Do("click speaknext");
+			Assert.Contains("sprite picturesprite_chara_face chara_lcium03", lines);
+			lines = p.Do("click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage02taro);
+			Assert.Contains("LoadLevel Stage_select", lines);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+		}
+	}
+
+	[Fact]
+	public void Stage05ClearsWithTheMagicianCostumeFromTheBox()
+	{
+		using (var p = new Play("stage05_belbevik"))
+		{
+			var lines = p.Do("click SpeakFalse", "tap obj_box");
+			Assert.Contains(Said("　\n[FFFF00]　マジシャン服を手に入れた！\n[FFFFFF]　手品師！タネも仕掛けもございます！"), lines);
+			p.Do("wait 0.1");
+			Assert.True(p.Obj("itemIcom[2]").activeSelf);
+			lines = p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage06taro);
+			Assert.Equal("Stage_select", p.Level);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+		}
+	}
+
+	[Fact]
+	public void Stage07ClearsOnlyOnceTheLiftPasswordIsRight()
+	{
+		using (var p = new Play("stage07_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap EV_buttun");
+			Assert.True(p.Obj("passbord01").activeSelf);
+			var lines = p.Do("type ward01 こんがん", "click passbord01.PASS", "wait 10");
+			Assert.Contains(Said("\n[FFFF00]　パスワードが違います\n　条件通りに再入力をお願いします"), lines);
+			Assert.Equal("stage07_belbevik", p.Level);
+			lines = p.Do("click SpeakFalse", "tap EV_buttun", "type ward01 むいしき", "click passbord01.PASS", "wait 9.1");
+			Assert.Equal(1, StageSaveFlag.stage08taro);
+			Assert.Contains("LoadLevel Stage_select", lines);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_belbevik", "RegiCube", "なんの変哲もないレジだ\nそういえば店員さんもいない…\nこれも異変の影響かなぁ")]
+	[InlineData("stage02_belbevik", "BG_ToyStore_poster01", "最近流行りのロボットアニメの\nポスターだよ\n[FFFD77]ロボット…か…\nそっちを調べてみようかな？")]
+	[InlineData("stage03_belbevik", "obj_paper02", "\n　　　[FFFD77]「発注書・２件目」[FFFFFF]\n　　黒色　在庫は１つ　受信")]
+	[InlineData("stage04_belbevik", "doorcol", "あれ？ドアが閉じちゃってる…\nうーん…まぁ…開くべき時が\n来たら開くんじゃないかな")]
+	[InlineData("stage05_belbevik", "BG_GameCenter_UFO", "ＵＦＯキャッチャーだね！\nでもクレーンが無くて故障中みたい…\n中の景品は[FFFD77]猫のぬいぐるみと\nワニのぬいぐるみかな")]
+	[InlineData("stage06_belbevik", "obj_ice", "うわぁ…でっかい氷…\n[FFFD77]中になにかあるんだけどなぁ…\nどうにかして取れないかな？")]
+	[InlineData("stage07_belbevik", "obj_paper", "[FFFD77]パスワードはそれぞれの氏名の\nとある一文字がヒントになります\n立ち位置順にひらがな４文字の言葉です\n※最年長の字は１文字後ろにずらすこと")]
+	public void TappingAnObjectTellsItsMessageAndStopsTheHeroine(string level, string obj, string text)
+	{
+		using (var p = new Play(level))
+		{
+			var lines = p.Do("click SpeakFalse", "tap " + obj);
+			Assert.Contains(Said(text), lines);
+			Assert.True(p.Obj("speak").activeSelf);
+			Assert.True(p.Obj("clickstop").activeSelf);
+			Assert.False(((Behaviour)p.Obj("UIcamera2").GetComponent(level == "stage07_belbevik" ? "PuniCon_miko" : "PuniCon_belbevik")).enabled);
+		}
+	}
+
+	[Fact]
+	public void Stage02TheRobotSuitFromTheBoxWornStartsTheLift()
+	{
+		using (var p = new Play("stage02_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap EV_buttun");
+			Assert.Contains("ボタンが固くて", p.Obj("speaktext").GetComponent<UILabel>().text);
+			var lines = p.Do("click SpeakFalse", "tap obj_box");
+			Assert.Contains("anim obj_box box@open", lines);
+			Assert.Contains("active itemIcom[0] True", lines);
+			lines = p.Do("click TUTO3", "click SpeakFalse", "click aa.equip_1");
+			Assert.Contains("active mk_01 True", lines);
+			lines = p.Do("tap obj_box");
+			Assert.Contains(Said("\n　からっぽ！"), lines);
+			lines = p.Do("click SpeakFalse", "tap EV_buttun", "wait 2");
+			Assert.Contains("move EV (-8.3, 0.7, 22.8)", lines);
+		}
+	}
+
+	[Fact]
+	public void Stage02TheRobotPosesOpenTheDoorOnce()
+	{
+		using (var p = new Play("stage02_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap robot_01", "tap robot_01", "tap robot_03");
+			Assert.True(p.Obj("doorcol").activeSelf);
+			var lines = p.Do("tap robot_04", "tap robot_04");
+			Assert.Contains("anim door door@open", lines);
+			Assert.False(p.Obj("doorcol").activeSelf);
+			Assert.True(p.Script<Game_item_miko>().gameflag[2]);
+			lines = p.Do("click SpeakFalse", "tap chara_lcium");
+			Assert.Contains(Said("あっ！すごいすごい\n奥の扉が開いたみたいですわ！\nへぇ～流石ですわ！お兄さん！"), lines);
+		}
+	}
+
+	[Fact]
+	public void Stage04TheCoatFromTheBoxOpensTheDoor()
+	{
+		using (var p = new Play("stage04_belbevik"))
+		{
+			var lines = p.Do("click SpeakFalse", "tap obj_box", "click SpeakFalse", "click aa.equip_2");
+			Assert.Contains(Said("　\n[FFFF00]　　防寒着を手に入れた！\n[FFFFFF]　ぬくぬくあったか…むしろ暑い"), lines);
+			Assert.Contains("anim door door@open", lines);
+			Assert.False(p.Obj("doorcol").activeSelf);
+			Assert.Contains("active itemIcom[1] True", lines);
+			Assert.Contains("active mk_02 True", lines);
+			lines = p.Do("click ACTION", "wait 1.6");
+			Assert.Contains("anim chara_belbevik chara_belbevik@byebye", lines);
+			Assert.Contains("play audioSource BGM[20]", lines);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_belbevik", "equip_1", "chara_taromaru@china", 1, "BGM[9]")]
+	[InlineData("stage02_belbevik", "equip_1", "chara_belbevik@robot", 1, "BGM[19]")]
+	[InlineData("stage03_belbevik", "equip_2", "chara_miko@cat", 2, "BGM[8]")]
+	[InlineData("stage05_belbevik", "equip_1", "chara_belbevik@robot", 1, "BGM[19]")]
+	[InlineData("stage06_belbevik", "equip_3", "chara_miko@think", 2, "BGM[8]")]
+	[InlineData("stage07_belbevik", "equip_3", "chara_belbevik@magic", 3, "BGM[18]")]
+	public void ActionPlaysTheWornCostumeAndPulsesItsCollider(string level, string equip, string anim, int col, string sound)
+	{
+		using (var p = new Play(level))
+		{
+			var lines = p.Do("click SpeakFalse", "click aa." + equip, "click ACTION", "wait 0.3");
+			Assert.Contains("anim chara_belbevik " + anim, lines);
+			Assert.True(p.Obj("clickstop").activeSelf);
+			lines.AddRange(p.Do("wait 2"));
+			int on = lines.IndexOf("active action_col[" + col + "] True");
+			Assert.True(on >= 0 && lines.IndexOf("active action_col[" + col + "] False") > on);
+			Assert.Contains("play audioSource " + sound, lines);
+			Assert.False(p.Obj("clickstop").activeSelf);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+		}
+	}
+
+	[Fact]
+	public void Stage06TheMagicianNeedsTheSeedForItsMagic()
+	{
+		using (var p = new Play("stage06_belbevik"))
+		{
+			var lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "wait 2");
+			Assert.Contains("active seed False", lines);
+			Assert.Contains("anim chara_belbevik chara_belbevik@magic", lines);
+			Assert.Contains("play audioSource BGM[21]", lines);
+			Assert.Contains("active action_col[3] True", lines);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_belbevik", "PuniCon_belbevik")]
+	[InlineData("stage07_belbevik", "PuniCon_miko")]
+	public void TheJoystickWalksTheHeroineOnlyOnceSpeakFalseGivesItBack(string level, string joystick)
+	{
+		using (var p = new Play(level))
+		{
+			var heroine = p.Obj("chara_belbevik").transform;
+			p.Do("walk 30 20 0.5");
+			Assert.Equal(0f, heroine.position.x);
+			var lines = p.Do("click SpeakFalse", "walk 30 20 0.5");
+			Assert.Contains("anim chara_belbevik chara_miko@walk", lines);
+			Assert.True(heroine.position.x > 0.4f && heroine.position.z > 0.3f, heroine.position.ToString());
+			float x = heroine.position.x;
+			p.Do("click HELP", "walk 30 20 0.5");
+			Assert.False(((Behaviour)p.Obj("UIcamera2").GetComponent(joystick)).enabled);
+			Assert.Equal(x, heroine.position.x);
+		}
+	}
+
+	[Theory]
+	[InlineData("stage01_belbevik")]
+	[InlineData("stage02_belbevik")]
+	[InlineData("stage03_belbevik")]
+	[InlineData("stage04_belbevik")]
+	[InlineData("stage05_belbevik")]
+	[InlineData("stage06_belbevik")]
+	[InlineData("stage07_belbevik")]
+	public void GiveUpAsksThenLeavesWithoutAFlagOrGoesBackToPlay(string level)
+	{
+		using (var p = new Play())
+		{
+			StageSaveFlag.soundONOFF = 0;
+			p.Go(level).Do("click SpeakFalse", "click GiveupSel");
+			Assert.True(p.Obj("giveup").activeSelf);
+			Assert.True(p.Obj("clickstop").activeSelf);
+			var lines = p.Do("click GiveupNG");
+			Assert.False(p.Obj("giveup").activeSelf);
+			Assert.False(p.Obj("clickstop").activeSelf);
+			lines.AddRange(p.Do("click HELP", "click Back", "click CamaraOut"));
+			Assert.Equal(1, CharaMainCamera.cameraPoint);
+			Assert.False(p.Obj("help").activeSelf);
+			lines.AddRange(p.Do("click CamaraIn", "click SoundONOFF", "click TWT"));
+			Assert.Equal(0, CharaMainCamera.cameraPoint);
+			Assert.Equal(1, StageSaveFlag.soundONOFF);
+			Assert.Contains(lines, l => l.StartsWith("url http://twitter.com/share"));
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+			string before = string.Join(",", Array.ConvertAll(typeof(StageSaveFlag).GetFields(), f => f.Name == "soundONOFF" ? "" : f.GetValue(null)));
+			p.Do("click GiveupSel", "click GiveupOK");
+			Assert.Equal("Stage_select", p.Level);
+			Assert.Equal(before, string.Join(",", Array.ConvertAll(typeof(StageSaveFlag).GetFields(), f => f.Name == "soundONOFF" ? "" : f.GetValue(null))));
+		}
+	}
+}
