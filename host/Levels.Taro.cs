@@ -23,8 +23,12 @@ static partial class Levels
 			holds.AddRange(new[] { "giveup", "help", "stageclear", "fadein", "memopic", "itempic", "charapic", "charapic_face",
 				"flame02", "flame03", "flame_tuto2", "flame_tuto3", "passbord01", "QUIZ", "box", "itempic_mini", "itempic_mini2" }
 				.Where(fields.Contains).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden));
-			// Stage 07's lift board: the word that the hint of this stage spells (Passward_EV01 is Miko's).
-			if (n == 7) holds.Add(On("passbord01", "Passward_EV02"));
+			// The boards that the stages show as passbord01: the orders of stage 03, the weather of
+			// stage 04, and stage 07's lift, whose word the hint of this stage spells (Passward_EV01 is Miko's).
+			// A board closes the frame that the stage opened with it (flame03) and gives back the stage's frame.
+			if (n == 3) holds.Add(On("passbord01", "Passward1", "flame01=flame03", "flame02=flame"));
+			if (n == 4) holds.Add(On("passbord01", "Passward_tenki", "passbord=passbord01", "flame01=flame03", "flame02=flame"));
+			if (n == 7) holds.Add(On("passbord01", "Passward_EV02", "flame01=flame03", "flame02=flame"));
 			table["stage0" + n + "_belbevik"] = holds.ToArray();
 		}
 		return table;

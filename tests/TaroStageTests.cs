@@ -35,7 +35,13 @@ public class TaroStageTests
 	{
 		using (var p = new Play("stage01_belbevik"))
 		{
-			var lines = p.Do("click TUTO1", "click TUTO2", "click SpeakFalse", "tap chara_lcium");
+			var lines = p.Do("click TUTO1");
+			Assert.Contains("sprite picturesprite_memo tutorial_01", lines);
+			Assert.True(p.Obj("flame_tuto2").activeSelf);
+			lines = p.Do("click TUTO2");
+			Assert.Contains("sprite picturesprite_memo tutorial_02", lines);
+			Assert.False(p.Obj("flame_tuto2").activeSelf);
+			lines = p.Do("click SpeakFalse", "tap chara_lcium");
 			Assert.Contains(Said("うっ…何？\nお…女の子？"), lines);
 			lines = p.Do("click speaknext");
 			Assert.Contains("sprite picturesprite_chara_face chara_lcium03", lines);
@@ -109,7 +115,8 @@ public class TaroStageTests
 			var lines = p.Do("click SpeakFalse", "tap obj_box");
 			Assert.Contains("anim obj_box box@open", lines);
 			Assert.Contains("active itemIcom[0] True", lines);
-			lines = p.Do("click TUTO3", "click SpeakFalse", "click aa.equip_1");
+			Assert.Contains("sprite picturesprite_memo tutorial_03", p.Do("click TUTO3"));
+			lines = p.Do("click SpeakFalse", "click aa.equip_1");
 			Assert.Contains("active mk_01 True", lines);
 			lines = p.Do("tap obj_box");
 			Assert.Contains(Said("\n　からっぽ！"), lines);
@@ -148,6 +155,38 @@ public class TaroStageTests
 			lines = p.Do("click ACTION", "wait 1.6");
 			Assert.Contains("anim chara_belbevik chara_belbevik@byebye", lines);
 			Assert.Contains("play audioSource BGM[20]", lines);
+		}
+	}
+
+	[Fact]
+	public void Stage03EachRightOrderOnTheRegisterAsksForTheNext()
+	{
+		using (var p = new Play("stage03_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap RegiCube");
+			Assert.True(p.Obj("passbord01").activeSelf);
+			var lines = p.Do("type ward01 テレビ", "click passbord01.PASS", "click SpeakFalse", "tap RegiCube");
+			Assert.Contains(Said("\n[FFFF00]　発注ミスです\n　再入力を正確にお願いします"), lines);
+			Assert.Contains(Said("\n[FFFF00]　発注品１の入力をお願いします"), lines);
+			lines = p.Do("type ward01 ミニソファ", "click passbord01.PASS");
+			Assert.False(p.Obj("passbord01").activeSelf);
+			Assert.True(p.Obj("flame").activeSelf);
+			lines = p.Do("click SpeakFalse", "tap RegiCube");
+			Assert.Contains(Said("\n[FFFF00]　発注品２の入力をお願いします"), lines);
+		}
+	}
+
+	[Fact]
+	public void Stage04TheWeatherCodeOpensTheShutter()
+	{
+		using (var p = new Play("stage04_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap PassBoard", "click passbord01.TENKI04", "click passbord01.TENKI04",
+				"click passbord01.TENKI06", "click passbord01.TENKI06", "click passbord01.TENKI07");
+			var lines = p.Do("click passbord01.PASS", "wait 3", "click SpeakFalse", "tap PassBoard");
+			Assert.Contains(Said("\n[FFFF00]　　 　パスコード入力完了\n 　　ロックドアをオープンします"), lines);
+			Assert.Contains(Said("パスコードは入力したから\nシャッターはもう開いてるよ…"), lines);
+			Assert.False(p.Obj("passbord01").activeSelf);
 		}
 	}
 
