@@ -515,7 +515,7 @@ public class Scene_Stage05taro : MonoBehaviour {
 			self_.stageclear.SetActive( true);
 			self_.BGMplay(((int)6));
 			yield return new WaitForSeconds (1.4f);
-			StageSaveFlag.stage05taro=1;
+			StageSaveFlag.stage06taro=1;
 			Application.LoadLevel("Stage_select");
 		}
 	}
