@@ -12,6 +12,7 @@ public class TaroStageTests
 	[InlineData("stage02_belbevik", "Scene_Stage02taro", "stage03taro")]
 	[InlineData("stage03_belbevik", "Scene_Stage03taro", "stage04taro")]
 	[InlineData("stage04_belbevik", "Scene_Stage04taro", "stage05taro")]
+	[InlineData("stage05_belbevik", "Scene_Stage05taro", "stage06taro")]
 	[InlineData("stage06_belbevik", "Scene_Stage06taro", "stage07taro")]
 	public void TheHeroineAtTheExitClearsTheStage(string level, string stage, string flag)
 	{
@@ -122,6 +123,8 @@ public class TaroStageTests
 			Assert.Contains(Said("\n　からっぽ！"), lines);
 			lines = p.Do("click SpeakFalse", "tap EV_buttun", "wait 2");
 			Assert.Contains("move EV (-8.3, 0.7, 22.8)", lines);
+			p.Do("click aa.stageselect");
+			Assert.Equal("stageselect", p.Level);
 		}
 	}
 
