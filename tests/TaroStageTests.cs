@@ -193,6 +193,25 @@ public class TaroStageTests
 		}
 	}
 
+	[Fact]
+	public void Stage05AWrongQuizAnswerStartsOverAndTheLastGivesThePrizeBox()
+	{
+		using (var p = new Play("stage05_belbevik"))
+		{
+			var lines = p.Do("click SpeakFalse", "tap obj_exchanger", "click SpeakFalse", "click QUIZ_02", "click QUIZ_03", "click QUIZ_NG");
+			Assert.Contains(Said("\n　[FFFD77]両替をして100円玉を手に入れた"), lines);
+			Assert.Contains(Said("\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！"), lines);
+			Assert.True(p.Obj("QUIZ_no[1]").activeSelf);
+			Assert.False(p.Obj("QUIZ_no[3]").activeSelf);
+			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+			p.Do("click QUIZ_02", "click QUIZ_03", "click QUIZ_04", "click QUIZ_05", "click QUIZ_06", "click QUIZ_07", "wait 2");
+			Assert.True(p.Obj("box").activeSelf);
+			Assert.Contains("move box (18.7, 1.1, 7.8)", p.Lines);
+			lines = p.Do("click SpeakFalse", "tap BG_GameCenter_game02");
+			Assert.Contains(Said("クイズっていうか\n記憶力テストっていうか…\nまあそれはそれでいっか"), lines);
+		}
+	}
+
 	[Theory]
 	[InlineData("stage01_belbevik", "equip_1", "chara_taromaru@china", 1, "BGM[9]")]
 	[InlineData("stage02_belbevik", "equip_1", "chara_belbevik@robot", 1, "BGM[19]")]
