@@ -1,7 +1,7 @@
 // The host's level table: the objects of the Taromaru stages (stage0N_belbevik) that carry game scripts.
 // Each stage fetches a Game_item_miko from `aa` and reads the joystick on UIcamera2: PuniCon_belbevik,
 // but PuniCon_miko in stage 07. The joystick walks chara_belbevik, the object that the exit trigger
-// compares, which is also the stage's mainchara. The boxes and action colliders start hidden.
+// compares, which is also the stage's mainchara. The boxes, stage 05's quiz and prize box, and the action colliders start hidden.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -21,8 +21,8 @@ static partial class Levels
 				On("UIcamera2", n == 7 ? "PuniCon_miko" : "PuniCon_belbevik", "mainChar=chara_belbevik"),
 			};
 			holds.AddRange(new[] { "giveup", "help", "stageclear", "fadein", "memopic", "itempic", "charapic", "charapic_face",
-				"flame02", "flame03", "flame_tuto2", "flame_tuto3", "passbord01", "QUIZ", "box", "itempic_mini", "itempic_mini2" }
-				.Where(fields.Contains).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden));
+				"flame02", "flame03", "flame_tuto2", "flame_tuto3", "passbord01", "itempic_mini", "itempic_mini2" }
+				.Concat(n == 5 ? new[] { "QUIZ", "box" } : new string[0]).Where(fields.Contains).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden));
 			// The boards that the stages show as passbord01: the orders of stage 03, the weather of
 			// stage 04, and stage 07's lift, whose word the hint of this stage spells (Passward_EV01 is Miko's).
 			// A board closes the frame that the stage opened with it (flame03) and gives back the stage's frame.
