@@ -86,6 +86,54 @@ public partial class HitAction_downtaro : MonoBehaviour
 				this.other = other;
 				owner = self_;
 			}
+
+			/// <summary>
+			/// The first call knocks taro down behind the fade and waits 0.7 s, state 2 fades back
+			/// and waits 0.5 s, state 3 sets the flag and ends. State 1 is the finished state.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					default:
+					{
+						if (((UnityEngine.Object)((Component)other).gameObject).name == "fighter_col")
+						{
+							// The collider goes off first, as in HitAction_magictaro, so the stay
+							// does not restart this while the waits run.
+							((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = false;
+							owner.ef2 = (TweenAlpha)(object)owner.fadein.GetComponent(typeof(TweenAlpha));
+							((UITweener)owner.ef2).Play(true);
+							owner.fadein.SetActive(true);
+							owner.BGMplay(0);
+							((Component)owner).animation.CrossFade("chara_miko@down01", 1f);
+							owner.belbevik.SetActive(false);
+							return Yield(2, new WaitForSeconds(0.7f));
+						}
+						YieldDefault(1);
+						return false;
+					}
+					case 2:
+					{
+						((UITweener)owner.ef2).Play(false);
+						return Yield(3, new WaitForSeconds(0.5f));
+					}
+					case 3:
+					{
+						owner.fadein.SetActive(false);
+						((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = true;
+						// FlagInt must be in 0 to 11 to fit gameflag's twelve entries.
+						owner.js.gameflag[owner.FlagInt] = true;
+						((Behaviour)(HitAction_downtaro)(object)((Component)owner).GetComponent(typeof(HitAction_downtaro))).enabled = false;
+						YieldDefault(1);
+						return false;
+					}
+					case 1:
+					{
+						return false;
+					}
+				}
+			}
 		}
 	}
 }

@@ -92,6 +92,56 @@ public partial class HitAction_minamistage : MonoBehaviour
 				this.other = other;
 				owner = self_;
 			}
+
+			/// <summary>
+			/// The first call fades out and waits 0.7 s, state 2 moves minami to MovePoint, swaps
+			/// the doors and the flags behind the fade and waits 0.5 s, state 3 ends. State 1 is the
+			/// finished state.
+			/// </summary>
+			public override bool MoveNext()
+			{
+				switch (_state)
+				{
+					default:
+					{
+						if (((UnityEngine.Object)((Component)other).gameObject).name == "chara_minami")
+						{
+							((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = false;
+							owner.ef2 = (TweenAlpha)(object)owner.fadein.GetComponent(typeof(TweenAlpha));
+							((UITweener)owner.ef2).Play(true);
+							owner.fadein.SetActive(true);
+							owner.BGMplay(0);
+							return Yield(2, new WaitForSeconds(0.7f));
+						}
+						YieldDefault(1);
+						return false;
+					}
+					case 2:
+					{
+						// As in HitAction_nurseopen: posi and rota are stored to match the new pose.
+						owner.js.character.transform.position = owner.MovePoint;
+						owner.js.posi = owner.MovePoint;
+						owner.js.rota = owner.js.character.transform.localEulerAngles.y;
+						owner.DoorObj.SetActive(false);
+						owner.DoorObj2.SetActive(true);
+						owner.js.gameflag[owner.FlagIntON] = true;
+						owner.js.gameflag[owner.FlagIntOFF] = false;
+						((UITweener)owner.ef2).Play(false);
+						return Yield(3, new WaitForSeconds(0.5f));
+					}
+					case 3:
+					{
+						owner.fadein.SetActive(false);
+						((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = true;
+						YieldDefault(1);
+						return false;
+					}
+					case 1:
+					{
+						return false;
+					}
+				}
+			}
 		}
 	}
 }
