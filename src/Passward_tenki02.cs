@@ -7,7 +7,7 @@ using UnityEngine;
 [System.Serializable] public class Passward_tenki02 : MonoBehaviour {
 
 
-	public AudioClip[] BGM= new AudioClip[2];
+	public AudioClip[] BGM= new AudioClip[3];
 
 
 	public AudioSource audioSource;

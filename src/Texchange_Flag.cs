@@ -7,7 +7,7 @@ using UnityEngine;
 [System.Serializable]
 public class Texchange_Flag : MonoBehaviour
 {
-	public Texture[] playerTexture = new Texture[12];
+	public Texture[] playerTexture = new Texture[13];
 	public GameObject aa;
 	public Game_item_twin js;
 	
