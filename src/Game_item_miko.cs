@@ -42,7 +42,7 @@ public class Game_item_miko : MonoBehaviour
 		// Only indices 0 to 6 are read or written here; the three extra slots are never touched by
 		// this class.
 		equipitem = new bool[10];
-		gameflag = new bool[12];
+		gameflag = new bool[51];
 	}
 
 	public virtual void stageselect()

@@ -49,7 +49,7 @@ public class Game_item_twin : MonoBehaviour
 		// Two independent groups of seven: 0 to 6 drive mk_00 to mk_06 and 7 to 13 drive mk_07 to
 		// mk_13, so one item from each group can be equipped at once.
 		equipitem = new bool[14];
-		gameflag = new bool[12];
+		gameflag = new bool[23];
 	}
 
 	public virtual void stageselect()
