@@ -122,7 +122,6 @@ public partial class HitAction_downtaro : MonoBehaviour
 					{
 						owner.fadein.SetActive(false);
 						((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = true;
-						// FlagInt must be in 0 to 11 to fit gameflag's twelve entries.
 						owner.js.gameflag[owner.FlagInt] = true;
 						((Behaviour)(HitAction_downtaro)(object)((Component)owner).GetComponent(typeof(HitAction_downtaro))).enabled = false;
 						YieldDefault(1);

@@ -59,7 +59,7 @@ public class HitAction_magictaro : MonoBehaviour
 			yield return new WaitForSeconds(0.5f);
 			fadein.SetActive(true);
 			((Collider)(CapsuleCollider)(object)((Component)this).GetComponent(typeof(CapsuleCollider))).enabled = true;
-			// FlagInt must be in 0 to 11 to fit gameflag's twelve entries.
+			// FlagInt must be in 0 to 22 to fit gameflag's twenty-three entries.
 			js.gameflag[FlagInt] = true;
 			((Behaviour)(HitAction_magictaro)(object)((Component)this).GetComponent(typeof(HitAction_magictaro))).enabled = false;
 		}
