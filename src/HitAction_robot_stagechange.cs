@@ -9,7 +9,7 @@ public class HitAction_robot_stagechange : MonoBehaviour
 	public Texture playerTexture3;
 	public AudioClip[] BGM = new AudioClip[6];
 	public AudioSource audioSource;
-	public GameObject[] obj = new GameObject[3];
+	public GameObject[] obj = new GameObject[4];
 	
 	public GameObject aa;
 	public Game_item_miko js;
