@@ -35,7 +35,7 @@ static partial class Levels
 	};
 
 	/// <summary>A game script on a named object of the scene, the fields that the scene points at
-	/// other objects (field → object), and whether the object starts hidden.</summary>
+	/// other objects (field → object) or sizes (field → [N]), and whether the object starts hidden.</summary>
 	public sealed class Hold
 	{
 		public string Object, Script;
@@ -43,7 +43,7 @@ static partial class Levels
 		public readonly Dictionary<string, string> Links = new Dictionary<string, string>();
 	}
 
-	/// <summary>SCRIPT on OBJECT; each link "field=object".</summary>
+	/// <summary>SCRIPT on OBJECT; each link "field=object", or "field=[N]" for an array that the scene holds N long.</summary>
 	static Hold On(string obj, string script, params string[] links)
 	{
 		var h = new Hold { Object = obj, Script = script };

@@ -1,7 +1,7 @@
 // The player: does Unity's part for the game's scripts. It loads a level (the script that its scene
 // holds and the game scripts on its objects, each public reference field filled as the scene
-// would), runs frames of 1/60 s (Start, Update, coroutines, tweens, destroys, level changes), and
-// takes the commands that a player gives (click, tap, walk, type, touch, add, wait, level, show).
+// would), runs frames of 1/60 s (Start, FixedUpdate, Update, coroutines, tweens, destroys, level
+// changes), and takes the commands that a player gives (click, tap, walk, type, touch, add, wait, level, show).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -59,7 +59,9 @@ public sealed class Player
 			foreach (Levels.Hold h in holds)
 			{
 				if (h.Script != null) placed.Add(Put(h.Object, h.Script));
-				foreach (var link in h.Links) Field(Object(h.Object), link.Key, Object(link.Value));
+				foreach (var link in h.Links)
+					if (link.Value.StartsWith("[")) Size(Object(h.Object), link.Key, int.Parse(link.Value.Trim('[', ']')));
+					else Field(Object(h.Object), link.Key, Object(link.Value));
 				if (h.Inactive) Object(h.Object).SetActive(false);
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
@@ -91,6 +93,20 @@ public sealed class Player
 			FieldInfo f = c.GetType().GetField(field, Public);
 			if (f == null) continue;
 			f.SetValue(c, f.FieldType == typeof(GameObject) ? value : f.FieldType == typeof(Transform) ? value.transform : (object)value.GetComponent(f.FieldType));
+		}
+	}
+
+	/// <summary>The array as long as the scene holds it (the script's own length is only its default), its values kept.</summary>
+	static void Size(GameObject obj, string field, int length)
+	{
+		foreach (Component c in obj.Components)
+		{
+			FieldInfo f = c.GetType().GetField(field, Public);
+			if (f == null || !f.FieldType.IsArray) continue;
+			var from = (Array)f.GetValue(c);
+			Array to = Array.CreateInstance(f.FieldType.GetElementType(), length);
+			if (from != null) Array.Copy(from, to, Math.Min(from.Length, length));
+			f.SetValue(c, to);
 		}
 	}
 
@@ -145,6 +161,8 @@ public sealed class Player
 	{
 		foreach (MonoBehaviour mb in Running())
 			if (!mb.started) Begin(mb);
+		foreach (MonoBehaviour mb in Running())
+			if (mb.gameObject.activeSelf && mb.enabled) Send(mb, "FixedUpdate");
 		foreach (MonoBehaviour mb in Running())
 			if (mb.gameObject.activeSelf && mb.enabled) Send(mb, "Update");
 		foreach (Coroutine c in Engine.Coroutines.ToList())
