@@ -1313,6 +1313,7 @@ public virtual IEnumerator speak_OK () //正解展開
     BGMplay(13);
     yield return new WaitForSeconds(2);
 
+    StageSaveFlag.stage14 = 1;
     Application.LoadLevel("stage_select");
 
   }
