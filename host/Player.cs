@@ -32,9 +32,19 @@ public sealed class Player
 		Engine.QuitAsked = false;
 		Time.time = 0f;
 		Time.timeScale = 1f;
-		// Static fields start as a new process starts them.
+		// Static fields start as a new process starts them. A type initializer that has run once does
+		// nothing when invoked through reflection, so each is called again through IL.
 		foreach (Type t in Game.GetTypes().Where(t => t.TypeInitializer != null && !t.ContainsGenericParameters))
-			t.TypeInitializer.Invoke(null, null);
+			Rerun(t.TypeInitializer);
+	}
+
+	static void Rerun(ConstructorInfo initializer)
+	{
+		var m = new System.Reflection.Emit.DynamicMethod("cctor", null, Type.EmptyTypes, initializer.Module, true);
+		System.Reflection.Emit.ILGenerator il = m.GetILGenerator();
+		il.Emit(System.Reflection.Emit.OpCodes.Call, initializer);
+		il.Emit(System.Reflection.Emit.OpCodes.Ret);
+		m.Invoke(null, null);
 	}
 
 	// ----- levels -----
