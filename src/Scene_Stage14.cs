@@ -610,6 +610,26 @@ public class Scene_Stage14 : MonoBehaviour {
 		// "EscapeOK4", so each value in use needs a coroutine with that exact name.
 		StartCoroutine("EscapeOK"+charaOK_val.ToString()+"");
 	}
+	//仲間の脱出：gameflag[10+charaOK_val]（11～16、19～22）
+	public IEnumerator EscapeOK1(){ return EscapeOK(chara_dornemex); }
+	public IEnumerator EscapeOK2(){ return EscapeOK(chara_runaru); }
+	public IEnumerator EscapeOK3(){ return EscapeOK(chara_takuto); }
+	public IEnumerator EscapeOK4(){ return EscapeOK(chara_lcium); }
+	public IEnumerator EscapeOK5(){ return EscapeOK(chara_bucyo); }
+	public IEnumerator EscapeOK6(){ return EscapeOK(chara_kasumi); }
+	public IEnumerator EscapeOK9(){ return EscapeOK(chara_minami); }
+	public IEnumerator EscapeOK10(){ return EscapeOK(chara_miwa); }
+	public IEnumerator EscapeOK11(){ return EscapeOK(chara_homare); }
+	public IEnumerator EscapeOK12(){ return EscapeOK(chara_kaicyo); }
+	IEnumerator EscapeOK(GameObject chara){
+		js.gameflag[10+charaOK_val]=true;
+		chara.SetActive(false);
+		BGMplay(5);
+		// Reset before SpeakFalse, so that it gives control back without starting CHARAOK again.
+		charaOK_val=0;
+		SpeakFalse();
+		yield break;
+	}
 
 	public IEnumerator CLEAR(){
 		ef2=fadein.GetComponent(typeof(TweenAlpha))as TweenAlpha;
