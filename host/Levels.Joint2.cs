@@ -1,12 +1,46 @@
 // The host's level table: the objects of the joint stages Stage13, Stage14 and stageEX that carry game scripts.
+// Stage13: the monitor's Texchange_Flag1 reads the stage's script from its `aa`; here that `aa` is
+// the object that holds Scene_Stage13. Stage14: both heroines, each with her own joystick; the
+// fields UIcamera_X (read by CHANGE) and UIcamera2_X (read by CHARASTOP and SpeakFalse) name the
+// one joystick object of heroine X. The arrays are as long as the scenes hold them (BGMplay(32),
+// action_col[13], gameflag[22] ...).
 using System.Collections.Generic;
+using System.Linq;
 
 static partial class Levels
 {
 	static Dictionary<string, Hold[]> Joint2()
 	{
+		Hold[] stage13 = new[]
+		{
+			On("Scene_Stage13", null, "BGM=[14]"),
+			On("monitor", "Texchange_Flag1", "aa=Scene_Stage13"),
+		}.Concat(new[] { "select[0]", "select[1]", "select[2]", "select[3]", "sel_OK", "sel_NG", "giveup", "gameend", "stageclear",
+			"flame_none", "flame_gameover", "fadein", "nameflame", "charapic", "charapic_face" }.Select(Hidden)).ToArray();
+
+		Hold[] stage14 = new[]
+		{
+			On("Scene_Stage14", null, "BGM=[33]", "action_col=[14]", "action_efe=[14]", "action_ins=[14]",
+				"UIcamera_miko=UIcamera2_miko", "UIcamera_belbevik=UIcamera2_belbevik",
+				"chara_taromaru=chara_belbevik", "efeectcol=chara_miko", "efeectcol2=chara_belbevik"),
+			On("aa", "Game_item_twin", "gameflag=[23]"),
+			On("UIcamera2_miko", "PuniCon_miko", "mainChar=chara_miko"),
+			On("UIcamera2_belbevik", "PuniCon_belbevik", "mainChar=chara_belbevik"),
+		}.Concat(new[] { "chara_father", "stageclear", "stageclear2", "stageend", "giveup", "help", "fadein", "fadein2",
+			"flame02", "flame03", "down_col", "belbevik_set", "UIcamera2_belbevik", "charapic", "charapic_face", "itempic", "memopic" }.Select(Hidden)).ToArray();
+
+		Hold[] stageEX = new[]
+		{
+			On("Scene_StageEX", null, "BGM=[26]", "action_col=[7]", "action_efe=[7]", "action_ins=[7]", "icon_chara=[11]",
+				"mainchara=chara_miko", "efeectcol=chara_miko", "chara_taromaru=chara_belbevik", "chara_miko2=chara_mikoD"),
+			On("aa", "Game_item_miko", "gameflag=[25]"),
+			On("UIcamera2", "PuniCon_miko", "mainChar=chara_miko"),
+		}.Concat(new[] { "stageclear", "stageclear2", "anotheropen", "giveup", "help", "fadein", "mikomiko", "warp01",
+			"charapic", "charapic_face", "itempic", "memopic" }.Select(Hidden)).ToArray();
+
 		return new Dictionary<string, Hold[]>
 		{
+			{ "Stage13", stage13 }, { "Stage14", stage14 }, { "stageEX", stageEX },
 		};
 	}
 }
