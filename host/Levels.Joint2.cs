@@ -27,7 +27,8 @@ static partial class Levels
 			On("UIcamera2_miko", "PuniCon_miko", "mainChar=chara_miko"),
 			On("UIcamera2_belbevik", "PuniCon_belbevik", "mainChar=chara_belbevik"),
 		}.Concat(new[] { "chara_father", "stageclear", "stageclear2", "stageend", "giveup", "help", "fadein", "fadein2",
-			"flame02", "flame03", "down_col", "belbevik_set", "UIcamera2_belbevik", "charapic", "charapic_face", "itempic", "memopic" }.Select(Hidden)).ToArray();
+			"flame02", "flame03", "down_col", "belbevik_set", "UIcamera2_belbevik", "charapic", "charapic_face", "itempic", "memopic" }
+			.Concat(Enumerable.Range(0, 14).Select(i => "action_col[" + i + "]")).Select(Hidden)).ToArray();
 
 		Hold[] stageEX = new[]
 		{
@@ -36,7 +37,8 @@ static partial class Levels
 			On("aa", "Game_item_miko", "gameflag=[25]"),
 			On("UIcamera2", "PuniCon_miko", "mainChar=chara_miko"),
 		}.Concat(new[] { "stageclear", "stageclear2", "anotheropen", "giveup", "help", "fadein", "mikomiko", "warp01",
-			"charapic", "charapic_face", "itempic", "memopic" }.Select(Hidden)).ToArray();
+			"charapic", "charapic_face", "itempic", "memopic" }
+			.Concat(Enumerable.Range(0, 7).Select(i => "action_col[" + i + "]")).Select(Hidden)).ToArray();
 
 		return new Dictionary<string, Hold[]>
 		{
