@@ -1,7 +1,7 @@
 // The joint stages Stage13, Stage14 and stageEX, played from their levels: Stage13's discussion to
 // its right answer (which opens stage 14) or a wrong one, Stage14's three endings, switching
-// heroine, walking and a costume's ACTION, stageEX's hide-and-seek and its two exits, give-up.
-using System.Collections.Generic;
+// its right answer (which opens stage 14) or a wrong one, Stage14's three endings and its time running out,
+// switching heroine, walking and a costume's ACTION, stageEX's hide-and-seek and its two exits, give-up.
 using System.Linq;
 using Xunit;
 
@@ -108,6 +108,25 @@ public class JointStageTests2
 			Assert.Contains("LoadLevel Stage_select", lines);
 			Assert.Equal(everyoneOut ? 1 : 0, StageSaveFlag.stageED02);
 			Assert.Equal(everyoneOut ? 0 : 1, StageSaveFlag.stageED03);
+		}
+	}
+
+	[Fact]
+	public void Stage14TimeRunningOutEndsTheStageWithoutAnEnding()
+	{
+		using (var p = new Play("Stage14"))
+		{
+			// The scene gives the time; a trigger of the stage starts the count (flag 9).
+			p.Script<Scene_Stage14>().TimeGage = 2;
+			p.Do("click SpeakFalse");
+			p.Script<Game_item_twin>().gameflag[9] = true;
+			var lines = p.Do("wait 1.1");
+			Assert.Contains("text timetext 1", lines);
+			lines = p.Do("wait 1.6");
+			Assert.True(p.Obj("stageend").activeSelf);
+			lines.AddRange(p.Do("wait 2.5"));
+			Assert.Contains("LoadLevel Stage_select", lines);
+			Assert.Equal(0, StageSaveFlag.stageED01 + StageSaveFlag.stageED02 + StageSaveFlag.stageED03);
 		}
 	}
 
