@@ -1,7 +1,8 @@
 // The joint stages Stage13, Stage14 and stageEX, played from their levels: Stage13's discussion to
-// its right answer (which opens stage 14) or a wrong one, Stage14's three endings, switching
-// its right answer (which opens stage 14) or a wrong one, Stage14's three endings and its time running out,
-// switching heroine, walking and a costume's ACTION, stageEX's hide-and-seek and its two exits, give-up.
+// its right answer (which opens stage 14) or a wrong one, Stage14's three endings and its time running
+// out, switching heroine, walking and a costume's ACTION, stageEX's hide-and-seek and its two exits,
+// give-up.
+using System.Collections.Generic;
 using System.Linq;
 using Xunit;
 
