@@ -1,7 +1,7 @@
 // The player: does Unity's part for the game's scripts. It loads a level (the script that its scene
 // holds and the game scripts on its objects, each public reference field filled as the scene
-// would), runs frames of 1/60 s (Start, Update, coroutines, tweens, destroys, level changes), and
-// takes the commands that a player gives (click, tap, walk, type, touch, add, wait, level, show).
+// would), runs frames of 1/60 s (Start, FixedUpdate, Update, coroutines, tweens, destroys, level
+// changes), and takes the commands that a player gives (click, tap, walk, type, touch, add, wait, level, show).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -161,6 +161,8 @@ public sealed class Player
 	{
 		foreach (MonoBehaviour mb in Running())
 			if (!mb.started) Begin(mb);
+		foreach (MonoBehaviour mb in Running())
+			if (mb.gameObject.activeSelf && mb.enabled) Send(mb, "FixedUpdate");
 		foreach (MonoBehaviour mb in Running())
 			if (mb.gameObject.activeSelf && mb.enabled) Send(mb, "Update");
 		foreach (Coroutine c in Engine.Coroutines.ToList())
