@@ -519,8 +519,8 @@ public class Scene_Stage05miko : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Reaching this trigger with the player clears the stage by itself and marks stage05 done,
-	/// unlike the box path which marks stage06.
+	/// Reaching this trigger with the player clears the stage by itself and marks stage06, as the
+	/// box path does.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{
@@ -534,7 +534,7 @@ public class Scene_Stage05miko : MonoBehaviour
 			stageclear.SetActive(true);
 			BGMplay(6);
 			yield return new WaitForSeconds(1.4f);
-			StageSaveFlag.stage05 = 1;
+			StageSaveFlag.stage06 = 1;
 			Application.LoadLevel("Stage_select");
 		}
 	}

@@ -19,6 +19,7 @@ public class MikoStageTests
 	[Theory]
 	[InlineData("stage01_miko", "Scene_Stage01miko", 0, "stage02")]
 	[InlineData("stage04_miko", "Scene_Stage04miko", 2, "stage05")]
+	[InlineData("stage05_miko", "Scene_Stage05miko", 2, "stage06")]
 	[InlineData("stage06_miko", "Scene_Stage06miko", 3, "stage07")]
 	public void StartsWithItsMessageAndItemsThenTheHeroineAtTheExitUnlocksTheNextStage(string level, string script, int items, string next)
 	{
