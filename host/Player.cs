@@ -1,7 +1,8 @@
 // The player: does Unity's part for the game's scripts. It loads a level (the script that its scene
 // holds and the game scripts on its objects, each public reference field filled as the scene
 // would), runs frames of 1/60 s (Start, FixedUpdate, Update, coroutines, tweens, destroys, level
-// changes), and takes the commands that a player gives (click, tap, walk, type, touch, add, wait, level, show).
+// changes), and takes the commands that a player gives (click, tap, walk, type, touch, add, wait,
+// level, show).
 using System;
 using System.Collections;
 using System.Collections.Generic;

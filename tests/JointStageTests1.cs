@@ -8,8 +8,6 @@ using Xunit;
 public class JointStageTests1
 {
 	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
-	// Progress not yet made, whatever an earlier run in this process left in the static flags.
-	static void Unset(params string[] names) { foreach (string n in names) typeof(StageSaveFlag).GetField(n).SetValue(null, 0); }
 	static void NoErrors(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }
 
 	[Theory]
@@ -20,7 +18,6 @@ public class JointStageTests1
 	{
 		using (var p = new Play(level))
 		{
-			Unset(next);
 			p.Do("click SpeakFalse", clear, "wait 0.7");
 			Assert.True(p.Obj("stageclear").activeSelf);
 			Assert.Equal(0, Flag(next));
@@ -36,7 +33,6 @@ public class JointStageTests1
 	{
 		using (var p = new Play("Stage08"))
 		{
-			Unset("stage09");
 			p.Do("click SpeakFalse", "tap obj_box1");
 			Assert.False(p.Script<Game_item_twin>().item[9]);
 			p.Do("click SpeakFalse", "tap obj_box2", "click SpeakFalse", "click aa.equip_4");
@@ -68,7 +64,6 @@ public class JointStageTests1
 	{
 		using (var p = new Play("Stage11"))
 		{
-			Unset(flag, other);
 			bool[] f = p.Script<Game_item_twin>().gameflag;
 			f[a] = f[b] = f[c] = true;
 			p.Do("wait 0.7");
@@ -182,7 +177,6 @@ public class JointStageTests1
 	{
 		using (var p = new Play("Stage10"))
 		{
-			Unset("stage11", "soundONOFF");
 			p.Do("click SpeakFalse", "click GiveupSel");
 			Assert.True(p.Obj("giveup").activeSelf);
 			Assert.False(p.Script<PuniCon_miko>().enabled);

@@ -4,14 +4,6 @@ using Xunit;
 
 public class MikoStageTests
 {
-	// A new save: progress as a first game has it (a Play's static flags can outlive it in one test run).
-	static Play Fresh(string level)
-	{
-		var p = new Play();
-		foreach (var f in typeof(StageSaveFlag).GetFields()) f.SetValue(null, 0);
-		return p.Go(level);
-	}
-
 	static string Said(Play p) { return p.Obj("speaktext").GetComponent<UILabel>().text; }
 	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 	static bool Walks(Play p) { return p.Script<PuniCon_miko>().enabled; }
@@ -23,7 +15,7 @@ public class MikoStageTests
 	[InlineData("stage06_miko", "Scene_Stage06miko", 3, "stage07")]
 	public void StartsWithItsMessageAndItemsThenTheHeroineAtTheExitUnlocksTheNextStage(string level, string script, int items, string next)
 	{
-		using (var p = Fresh(level))
+		using (var p = new Play(level))
 		{
 			Assert.Contains("クリア条件", Said(p));
 			Assert.False(Walks(p));
@@ -46,7 +38,7 @@ public class MikoStageTests
 	[Fact]
 	public void Stage02TheCashierHandsBackAWrongPairAndOpensTheDoorForExactly1000Yen()
 	{
-		using (var p = Fresh("stage02_miko"))
+		using (var p = new Play("stage02_miko"))
 		{
 			Assert.True(p.Obj("itemIcom[0]").activeSelf);
 			p.Do("click SpeakFalse", "tap shine_bento", "click SpeakFalse", "tap shine_meet", "click SpeakFalse", "tap shine_ice");
@@ -68,7 +60,7 @@ public class MikoStageTests
 	[Fact]
 	public void Stage05TheBoxGivesTheNurseCostumeAndItsLastLineClearsTheStage()
 	{
-		using (var p = Fresh("stage05_miko"))
+		using (var p = new Play("stage05_miko"))
 		{
 			p.Do("click SpeakFalse", "tap obj_box");
 			Assert.Contains("ナース服を手に入れた", Said(p));
@@ -84,7 +76,7 @@ public class MikoStageTests
 	[Fact]
 	public void Stage07AWrongPasswordAsksAgainAndTheRightOneStartsTheLiftToTheClear()
 	{
-		using (var p = Fresh("stage07_miko"))
+		using (var p = new Play("stage07_miko"))
 		{
 			p.Do("click SpeakFalse", "tap EV_buttun");
 			Assert.True(p.Obj("passbord01").activeSelf);
@@ -113,7 +105,7 @@ public class MikoStageTests
 	[InlineData("stage07_miko", "obj_paper", "「し」→「ん」")]
 	public void TappingAnObjectStopsTheHeroineAndSaysItsLineUntilTheBoxIsClosed(string level, string obj, string line)
 	{
-		using (var p = Fresh(level))
+		using (var p = new Play(level))
 		{
 			p.Do("click SpeakFalse", "tap");
 			Assert.False(p.Obj("speak").activeSelf);
@@ -132,7 +124,7 @@ public class MikoStageTests
 	[Fact]
 	public void Stage01TheBoxGivesTheCostumeOnceAndEquippingItChangesTheModelAndTheCompanionsLine()
 	{
-		using (var p = Fresh("stage01_miko"))
+		using (var p = new Play("stage01_miko"))
 		{
 			p.Do("click TUTO1", "click TUTO2");
 			Assert.Equal("tutorial_02", p.Obj("picturesprite_memo").GetComponent<UISprite>().spriteName);
@@ -161,7 +153,7 @@ public class MikoStageTests
 	[InlineData("stage07_miko", 3, "nurse")]
 	public void ActionPlaysTheEquippedCostumesMoveAndPulsesItsColliderOnce(string level, int costume, string move)
 	{
-		using (var p = Fresh(level))
+		using (var p = new Play(level))
 		{
 			p.Do("click SpeakFalse", "click aa.equip_" + costume);
 			var lines = p.Do("click ACTION", "wait 0.3");
@@ -185,7 +177,7 @@ public class MikoStageTests
 	[InlineData("stage07_miko")]
 	public void TheJoystickWalksTheHeroineOnlyWhileNothingHoldsHer(string level)
 	{
-		using (var p = Fresh(level))
+		using (var p = new Play(level))
 		{
 			Transform hero = p.Obj("chara_miko").transform;
 			p.Do("walk 100 20 0.5");
@@ -215,7 +207,7 @@ public class MikoStageTests
 	[InlineData("stage07_miko")]
 	public void GivingUpAsksFirstAndThenLeavesWithoutAnyFlag(string level)
 	{
-		using (var p = Fresh(level))
+		using (var p = new Play(level))
 		{
 			p.Do("click SpeakFalse", "click GiveupSel");
 			Assert.True(p.Obj("giveup").activeSelf);

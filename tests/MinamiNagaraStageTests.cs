@@ -4,15 +4,6 @@ using Xunit;
 
 public class MinamiNagaraStageTests
 {
-	// Each test starts as a first game would: no stage of these cleared, no tablet found.
-	// (Play does not bring static fields back to their first values in this runtime.)
-	public MinamiNagaraStageTests()
-	{
-		foreach (string f in new[] { "stage02", "stage02minami", "stage03minami", "stage04minami", "stage05minami", "stage12minami",
-			"stageOPnagara", "stage02nagara", "stageEDnagara", "archives07", "archives08", "archives12", "soundONOFF" })
-			typeof(StageSaveFlag).GetField(f).SetValue(null, 0);
-	}
-
 	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 
 	static void NoException(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }

@@ -9,9 +9,8 @@ public class Stage12Tests
 
 	static Play Level()
 	{
-		var p = new Play();
-		StageSaveFlag.soundONOFF = 0;	// a new run starts with the sound on (another test may leave it off)
-		p.Go("Stage12").Do("click SpeakFalse");
+		var p = new Play("Stage12");
+		p.Do("click SpeakFalse");
 		return p;
 	}
 

@@ -278,10 +278,9 @@ public class TaroStageTests
 	[InlineData("stage07_belbevik")]
 	public void GiveUpAsksThenLeavesWithoutAFlagOrGoesBackToPlay(string level)
 	{
-		using (var p = new Play())
+		using (var p = new Play(level))
 		{
-			StageSaveFlag.soundONOFF = 0;
-			p.Go(level).Do("click SpeakFalse", "click GiveupSel");
+			p.Do("click SpeakFalse", "click GiveupSel");
 			Assert.True(p.Obj("giveup").activeSelf);
 			Assert.True(p.Obj("clickstop").activeSelf);
 			var lines = p.Do("click GiveupNG");
