@@ -6,7 +6,7 @@ using System.Collections;
 
 [System.Serializable]
 public class Scene_Stage01taro : MonoBehaviour {
-	public AudioClip[] BGM = new AudioClip[12];
+	public AudioClip[] BGM = new AudioClip[6];
 	public AudioSource audioSource;
 	public AudioClip[] BGM2 = new AudioClip[3];
 	public AudioSource audioSource2;

@@ -7,7 +7,7 @@ public class Scene_Stage03taro : MonoBehaviour {
 
 
 	//音源
-	public AudioClip[] BGM = new AudioClip[20];
+	public AudioClip[] BGM = new AudioClip[6];
 	//064ゲーム内Bgmリスト//効果音も混じりますので注意
 	
 	public AudioSource audioSource;
@@ -760,7 +760,8 @@ public class Scene_Stage03taro : MonoBehaviour {
 	//音楽FUNCTION
 	public void	 BGMplay(int BGMno){
 		// Throws IndexOutOfRange if BGMno is not below the inspector-set length of BGM; ACTION
-		// calls with 19, the door with 6, so BGM needs at least 20 entries.
+		// calls with 19, the door with 6, so BGM needs at least 20 entries despite the initial
+		// size of 6.
 		audioSource.clip = BGM[BGMno];
 		audioSource.Play();
 	}

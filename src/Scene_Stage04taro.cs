@@ -71,13 +71,13 @@ public partial class Scene_Stage04taro : MonoBehaviour
 	public TweenAlpha ef2;
 
 	/// <summary>
-	/// Fixed sizes set here cap the indices used elsewhere: BGM takes clip numbers 0 to 20, BGM2 0
+	/// Fixed sizes set here cap the indices used elsewhere: BGM takes clip numbers 0 to 5, BGM2 0
 	/// to 2, and the action arrays 0 to 5. Inspector values replace these arrays on a serialized
 	/// component.
 	/// </summary>
 	public Scene_Stage04taro()
 	{
-		BGM = new UnityEngine.AudioClip[21]; 
+		BGM = new UnityEngine.AudioClip[6]; 
 		BGM2 = new UnityEngine.AudioClip[3];
 		action_col = new GameObject[6];
 		action_efe = new GameObject[6];

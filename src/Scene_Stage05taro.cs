@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class Scene_Stage05taro : MonoBehaviour {
 	
-	public AudioClip[] BGM=new AudioClip[21];
+	public AudioClip[] BGM=new AudioClip[6];
 	public AudioSource audioSource;
 	public AudioClip[] BGM2=new AudioClip[3];
 	public AudioSource audioSource2;
@@ -50,7 +50,7 @@ public class Scene_Stage05taro : MonoBehaviour {
 
 	
 	public GameObject QUIZ;
-	public GameObject[] QUIZ_no=new GameObject[7];
+	public GameObject[] QUIZ_no=new GameObject[6];
 	
 	public GameObject EV;
 	

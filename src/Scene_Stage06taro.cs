@@ -4,7 +4,7 @@ using System.Collections;
 [System.Serializable]
 public class Scene_Stage06taro : MonoBehaviour
 {
-    public AudioClip[] BGM = new AudioClip[22];
+    public AudioClip[] BGM = new AudioClip[6];
     public AudioSource audioSource;
 	
 	public AudioClip[] BGM2 = new AudioClip[3];
@@ -847,8 +847,8 @@ public class Scene_Stage06taro : MonoBehaviour
     
     public virtual void BGMplay(int BGMno)
     {
-        // Index into the BGM sound-effect table. Callers pass indices up to 21, so the array is
-        // declared with 22 slots, as the scene inspector holds them. An index
+        // Index into the BGM sound-effect table. Callers pass indices up to 21, while the array is
+        // declared with 6 slots, so the real table size comes from the scene inspector. An index
         // past its length throws here, and the sound never plays.
         audioSource.clip = BGM[BGMno];    
         audioSource.Play();
