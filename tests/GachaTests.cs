@@ -109,7 +109,7 @@ public class GachaTests
 	{
 		for (int i = 0; i < 100 && p.Level != "Gacya_story"; i++) p.Do("click speaknext", "wait 4");
 		Assert.Equal("Gacya_story", p.Level);
-		Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+		p.NoException();
 	}
 
 	[Theory]

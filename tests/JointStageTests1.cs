@@ -7,8 +7,6 @@ using Xunit;
 // zones) are set here as those triggers would.
 public class JointStageTests1
 {
-	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
-	static void NoErrors(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }
 
 	[Theory]
 	[InlineData("Stage08", "touch Scene_Stage08 chara_miko", "stage09")]
@@ -20,11 +18,11 @@ public class JointStageTests1
 		{
 			p.Do("click SpeakFalse", clear, "wait 0.7");
 			Assert.True(p.Obj("stageclear").activeSelf);
-			Assert.Equal(0, Flag(next));
+			Assert.Equal(0, Play.Flag(next));
 			p.Do("wait 1.5");
-			Assert.Equal(1, Flag(next));
+			Assert.Equal(1, Play.Flag(next));
 			Assert.Equal("Stage_select", p.Level);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -53,7 +51,7 @@ public class JointStageTests1
 			p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
 			Assert.Equal(1, StageSaveFlag.stage09);
 			Assert.Equal("Stage_select", p.Level);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -69,10 +67,10 @@ public class JointStageTests1
 			p.Do("wait 0.7");
 			Assert.True(p.Obj(banner).activeSelf);
 			p.Do("wait 1.5");
-			Assert.Equal(1, Flag(flag));
-			Assert.Equal(0, Flag(other));
+			Assert.Equal(1, Play.Flag(flag));
+			Assert.Equal(0, Play.Flag(other));
 			Assert.Equal("Stage_select", p.Level);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -97,7 +95,7 @@ public class JointStageTests1
 			Assert.True(f[17]);
 			Assert.True(p.Obj("item_belbevik02").activeSelf);
 			Assert.Contains(p.Do("click SpeakFalse", "click ACTION", "wait 2"), l => l == "anim chara_belbevik chara_belbevik@angel");
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -126,7 +124,7 @@ public class JointStageTests1
 			p.Do("click SpeakFalse", "click CHANGE", "walk -30 0 0.5");
 			Assert.True(miko.position.x < mx);
 			Assert.True(p.Obj("itemselect_miko").activeSelf);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -151,7 +149,7 @@ public class JointStageTests1
 			js.gameflag[block] = true;
 			Assert.Contains(p.Do("click ACTION", "wait 1.2"), l => l == "anim chara_miko chara_miko@yareyare");
 			Assert.Equal(1f, miko.localScale.x, 3);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -168,7 +166,7 @@ public class JointStageTests1
 			p.Do("click speaknext2");
 			Assert.False(p.Obj("flame03").activeSelf);
 			Assert.Equal(0, p.Script<Scene_Stage09>().val);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 
@@ -193,7 +191,7 @@ public class JointStageTests1
 			p.Do("click GiveupSel", "click GiveupOK");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stage11);
-			NoErrors(p);
+			p.NoException();
 		}
 	}
 }

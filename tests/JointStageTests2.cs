@@ -37,7 +37,7 @@ public class JointStageTests2
 			Assert.Equal(0, StageSaveFlag.stage14);
 			Assert.Contains("LoadLevel stage_select", p.Do("wait 2.1"));
 			Assert.Equal(1, StageSaveFlag.stage14);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 

@@ -5,7 +5,6 @@ using Xunit;
 public class MikoStageTests
 {
 	static string Said(Play p) { return p.Obj("speaktext").GetComponent<UILabel>().text; }
-	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 	static bool Walks(Play p) { return p.Script<PuniCon_miko>().enabled; }
 
 	[Theory]
@@ -28,9 +27,9 @@ public class MikoStageTests
 			p.Do("touch " + script + " chara_miko", "wait 1");
 			Assert.True(p.Obj("stageclear").activeSelf);
 			Assert.False(Walks(p));
-			Assert.Equal(0, Flag(next));
+			Assert.Equal(0, Play.Flag(next));
 			p.Do("wait 1.1");
-			Assert.Equal(1, Flag(next));
+			Assert.Equal(1, Play.Flag(next));
 			Assert.Equal("Stage_select", p.Level);
 		}
 	}

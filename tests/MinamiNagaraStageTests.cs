@@ -4,9 +4,7 @@ using Xunit;
 
 public class MinamiNagaraStageTests
 {
-	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 
-	static void NoException(Play p) { Assert.DoesNotContain(p.Lines, l => l.Contains("Exception")); }
 
 	[Theory]
 	[InlineData("stage02_minami", "Scene_Stage02minami", "stage03minami")]
@@ -18,11 +16,11 @@ public class MinamiNagaraStageTests
 		{
 			p.Do("click SpeakFalse", "touch " + script + " chara_minami", "wait 1");
 			Assert.True(p.Obj("stageclear").activeSelf);
-			Assert.Equal(0, Flag(flag));
+			Assert.Equal(0, Play.Flag(flag));
 			p.Do("wait 1.1");
-			Assert.Equal(1, Flag(flag));
+			Assert.Equal(1, Play.Flag(flag));
 			Assert.Equal("Stage_select", p.Level);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -38,7 +36,7 @@ public class MinamiNagaraStageTests
 			Assert.Equal(1, StageSaveFlag.stage02minami);
 			Assert.Equal(0, StageSaveFlag.stage02);
 			Assert.Equal("Stage_select", p.Level);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -57,7 +55,7 @@ public class MinamiNagaraStageTests
 			p.Do("wait 2.1");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stage02minami);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -74,7 +72,7 @@ public class MinamiNagaraStageTests
 			p.Do("click SpeakFalse", "tap obj_switch02", "click SpeakFalse");
 			Assert.False(p.Obj("Light02").activeSelf);
 			Assert.Contains(p.Do("tap EV_buttun", "wait 2"), l => l.StartsWith("move EV"));
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -104,7 +102,7 @@ public class MinamiNagaraStageTests
 			Assert.Equal(1, StageSaveFlag.stage12minami);
 			Assert.Equal(0, StageSaveFlag.stage02);
 			Assert.Equal("Stage_select", p.Level);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -125,7 +123,7 @@ public class MinamiNagaraStageTests
 			p.Do("click QUIZ_06", "wait 2.1");
 			Assert.Equal(1, StageSaveFlag.stage02nagara);
 			Assert.Equal("Stage_select", p.Level);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -142,7 +140,7 @@ public class MinamiNagaraStageTests
 			p.Do("wait 2.3");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stage02nagara);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -166,7 +164,7 @@ public class MinamiNagaraStageTests
 			p.Do("click speaknext3", "wait 2.9");
 			Assert.Equal(1, StageSaveFlag.stageEDnagara);
 			Assert.Equal("Stage_select", p.Level);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -183,7 +181,7 @@ public class MinamiNagaraStageTests
 			p.Do("wait 2.5");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stageEDnagara);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -204,7 +202,7 @@ public class MinamiNagaraStageTests
 			Assert.Equal(at, p.Obj(heroine).transform.position);
 			p.Do("click GiveupNG", "walk 0 30 0.5");
 			Assert.True(p.Obj(heroine).transform.position.z > at.z + 0.8f);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -223,7 +221,7 @@ public class MinamiNagaraStageTests
 			p.Do("click GiveupSel", "click GiveupOK");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stage05minami + StageSaveFlag.stageEDnagara);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -250,7 +248,7 @@ public class MinamiNagaraStageTests
 			Assert.Equal("miniicon_sound-", p.Obj("BGMicon_onoff").GetComponent<UISprite>().spriteName);
 			Assert.Contains(p.Do("click SoundONOFF", "click TWT"), l => l.StartsWith("url http://twitter.com/share?url="));
 			Assert.Equal(0, StageSaveFlag.soundONOFF);
-			NoException(p);
+			p.NoException();
 		}
 	}
 
@@ -269,7 +267,7 @@ public class MinamiNagaraStageTests
 			p.Do("wait 0.8");
 			Assert.False(p.Obj("action_col[0]").activeSelf);
 			Assert.False(p.Obj("clickstop").activeSelf);
-			NoException(p);
+			p.NoException();
 		}
 	}
 }

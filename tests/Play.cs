@@ -35,6 +35,10 @@ public sealed class Play : IDisposable
 	public GameObject Obj(string name) { return Player.Object(name); }
 	public T Script<T>() where T : Component { return Player.Script<T>(); }
 	public bool Printed(string line) { return Lines.Contains(line); }
+	/// <summary>No script threw since the run began.</summary>
+	public void NoException() { Xunit.Assert.DoesNotContain(Lines, l => l.Contains("Exception")); }
+	/// <summary>A progress flag by its name.</summary>
+	public static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 	public string Level { get { return Player.Level; } }
 
 	public void Dispose() { if (File.Exists(Prefs)) File.Delete(Prefs); }

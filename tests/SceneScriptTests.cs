@@ -40,7 +40,7 @@ public class SceneScriptTests
 			Assert.False(p.Obj("npc").GetComponent<CapsuleCollider>().enabled);
 			Assert.Contains("anim npc " + idle, p.Do("wait 1.1"));
 			Assert.True(p.Obj("npc").GetComponent<CapsuleCollider>().enabled);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -68,7 +68,7 @@ public class SceneScriptTests
 			p.Do("touch hit " + costume, "wait " + seconds);
 			if (flag != null) Assert.Equal(flag.Value, Flags(p)[5]);
 			if (obj != "") Assert.Equal(shown, p.Obj(obj).activeSelf);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -175,7 +175,7 @@ public class SceneScriptTests
 			foreach (string w in who.Split(' ')) p.Do("touch box " + w);
 			if (obj != "") Assert.Equal(shown, p.Obj(obj).activeSelf);
 			if (flag >= 0) Assert.True(Flags(p)[flag]);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -198,7 +198,7 @@ public class SceneScriptTests
 			Assert.Equal(new Vector3(3f, 1f, -2f), p.Obj("chara1").transform.position);
 			Assert.Equal(new Vector3(0f, 0f, 0f), p.Obj("chara").transform.position);
 			if (flags) Assert.True(Flags(p)[6] && !Flags(p)[5]);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -263,7 +263,7 @@ public class SceneScriptTests
 			Assert.True(p.Obj("speak").activeSelf);
 			Assert.Equal("熱い！", p.Obj("speaktext").GetComponent<UILabel>().text);
 			Assert.False(p.Obj("fadein").activeSelf);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -299,7 +299,7 @@ public class SceneScriptTests
 			}
 			Assert.True(Flags(p)[flag]);
 			Assert.Contains(p.Lines, l => l.StartsWith("move " + door + " "));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -320,7 +320,7 @@ public class SceneScriptTests
 			Assert.False(js.gameflag[7]);
 			Assert.Contains("パスワードが違います", p.Obj("speaktext").GetComponent<UILabel>().text);
 			Assert.DoesNotContain(p.Lines, l => l.StartsWith("move"));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -343,7 +343,7 @@ public class SceneScriptTests
 			Assert.True(Flags(p)[flag]);
 			Assert.Contains("パスコード入力完了", p.Obj("speaktext").GetComponent<UILabel>().text);
 			Assert.Contains(p.Lines, l => l.StartsWith("move obj"));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -377,7 +377,7 @@ public class SceneScriptTests
 			Assert.True(p.Obj("itemIcom[2]").activeSelf);
 			Assert.False(p.Obj("itemIcom[1]").activeSelf);
 			Assert.Contains("LoadLevel stageselect", p.Do("click aa.stageselect"));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -442,7 +442,7 @@ public class SceneScriptTests
 			p.Script<Game_item_twin>().gameflag[1] = true;
 			Assert.Contains("texture tv playerTexture[12]", p.Do("click aa.equip_13"));
 			Assert.Contains("texture tv playerTexture[8]", p.Do("click aa.equip_9"));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 		using (var p = On("Game_item_miko", "robo HitAction_robot_stagechange"))
 		{
@@ -454,13 +454,13 @@ public class SceneScriptTests
 			Assert.Contains("texture robo playerTexture1", p.Do("wait 0.1"));
 			Assert.True(p.Obj("obj[0]").activeSelf);
 			Assert.False(p.Obj("obj[2]").activeSelf);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 		using (var p = On("", "aa Scene_Stage13", "tv Texchange_Flag1"))
 		{
 			p.Script<Scene_Stage13>().gameflag[2] = true;
 			Assert.Contains("texture tv playerTexture[2]", p.Do("wait 0.1"));
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 }

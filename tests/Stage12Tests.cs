@@ -38,7 +38,7 @@ public class Stage12Tests
 			Assert.Contains("LoadLevel Stage_select", p.Do("click speaknext", "wait 2.1"));
 			Assert.Equal(1, StageSaveFlag.stage13);
 			Assert.Equal("Stage_select", p.Level);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 		}
 	}
 
@@ -118,7 +118,7 @@ public class Stage12Tests
 			Assert.False(p.Obj(collider).activeSelf);
 			Assert.Equal("anim " + heroine + " " + idle, lines.Last(l => l.StartsWith("anim " + heroine)));
 			Assert.False(p.Obj(taromaru ? "clickstop_belbevik" : "clickstop_miko").activeSelf);
-			Assert.DoesNotContain(p.Lines, l => l.Contains("Exception"));
+			p.NoException();
 			if (taromaru)
 			{
 				p.Do("click CHANGE");

@@ -5,7 +5,6 @@ using Xunit;
 // The Taromaru stages (stage0N_belbevik, Scene_Stage01taro to 07taro), played from their levels.
 public class TaroStageTests
 {
-	static int Flag(string name) { return (int)typeof(StageSaveFlag).GetField(name).GetValue(null); }
 	static string Said(string text) { return "text speaktext " + text.Replace("\n", "\\n"); }
 
 	[Theory]
@@ -22,9 +21,9 @@ public class TaroStageTests
 			Assert.Equal(level, p.Level);
 			var lines = p.Do("touch " + stage + " chara_belbevik", "wait 0.7");
 			Assert.True(p.Obj("stageclear").activeSelf);
-			Assert.Equal(0, Flag(flag));
+			Assert.Equal(0, Play.Flag(flag));
 			lines.AddRange(p.Do("wait 1.4"));
-			Assert.Equal(1, Flag(flag));
+			Assert.Equal(1, Play.Flag(flag));
 			Assert.Contains("LoadLevel Stage_select", lines);
 			Assert.Equal("Stage_select", p.Level);
 			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
