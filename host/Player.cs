@@ -70,7 +70,7 @@ public sealed class Player
 				if (h.Inactive) Object(h.Object).active = false;
 			}
 		foreach (MonoBehaviour mb in placed) Fill(mb);
-		foreach (MonoBehaviour mb in placed) Send(mb, "Awake");
+		foreach (MonoBehaviour mb in placed) Wake(mb);
 		foreach (MonoBehaviour mb in placed) Begin(mb);
 	}
 
@@ -199,6 +199,13 @@ public sealed class Player
 		return Engine.Objects.Where(o => o && o.activeSelf).SelectMany(o => o.Components.OfType<MonoBehaviour>()).Where(mb => mb && mb.enabled).ToList();
 	}
 
+	/// <summary>A UnityScript script's top-level code (its Main), then Awake, as the object loads.</summary>
+	void Wake(MonoBehaviour mb)
+	{
+		Send(mb, "Main");
+		Send(mb, "Awake");
+	}
+
 	void Begin(MonoBehaviour mb)
 	{
 		mb.started = true;
@@ -271,7 +278,7 @@ public sealed class Player
 			case "add":
 				MonoBehaviour added = Put(w[1], w[2]);
 				Fill(added);
-				Send(added, "Awake");
+				Wake(added);
 				Begin(added);
 				Frame();
 				break;

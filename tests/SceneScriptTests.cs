@@ -421,7 +421,7 @@ public class SceneScriptTests
 		{
 
 			p.Do("wait 5.5");
-			Assert.Equal(-1f, p.Script<TimePoint>().TimeGage);
+			Assert.Equal(99f, p.Script<TimePoint>().TimeGage);
 			Assert.InRange(p.Obj("wheel").transform.localEulerAngles.z, 54f, 56f);
 			Assert.InRange(p.Obj("stone").transform.localEulerAngles.z, 54f, 56f);
 			p.Do("touch stone witch_col", "wait 1");
