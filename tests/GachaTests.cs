@@ -24,6 +24,8 @@ public class GachaTests
 			GacyaFlag.money = 5000;
 			p.Go("Gacya_game");
 			Assert.Equal("5000", p.Obj("Moneytext").GetComponent<UILabel>().text);
+			p.Do("tap button_0" + tier, "wait 1.5");
+			Assert.Equal(0, p.Script<Gacya_gacya_buckup>().B);
 			p.Do("click select0" + tier);
 			Assert.True(p.Obj("buttun_ok" + tier).activeSelf);
 			p.Do("click OK0" + tier);
@@ -52,10 +54,11 @@ public class GachaTests
 	{
 		using (var p = new Play("Gacya_game"))
 		{
+			GacyaFlag.money = 900000;
 			for (int i = 0; i < 300; i++)
 			{
 				p.Script<Gacya_gacya_buckup>().B = 0;
-				p.Do("tap button_03", "wait 0.6");
+				p.Do("click select03", "click OK03", "tap button_03", "wait 0.6", "click SpeakFalse");
 				Assert.InRange(p.Script<Gacya_gacya_buckup>().B, 21, 65);
 			}
 		}
@@ -126,6 +129,8 @@ public class GachaTests
 			p.Go(level);
 			PlayThrough(p);
 			Assert.Contains(p.Lines, l => l.StartsWith("play audioSource2 BGM2[2]"));
+			Assert.DoesNotContain("active gameend True", p.Lines);
+			Assert.Contains(level == "Gacya_story_19" ? "active ENDpic True" : "active gameclear True", p.Lines);
 			if (level == "Gacya_story_19")
 			{
 				Assert.Equal(1, GacyaFlag.G_CLEAR);
@@ -141,6 +146,8 @@ public class GachaTests
 		{
 			PlayThrough(p);
 			Assert.Equal(0, GacyaFlag.G_CLEAR);
+			Assert.Contains("active gameend True", p.Lines);
+			Assert.DoesNotContain("active ENDpic True", p.Lines);
 			Assert.DoesNotContain(p.Lines, l => l.StartsWith("play audioSource2 BGM2[2]"));
 		}
 	}
