@@ -4,6 +4,15 @@
 // scene holds each joystick under its heroine's set, which CHANGE shows and hides; the host has no
 // parent objects, so the joystick sits on the set itself. Taromaru's object is named chara_belbevik
 // (the name that taps and triggers check). Arrays are sized as the scene sizes them.
+// The goal zones (InBoxFlagON_twochara) set a flag and show their OK box while their heroine stands
+// in them: Stage08's goal01 (Miko, the red team that OKbox01 follows) flag 14, goal02 (Taromaru,
+// blue, OKbox02) flag 15; Stage11's goal01/goal02 the same for stage12 and goal03/goal04 flags 21/22
+// for ED04, always shown (nothing in Stage11 shows them). The scene holds set the one-shot latches
+// that the checks clear: Stage08 gameflag[7], Stage11 [0] (the robot puzzle), [7] and [20].
+// Stage11: the maid torsos torso01 to torso04 are HitAction_rolling2 dials (flags 1 to 4) that the
+// trumpet's marching_col turns (Runaru's hint), each at its mark a quarter turn on (the robot
+// poster's arrows are a picture); the robot (robot_B, flag 5, robot_col) and the cat (flag 16,
+// nurse_col) show their gifts Item_angel and Item_witch, hidden until then.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -13,10 +22,22 @@ static partial class Levels
 	{
 		return new Dictionary<string, Hold[]>
 		{
-			{ "Stage08", Joint("Scene_Stage08") },
+			{ "Stage08", Joint("Scene_Stage08").Concat(new[] { On("aa", null, "gameflag[7]=true"),
+				On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
+				On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02") }).ToArray() },
 			{ "Stage09", Joint("Scene_Stage09") },
 			{ "Stage10", Joint("Scene_Stage10") },
-			{ "Stage11", Joint("Scene_Stage11", "stageclear2", "item_miko02", "item_belbevik02", "robot05", "maru_miko", "maru_belbevik", "dark_belbevik") },
+			{ "Stage11", Joint("Scene_Stage11", "stageclear2", "item_miko02", "item_belbevik02", "robot05", "maru_miko", "maru_belbevik", "dark_belbevik",
+				"OKbox03", "OKbox04", "Item_witch", "Item_angel").Where(h => !h.Inactive || !h.Object.StartsWith("goal")).Concat(new[]
+			{
+				On("aa", null, "gameflag[0]=true", "gameflag[7]=true", "gameflag[20]=true"),
+				On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
+				On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02"),
+				On("goal03", "InBoxFlagON_twochara", "num=21", "chara=chara_miko", "obj=OKbox03"),
+				On("goal04", "InBoxFlagON_twochara", "num=22", "chara=chara_belbevik", "obj=OKbox04"),
+				On("robot_B", "HitAction_robotchage", "FlagInt=5", "MoveObj=chara_robot", "trueObj=Item_angel"),
+				On("chara_cat", "HitAction_nurseheal", "FlagInt=16", "MoveObj=chara_cat", "trueObj=Item_witch"),
+			}).Concat(Enumerable.Range(1, 4).Select(i => On("torso0" + i, "HitAction_rolling2", "FlagInt=" + i, "rollInt=1", "rollobj=torso0" + i))).ToArray() },
 		};
 	}
 

@@ -3,8 +3,8 @@ using UnityEngine;
 using Xunit;
 
 // The joint stages Stage08 to Stage11, played from their levels: Game_item_twin on aa, a joystick
-// for each heroine, CHANGE between them. Flags that only the scene's own triggers set (the goal
-// zones) are set here as those triggers would.
+// for each heroine, CHANGE between them. The scene's own triggers (goal zones, dials) are touched
+// by the heroine or costume collider that sets them.
 public class JointStageTests1
 {
 
@@ -43,9 +43,10 @@ public class JointStageTests1
 			Assert.True(p.Obj("goal02").activeSelf);
 			Assert.False(p.Obj("red_icon[0]").activeSelf);
 
-			bool[] flag = p.Script<Game_item_twin>().gameflag;
-			flag[14] = flag[15] = flag[7] = true;
-			p.Do("wait 0.1");
+			p.Do("touch goal01 chara_miko");
+			Assert.True(p.Obj("OKbox01").activeSelf);
+			Assert.False(p.Obj("flame02").activeSelf);
+			p.Do("touch goal02 chara_belbevik");
 			Assert.True(p.Obj("flame02").activeSelf);
 			Assert.Contains("正しいチームメンバー", p.Obj("speaktext").GetComponent<UILabel>().text);
 			p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
@@ -56,15 +57,15 @@ public class JointStageTests1
 	}
 
 	[Theory]
-	[InlineData(7, 14, 15, "stage12", "stageED04", "stageclear")]
-	[InlineData(20, 21, 22, "stageED04", "stage12", "stageclear2")]
-	public void Stage11EndsByItsBranch(int a, int b, int c, string flag, string other, string banner)
+	[InlineData("goal01", "goal02", "stage12", "stageED04", "stageclear")]
+	[InlineData("goal03", "goal04", "stageED04", "stage12", "stageclear2")]
+	public void Stage11EndsByTheGoalsBothHeroinesStandIn(string mikoGoal, string taroGoal, string flag, string other, string banner)
 	{
 		using (var p = new Play("Stage11"))
 		{
-			bool[] f = p.Script<Game_item_twin>().gameflag;
-			f[a] = f[b] = f[c] = true;
-			p.Do("wait 0.7");
+			p.Do("click SpeakFalse", "touch " + mikoGoal + " chara_miko", "wait 0.7");
+			Assert.False(p.Obj(banner).activeSelf);
+			p.Do("touch " + taroGoal + " chara_belbevik", "wait 0.7");
 			Assert.True(p.Obj(banner).activeSelf);
 			p.Do("wait 1.5");
 			Assert.Equal(1, Play.Flag(flag));
@@ -80,18 +81,26 @@ public class JointStageTests1
 		using (var p = new Play("Stage11"))
 		{
 			bool[] f = p.Script<Game_item_twin>().gameflag;
-			f[0] = f[1] = f[2] = f[3] = f[4] = true;
-			p.Do("click SpeakFalse", "tap robot_01", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03", "tap robot_04", "tap robot_04");
+			// The trumpet's notes turn each maid torso a quarter to its mark; the robots take their poses.
+			p.Do("click SpeakFalse", "click aa.equip_2", "touch torso01 marching_col", "wait 0.5", "touch torso02 marching_col", "wait 0.5",
+				"touch torso03 marching_col", "tap robot_01", "tap robot_02", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03",
+				"tap robot_04", "tap robot_04", "tap robot_04");
 			Assert.False(p.Obj("robot05").activeSelf);
-			p.Do("tap robot_02", "tap robot_04");
+			p.Do("touch torso04 marching_col", "wait 0.5");
 			Assert.True(p.Obj("robot05").activeSelf);
 			Assert.True(p.Obj("maru_miko").activeSelf);
 			Assert.False(f[0]);
 
+			// The nurse heals the cat and the robot costume charges the robot: each leaves its gift.
+			Assert.False(p.Obj("Item_witch").activeSelf);
+			p.Do("click aa.equip_3", "touch chara_cat nurse_col", "wait 1.6");
+			Assert.True(f[16]);
 			p.Do("click aa.equip_6", "tap Item_witch", "click speaknext", "click speaknext", "click SpeakFalse");
 			Assert.True(f[6]);
 			Assert.True(p.Obj("item_miko02").activeSelf);
-			p.Do("click CHANGE", "click aa.equip_13", "tap Item_angel", "click speaknext2", "click speaknext2");
+			p.Do("click CHANGE", "click aa.equip_8", "touch robot_B robot_col", "wait 1.6");
+			Assert.True(f[5]);
+			p.Do("click aa.equip_13", "tap Item_angel", "click speaknext2", "click speaknext2");
 			Assert.True(f[17]);
 			Assert.True(p.Obj("item_belbevik02").activeSelf);
 			Assert.Contains(p.Do("click SpeakFalse", "click ACTION", "wait 2"), l => l == "anim chara_belbevik chara_belbevik@angel");
