@@ -1,8 +1,11 @@
 // The host's level table: the objects of the joint stages Stage13, Stage14 and stageEX that carry game scripts.
 // Stage13: the monitor's Texchange_Flag1 reads the stage's script from its `aa`; here that `aa` is
-// the object that holds Scene_Stage13. Stage14: both heroines, each with her own joystick; the
+// the object that holds Scene_Stage13. Stage14: both heroines, each with her own joystick on her
+// set (miko_set, belbevik_set), which CHANGE shows and hides, as Stage08 to 11 have them: the
 // fields UIcamera_X (read by CHANGE) and UIcamera2_X (read by CHARASTOP and SpeakFalse) name the
-// one joystick object of heroine X. The arrays are as long as the scenes hold them (BGMplay(32),
+// set of heroine X. The goal zones set flags 5 (Miko on goal01) and 6 (Taromaru on goal02, where
+// Miko tells him to wait); the scene holds set the exit's latch gameflag[7], which the ending check
+// clears, and gameflag[9], the time limit that FixedUpdate counts down from Main's TimeGage. The arrays are as long as the scenes hold them (BGMplay(32),
 // action_col[13], gameflag[22] ...).
 using System.Collections.Generic;
 using System.Linq;
@@ -21,13 +24,15 @@ static partial class Levels
 		Hold[] stage14 = new[]
 		{
 			On("Scene_Stage14", null, "BGM=33", "action_col=14", "action_efe=14", "action_ins=14",
-				"UIcamera_miko=UIcamera2_miko", "UIcamera_belbevik=UIcamera2_belbevik",
+				"UIcamera_miko=miko_set", "UIcamera2_miko=miko_set", "UIcamera_belbevik=belbevik_set", "UIcamera2_belbevik=belbevik_set",
 				"chara_taromaru=chara_belbevik", "efeectcol=chara_miko", "efeectcol2=chara_belbevik"),
-			On("aa", "Game_item_twin", "gameflag=23"),
-			On("UIcamera2_miko", "PuniCon_miko", "mainChar=chara_miko"),
-			On("UIcamera2_belbevik", "PuniCon_belbevik", "mainChar=chara_belbevik"),
+			On("aa", "Game_item_twin", "gameflag=23", "gameflag[7]=true", "gameflag[9]=true"),
+			On("miko_set", "PuniCon_miko", "mainChar=chara_miko"),
+			On("belbevik_set", "PuniCon_belbevik", "mainChar=chara_belbevik"),
+			On("goal01", "InBoxFlagON_twochara", "num=5", "chara=chara_miko", "obj=OKbox01"),
+			On("goal02", "InBoxFlagON_twochara", "num=6", "chara=chara_belbevik", "obj=OKbox02"),
 		}.Concat(new[] { "chara_father", "stageclear", "stageclear2", "stageend", "giveup", "help", "fadein", "fadein2",
-			"flame02", "flame03", "down_col", "belbevik_set", "UIcamera2_belbevik", "charapic", "charapic_face", "itempic", "memopic" }
+			"flame02", "flame03", "down_col", "belbevik_set", "OKbox01", "OKbox02", "charapic", "charapic_face", "itempic", "memopic" }
 			.Concat(Enumerable.Range(0, 14).Select(i => "action_col[" + i + "]")).Select(Hidden)).ToArray();
 
 		Hold[] stageEX = new[]

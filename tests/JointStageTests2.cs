@@ -90,8 +90,8 @@ public class JointStageTests2
 		}
 	}
 
-	// Both heroines at their goals and the exit taken (the scene's triggers set flags 5, 6 and 7):
-	// with every companion out, ED02; with some left behind, ED03.
+	// Both heroines at their goals (Miko's sets flag 5, Taromaru's 6): with every companion out,
+	// ED02; with some left behind, ED03.
 	[Theory]
 	[InlineData(true, "stageclear")]
 	[InlineData(false, "stageclear2")]
@@ -101,9 +101,7 @@ public class JointStageTests2
 		{
 			p.Do("click SpeakFalse");
 			if (everyoneOut) Stage14Escapes(p);
-			var js = p.Script<Game_item_twin>();
-			js.gameflag[5] = js.gameflag[6] = js.gameflag[7] = true;
-			var lines = p.Do("wait 1");
+			var lines = p.Do("touch goal01 chara_miko", "touch goal02 chara_belbevik", "wait 1");
 			Assert.True(p.Obj(screen).activeSelf);
 			lines.AddRange(p.Do("wait 1.1"));
 			Assert.Contains("LoadLevel Stage_select", lines);
@@ -117,13 +115,12 @@ public class JointStageTests2
 	{
 		using (var p = new Play("Stage14"))
 		{
-			// The scene gives the time; a trigger of the stage starts the count (flag 9).
-			p.Script<Scene_Stage14>().TimeGage = 2;
-			p.Do("click SpeakFalse");
-			p.Script<Game_item_twin>().gameflag[9] = true;
-			var lines = p.Do("wait 1.1");
+			// The limit that Main sets counts down a second at a time from the start.
+			Assert.Equal(500f, p.Script<Scene_Stage14>().TimeGage);
+			var lines = p.Do("click SpeakFalse", "wait 508");
 			Assert.Contains("text timetext 1", lines);
-			lines = p.Do("wait 1.6");
+			Assert.False(p.Obj("stageend").activeSelf);
+			lines = p.Do("wait 1");
 			Assert.True(p.Obj("stageend").activeSelf);
 			lines.AddRange(p.Do("wait 2.5"));
 			Assert.Contains("LoadLevel Stage_select", lines);
@@ -139,8 +136,7 @@ public class JointStageTests2
 			p.Do("click SpeakFalse", "click aa.equip_4", "click ACTION", "wait 1.5");
 			Stage14Escapes(p);
 			Assert.False(p.Obj("chara_father").activeSelf);
-			p.Script<Game_item_twin>().gameflag[6] = true;
-			p.Do("wait 0.1");
+			p.Do("touch goal02 chara_belbevik");
 			Assert.True(p.Obj("chara_father").activeSelf);
 			p.Do("tap chara_father", "click speaknext");
 			Assert.Contains("お父さん", p.Obj("speaktext").GetComponent<UILabel>().text);
@@ -189,8 +185,11 @@ public class JointStageTests2
 			Assert.True(p.Obj("belbevik_set").activeSelf);
 			Assert.False(p.Obj("miko_set").activeSelf);
 			Assert.True(p.Obj("down_col").activeSelf);
+			float mx = miko.position.x;
 			p.Do("wait 0.1", "walk 0 30 0.5");
 			Assert.True(taro.position.z > 0.5f);
+			Assert.Equal(mx, miko.position.x);
+			Assert.Equal(0f, miko.position.z);
 
 			var lines = p.Do("click CHANGE");
 			Assert.Equal(0, p.Script<Scene_Stage14>().change_val);
