@@ -15,6 +15,14 @@ public class INBoxDICE : MonoBehaviour {
 		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 	}
 	
+	public virtual void OnTriggerEnter(Collider other) {
+		if (other.gameObject.name == DICE) {
+			BGMplay(0);
+			js.gameflag[num] = true;
+			offcol.SetActive(false);
+		}
+	}
+	
 	/// <summary>
 	/// BGMno must be a valid index into BGM, which has six slots by default.
 	/// </summary>

@@ -118,6 +118,31 @@ public class Scene_Stage04minami : MonoBehaviour {
 
 	}
 	
+	public void Update () {
+		maincharaPT = efeectcol.transform.position;
+		maincharaX = maincharaPT.x;
+		maincharaZ = maincharaPT.z;
+		UIcamera2.SetActive(true);
+
+		// The six dice in their boxes (INBoxDICE, gameflag 1 to 6) bring out the lift's button once.
+		if(js.gameflag[1] && js.gameflag[2] && js.gameflag[3] && js.gameflag[4] && js.gameflag[5] && js.gameflag[6] && !EVbutton01.activeSelf){
+			EVbutton01.SetActive(true);
+			effect01.SetActive(true);
+		}
+
+		if (Input.GetMouseButtonDown (0)) {
+			sc = CLICK ();
+			if (!sc) return;
+			if (sc.name == "Sel_col") {
+				UIcamera2.SetActive(false);
+			}
+			if (sc.name == "EVbutton01") {
+				BGMplay(13);
+				iTween.MoveTo(EV, new Vector3(-8.251f, 0.677f, 22.825f), 2.0f);
+			}
+		}
+	}
+	
 	//クリックしたオブジェクト
 	public GameObject CLICK (){
 		

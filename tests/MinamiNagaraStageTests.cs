@@ -6,20 +6,72 @@ public class MinamiNagaraStageTests
 {
 
 
-	[Theory]
-	[InlineData("stage02_minami", "Scene_Stage02minami", "stage03minami")]
-	[InlineData("stage03_minami", "Scene_Stage03minami", "stage04minami")]
-	[InlineData("stage04_minami", "Scene_Stage04minami", "stage05minami")]
-	public void MinamiWalkingIntoTheExitClearsTheStage(string level, string script, string flag)
+	/// <summary>Walks into the stage's exit and checks the clear: the banner, then the next stage's flag and the stage select.</summary>
+	static void Exit(Play p, string script, string flag)
 	{
-		using (var p = new Play(level))
+		p.Do("touch " + script + " chara_minami", "wait 1");
+		Assert.True(p.Obj("stageclear").activeSelf);
+		Assert.Equal(0, Play.Flag(flag));
+		p.Do("wait 1.1");
+		Assert.Equal(1, Play.Flag(flag));
+		Assert.Equal("Stage_select", p.Level);
+	}
+
+	const string MiwaSolved = "ふひっ！？\nミナミさん謎を解いたんですか！\n流石です流石ですよぉ～\nそれに引き替え私は役立たずで…ひぃ";
+
+	[Fact]
+	public void Stage02MinamiTheLoopBreaksNorthEastWestSouthThenTheExit()
+	{
+		using (var p = new Play("stage02_minami"))
 		{
-			p.Do("click SpeakFalse", "touch " + script + " chara_minami", "wait 1");
-			Assert.True(p.Obj("stageclear").activeSelf);
-			Assert.Equal(0, Play.Flag(flag));
-			p.Do("wait 1.1");
-			Assert.Equal(1, Play.Flag(flag));
-			Assert.Equal("Stage_select", p.Level);
+			var js = p.Script<Game_item_miko>();
+			p.Do("click SpeakFalse", "touch warp_N chara_minami", "touch warp_E chara_minami", "touch warp_E chara_minami");
+			Assert.True(js.gameflag[0]);
+			Assert.False(js.gameflag[2]);
+			p.Do("touch warp_N chara_minami", "touch warp_E chara_minami", "touch warp_W chara_minami", "touch warp_S chara_minami", "tap chara_miwa");
+			Assert.True(js.gameflag[4]);
+			Assert.Equal(MiwaSolved, p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click SpeakFalse");
+			Exit(p, "Scene_Stage02minami", "stage03minami");
+			p.NoException();
+		}
+	}
+
+	[Fact]
+	public void Stage03MinamiTheSpotlightThenEveryLightOffRunsTheLiftToTheExit()
+	{
+		using (var p = new Play("stage03_minami"))
+		{
+			p.Do("click SpeakFalse", "tap obj_switch01", "click SpeakFalse", "tap obj_switch02", "click SpeakFalse", "tap obj_switch04", "click SpeakFalse", "tap obj_switch03", "click SpeakFalse");
+			Assert.False(p.Obj("LightP").activeSelf);
+			Assert.DoesNotContain(p.Do("tap EV_buttun", "wait 2"), l => l.StartsWith("move EV"));
+			Assert.StartsWith("あれ…？反応が無いっす", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click SpeakFalse", "tap obj_switch04", "click SpeakFalse");
+			Assert.True(p.Obj("LightP").activeSelf);
+			p.Do("touch LightP chara_minami", "wait 1.3", "tap chara_miwa");
+			Assert.Equal(new UnityEngine.Vector3(25f, 0f, 0f), p.Obj("chara_minami").transform.position);
+			Assert.True(p.Obj("DoorObj2").activeSelf);
+			Assert.Equal(MiwaSolved, p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.Do("click SpeakFalse", "tap obj_switch01", "click SpeakFalse", "tap obj_switch02", "click SpeakFalse", "tap obj_switch03", "click SpeakFalse");
+			Assert.Contains(p.Do("tap EV_buttun", "wait 2"), l => l.StartsWith("move EV"));
+			Exit(p, "Scene_Stage03minami", "stage04minami");
+			p.NoException();
+		}
+	}
+
+	[Fact]
+	public void Stage04MinamiTheSixDiceInTheirPlacesBringOutTheLiftButton()
+	{
+		using (var p = new Play("stage04_minami"))
+		{
+			p.Do("click SpeakFalse", "touch Dice01z Dice02");
+			Assert.False(p.Script<Game_item_miko>().gameflag[1]);
+			p.Do("touch Dice01z Dice01", "touch Dice02z Dice02", "touch Dice03z Dice03", "touch Dice04z Dice04", "touch Dice05z Dice05");
+			Assert.False(p.Obj("EVbutton01").activeSelf);
+			p.Do("touch Dice06z Dice06");
+			Assert.True(p.Obj("EVbutton01").activeSelf);
+			Assert.Contains(p.Do("tap EVbutton01", "wait 2"), l => l.StartsWith("move EV"));
+			Exit(p, "Scene_Stage04minami", "stage05minami");
 			p.NoException();
 		}
 	}
@@ -55,23 +107,6 @@ public class MinamiNagaraStageTests
 			p.Do("wait 2.1");
 			Assert.Equal("Stage_select", p.Level);
 			Assert.Equal(0, StageSaveFlag.stage02minami);
-			p.NoException();
-		}
-	}
-
-	[Fact]
-	public void Stage03MinamiTheLiftRunsOnlyWithEveryLightOff()
-	{
-		using (var p = new Play("stage03_minami"))
-		{
-			p.Do("click SpeakFalse", "tap obj_switch02");
-			Assert.True(p.Obj("Light02").activeSelf);
-			var lines = p.Do("click SpeakFalse", "tap EV_buttun");
-			Assert.StartsWith("あれ…？反応が無いっす", p.Obj("speaktext").GetComponent<UILabel>().text);
-			Assert.DoesNotContain(lines, l => l.StartsWith("move EV"));
-			p.Do("click SpeakFalse", "tap obj_switch02", "click SpeakFalse");
-			Assert.False(p.Obj("Light02").activeSelf);
-			Assert.Contains(p.Do("tap EV_buttun", "wait 2"), l => l.StartsWith("move EV"));
 			p.NoException();
 		}
 	}
