@@ -36,6 +36,8 @@ static partial class Levels
 				"mainchara=chara_miko", "efeectcol=chara_miko", "chara_taromaru=chara_belbevik", "chara_miko2=chara_mikoD"),
 			On("aa", "Game_item_miko", "gameflag=25"),
 			On("UIcamera2", "PuniCon_miko", "mainChar=chara_miko"),
+			// Taromaru's collider is held off until tarobox is opened (the tap on tarobox enables it).
+			On("chara_belbevik", null, "CapsuleCollider.enabled=false"),
 		}.Concat(new[] { "stageclear", "stageclear2", "anotheropen", "giveup", "help", "fadein", "mikomiko", "warp01",
 			"charapic", "charapic_face", "itempic", "memopic" }
 			.Concat(Enumerable.Range(0, 7).Select(i => "action_col[" + i + "]")).Select(Hidden)).ToArray();

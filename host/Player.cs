@@ -94,8 +94,12 @@ public sealed class Player
 	/// <summary>A value that the scene holds: an object, a number or flag, an array's length ("BGM=19"), or one slot ("gameflag[7]=true").</summary>
 	void Field(GameObject obj, string field, string value)
 	{
+		// "Component.field": a field of the engine's component of that name on the object ("CapsuleCollider.enabled=false").
+		int dot = field.IndexOf('.');
+		IEnumerable<Component> on = dot < 0 ? obj.Components : new[] { obj.GetComponent(field.Substring(0, dot)) };
+		field = field.Substring(dot + 1);
 		int at = field.IndexOf('[');
-		foreach (Component c in obj.Components)
+		foreach (Component c in on)
 		{
 			FieldInfo f = c.GetType().GetField(at < 0 ? field : field.Substring(0, at), Public);
 			if (f == null) continue;

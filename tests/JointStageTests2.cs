@@ -229,6 +229,21 @@ public class JointStageTests2
 		}
 	}
 
+	// stageEX: Taromaru's collider is off until his box is opened, so a tap on him finds nothing before.
+	[Fact]
+	public void StageEXTaromaruIsFoundOnlyOnceHisBoxIsOpened()
+	{
+		using (var p = new Play("stageEX"))
+		{
+			p.Do("click SpeakFalse", "tap chara_belbevik");
+			Assert.False(p.Obj("speak").activeSelf);
+			p.Do("tap tarobox", "click SpeakFalse", "tap chara_belbevik");
+			Assert.True(p.Obj("speak").activeSelf);
+			Assert.StartsWith("ははは…見つかっちゃったー", p.Obj("speaktext").GetComponent<UILabel>().text);
+			p.NoException();
+		}
+	}
+
 	[Theory]
 	[InlineData("Stage13")]
 	[InlineData("Stage14")]
