@@ -14,8 +14,26 @@ static partial class Levels
 		return new Dictionary<string, Hold[]>
 		{
 			{ "Stage08", Joint("Scene_Stage08") },
-			{ "Stage09", Joint("Scene_Stage09") },
-			{ "Stage10", Joint("Scene_Stage10") },
+			// Stage09 and Stage10: each heroine's door moves her into her lift and shows her goal zone (INBox_movegoal);
+			// the goal zones set flags 14 and 15, which the clear waits for with its latch, flag 7. Stage09: the
+			// book, once taken, is set on its stand when Taromaru comes to it, and NGcol goes off (INBoxFlagOFF_book).
+			{ "Stage09", Joint("Scene_Stage09").Concat(new[]
+				{
+					On("aa", null, "gameflag[7]=true"),
+					On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
+					On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02"),
+					On("door_miko", "INBox_movegoal", "Chara=chara_miko", "goal=goal01", "warp=EV_miko"),
+					On("door_belbevik", "INBox_movegoal", "Chara=chara_belbevik", "goal=goal02", "warp=EV_belbevik"),
+					On("Bookstand", "INBoxFlagOFF_book", "Chara=chara_belbevik"),
+				}).ToArray() },
+			{ "Stage10", Joint("Scene_Stage10").Concat(new[]
+				{
+					On("aa", null, "gameflag[7]=true"),
+					On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
+					On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02"),
+					On("door_miko", "INBox_movegoal", "Chara=chara_miko", "goal=goal01", "warp=EV_miko"),
+					On("door_belbevik", "INBox_movegoal", "Chara=chara_belbevik", "goal=goal02", "warp=EV_belbevik"),
+				}).ToArray() },
 			{ "Stage11", Joint("Scene_Stage11", "stageclear2", "item_miko02", "item_belbevik02", "robot05", "maru_miko", "maru_belbevik", "dark_belbevik") },
 		};
 	}

@@ -12,6 +12,20 @@ public class INBox_movegoal : MonoBehaviour {
 	public string Chara;
 	
 	/// <summary>
+	/// Chara entering the box is moved to warp, and the goal and the three objects show.
+	/// </summary>
+	public virtual void OnTriggerEnter(Collider other) {
+		if (other.gameObject.name == Chara) {
+			BGMplay(0);
+			other.transform.position = warp.transform.position;
+			goal.SetActive(true);
+			onobj1.SetActive(true);
+			onobj2.SetActive(true);
+			onobj3.SetActive(true);
+		}
+	}
+	
+	/// <summary>
 	/// BGMno must be a valid index into BGM, which has six slots by default.
 	/// </summary>
 	public virtual void BGMplay ( int BGMno  ){

@@ -142,6 +142,51 @@ public class Scene_Stage09 : MonoBehaviour
 		speaktext.text = "\n[FFFF00]　ステージ09　クリア条件\n「２人を下降ポイントへ到着させよう」" ;
 	}
 	/// <summary>
+	/// Each frame: the active heroine's point for ACTION's effects and her joystick; the clear once
+	/// both goal zones hold their heroine (flags 14 and 15, with flag 7 as a one-shot latch); taps.
+	/// </summary>
+	public virtual void  Update (){
+		if (change_val == 0) {
+			maincharaPT = efeectcol.transform.position;
+			maincharaX = maincharaPT.x;
+			maincharaZ = maincharaPT.z;
+			UIcamera2_miko.SetActive(true);
+		} else {
+			mainchara2PT = efeectcol2.transform.position;
+			mainchara2X = mainchara2PT.x;
+			mainchara2Z = mainchara2PT.z;
+			UIcamera2_belbevik.SetActive(true);
+		}
+		if (js.gameflag[7] && js.gameflag[14] && js.gameflag[15]) {
+			StartCoroutine_Auto( CLEAR());
+			js.gameflag[7]=false;
+		}
+		if (Input.GetMouseButtonDown(0)) {
+			sc = CLICK ();
+			if (sc == null) {
+				return;
+			}
+			if (sc.name == "Sel_col") {
+				if (change_val == 0) {
+					UIcamera2_miko.SetActive(false);
+				} else {
+					UIcamera2_belbevik.SetActive(false);
+				}
+			} else if (sc.name == "obj_archive") {
+				CHARASTOP ();
+				BGMplay(2);
+				speak.SetActive(true);
+				speaktext.text = "\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
+				StageSaveFlag.archives09 = 1;
+				archives.SetActive(false);
+			} else if (sc.name == "Book") {
+				// The book is taken; INBoxFlagOFF_book sets it on its stand.
+				BGMplay(2);
+				Book.SetActive(false);
+			}
+		}
+	}
+	/// <summary>
 	/// Returns the object under the mouse within 100 units from the main camera, or null if nothing
 	/// is hit.
 	/// </summary>

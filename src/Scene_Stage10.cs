@@ -183,6 +183,58 @@ public class Scene_Stage10 : MonoBehaviour
 	}
 	
 	
+	// Each frame: the active heroine's point for ACTION's effects and her joystick; the clear once
+	// both goal zones hold their heroine (flags 14 and 15, with flag 7 as a one-shot latch); taps.
+	public virtual void Update()
+	{
+		if(change_val==0)
+		{
+			maincharaPT=efeectcol.transform.position;
+			maincharaX=maincharaPT.x;
+			maincharaZ=maincharaPT.z;
+			UIcamera2_miko.SetActive(true);
+		}
+		else
+		{
+			mainchara2PT=efeectcol2.transform.position;
+			mainchara2X=mainchara2PT.x;
+			mainchara2Z=mainchara2PT.z;
+			UIcamera2_belbevik.SetActive(true);
+		}
+		
+		if(js.gameflag[7] && js.gameflag[14] && js.gameflag[15])
+		{
+			StartCoroutine_Auto(CLEAR());
+			js.gameflag[7]=false;
+		}
+		
+		if(Input.GetMouseButtonDown(0))
+		{
+			sc=CLICK();
+			if(sc==null)return;
+			
+			if(sc.name=="Sel_col")
+			{
+				if(change_val==0)UIcamera2_miko.SetActive(false);
+				else UIcamera2_belbevik.SetActive(false);
+			}
+			else if(sc.name=="obj_archive")
+			{
+				CHARASTOP();
+				BGMplay(2);
+				speak.SetActive(true);
+				speaktext.text="\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
+				StageSaveFlag.archives10=1;
+				archives.SetActive(false);
+			}
+			else if(sc.name=="Mcol")
+			{
+				// From here on the size costume no longer changes Miko's size (ACTION reads flag 13).
+				js.gameflag[13]=true;
+			}
+		}
+	}
+	
 	public virtual GameObject CLICK()
 	 {
 		// Casts from the mouse position up to 100 units. Returns null when nothing is hit, so

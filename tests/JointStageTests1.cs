@@ -10,8 +10,6 @@ public class JointStageTests1
 
 	[Theory]
 	[InlineData("Stage08", "touch Scene_Stage08 chara_miko", "stage09")]
-	[InlineData("Stage09", "click CLEAR", "stage10")]
-	[InlineData("Stage10", "click CLEAR", "stage11")]
 	public void ClearUnlocksTheNextStage(string level, string clear, string next)
 	{
 		using (var p = new Play(level))
@@ -128,11 +126,12 @@ public class JointStageTests1
 		}
 	}
 
+	// Stage09's flag 9 comes with the talk before the machine, Stage10's flag 13 with the tap on Mcol.
 	[Theory]
-	[InlineData("Stage09", 9)]
-	[InlineData("Stage10", 13)]
-	[InlineData("Stage11", 13)]
-	public void TheShrinkCostumeShrinksAndGrowsUntilItsBlockingFlag(string level, int block)
+	[InlineData("Stage09", "click speaknext")]
+	[InlineData("Stage10", "tap Mcol")]
+	[InlineData("Stage11", null)]
+	public void TheShrinkCostumeShrinksAndGrowsUntilItsBlockingFlag(string level, string block)
 	{
 		using (var p = new Play(level))
 		{
@@ -146,9 +145,66 @@ public class JointStageTests1
 			p.Do("click ACTION", "wait 1.2");
 			Assert.Equal(1f, miko.localScale.x, 3);
 			Assert.True(js.item[0]);
-			js.gameflag[block] = true;
+			if (block == null) js.gameflag[13] = true; else p.Do(block);
 			Assert.Contains(p.Do("click ACTION", "wait 1.2"), l => l == "anim chara_miko chara_miko@yareyare");
 			Assert.Equal(1f, miko.localScale.x, 3);
+			p.NoException();
+		}
+	}
+
+	// Each heroine's door shows her goal zone in her lift; both heroines standing in theirs clear the stage.
+	[Theory]
+	[InlineData("Stage09", "stage10")]
+	[InlineData("Stage10", "stage11")]
+	public void Stage09And10ClearWhenBothHeroinesReachTheirGoals(string level, string next)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "touch door_miko chara_miko");
+			Assert.True(p.Obj("goal01").activeSelf);
+			Assert.False(p.Obj("goal02").activeSelf);
+			p.Do("touch goal01 chara_miko", "click CHANGE", "touch door_belbevik chara_belbevik", "wait 0.7");
+			Assert.True(p.Obj("OKbox01").activeSelf);
+			Assert.False(p.Obj("stageclear").activeSelf);
+			p.Do("touch goal02 chara_belbevik", "wait 0.7");
+			Assert.True(p.Obj("stageclear").activeSelf);
+			p.Do("wait 1.5");
+			Assert.Equal(1, Play.Flag(next));
+			Assert.Equal("Stage_select", p.Level);
+			p.NoException();
+		}
+	}
+
+	[Fact]
+	public void Stage09TheBookTakenIsSetOnItsStand()
+	{
+		using (var p = new Play("Stage09"))
+		{
+			p.Do("click SpeakFalse", "touch Bookstand chara_belbevik");
+			Assert.True(p.Obj("NGcol").activeSelf);
+			p.Do("tap Book");
+			Assert.False(p.Obj("Book").activeSelf);
+			p.Do("touch Bookstand chara_belbevik");
+			Assert.True(p.Obj("Book").activeSelf);
+			Assert.False(p.Obj("NGcol").activeSelf);
+			p.NoException();
+		}
+	}
+
+	[Theory]
+	[InlineData("Stage09", "8")]
+	[InlineData("Stage10", "9")]
+	public void TheTabletFoundOpensItsPageInTheArchives(string level, string n)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "tap obj_archive");
+			Assert.Contains("アーカイブ石版を見つけた", p.Obj("speaktext").GetComponent<UILabel>().text);
+			Assert.False(p.Obj("archives").activeSelf);
+			p.Go("Archives");
+			Assert.True(p.Obj("miniIcon[" + n + "]").activeSelf);
+			p.Do("click Archive_mini0" + n);
+			Assert.True(p.Obj("arc_mini[" + n + "]").activeSelf);
 			p.NoException();
 		}
 	}
