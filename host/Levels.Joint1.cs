@@ -6,9 +6,10 @@
 // (the name that taps and triggers check). Arrays are sized as the scene sizes them.
 // The goal zones (InBoxFlagON_twochara) set a flag and show their OK box while their heroine stands
 // in them: Stage08's goal01 (Miko, the red team that OKbox01 follows) flag 14, goal02 (Taromaru,
-// blue, OKbox02) flag 15; Stage11's goal01/goal02 the same for stage12 and goal03/goal04 flags 21/22
-// for ED04, always shown (nothing in Stage11 shows them). The scene holds set the one-shot latches
-// that the checks clear: Stage08 gameflag[7], Stage11 [0] (the robot puzzle), [7] and [20].
+// blue, OKbox02) flag 15, and so in Stage09 and 10; Stage11's goal01/goal02 the same for stage12 and
+// goal03/goal04 flags 21/22 for ED04, always shown (nothing in Stage11 shows them). The scene holds
+// set the one-shot latches that the checks clear: Stage08 to 11 gameflag[7], Stage11 [0] (the robot
+// puzzle) and [20].
 // Stage11: the maid torsos torso01 to torso04 are HitAction_rolling2 dials (flags 1 to 4) that the
 // trumpet's marching_col turns (Runaru's hint), each at its mark a quarter turn on (the robot
 // poster's arrows are a picture); the robot (robot_B, flag 5, robot_col) and the cat (flag 16,
@@ -20,19 +21,28 @@ static partial class Levels
 {
 	static Dictionary<string, Hold[]> Joint1()
 	{
+		Hold[] goals =
+		{
+			On("aa", null, "gameflag[7]=true"),
+			On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
+			On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02"),
+		};
+		Hold[] doors =
+		{
+			On("door_miko", "INBox_movegoal", "Chara=chara_miko", "goal=goal01", "warp=EV_miko"),
+			On("door_belbevik", "INBox_movegoal", "Chara=chara_belbevik", "goal=goal02", "warp=EV_belbevik"),
+		};
 		return new Dictionary<string, Hold[]>
 		{
-			{ "Stage08", Joint("Scene_Stage08").Concat(new[] { On("aa", null, "gameflag[7]=true"),
-				On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
-				On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02") }).ToArray() },
-			{ "Stage09", Joint("Scene_Stage09") },
-			{ "Stage10", Joint("Scene_Stage10") },
+			{ "Stage08", Joint("Scene_Stage08").Concat(goals).ToArray() },
+			// Stage09 and Stage10: each heroine's door moves her into her lift and shows her goal zone (INBox_movegoal).
+			// Stage09: the book, once taken, is set on its stand when Taromaru comes to it, and NGcol goes off (INBoxFlagOFF_book).
+			{ "Stage09", Joint("Scene_Stage09").Concat(goals).Concat(doors).Append(On("Bookstand", "INBoxFlagOFF_book", "Chara=chara_belbevik")).ToArray() },
+			{ "Stage10", Joint("Scene_Stage10").Concat(goals).Concat(doors).ToArray() },
 			{ "Stage11", Joint("Scene_Stage11", "stageclear2", "item_miko02", "item_belbevik02", "robot05", "maru_miko", "maru_belbevik", "dark_belbevik",
-				"OKbox03", "OKbox04", "Item_witch", "Item_angel").Where(h => !h.Inactive || !h.Object.StartsWith("goal")).Concat(new[]
+				"OKbox03", "OKbox04", "Item_witch", "Item_angel").Where(h => !h.Inactive || !h.Object.StartsWith("goal")).Concat(goals).Concat(new[]
 			{
-				On("aa", null, "gameflag[0]=true", "gameflag[7]=true", "gameflag[20]=true"),
-				On("goal01", "InBoxFlagON_twochara", "num=14", "chara=chara_miko", "obj=OKbox01"),
-				On("goal02", "InBoxFlagON_twochara", "num=15", "chara=chara_belbevik", "obj=OKbox02"),
+				On("aa", null, "gameflag[0]=true", "gameflag[20]=true"),
 				On("goal03", "InBoxFlagON_twochara", "num=21", "chara=chara_miko", "obj=OKbox03"),
 				On("goal04", "InBoxFlagON_twochara", "num=22", "chara=chara_belbevik", "obj=OKbox04"),
 				On("robot_B", "HitAction_robotchage", "FlagInt=5", "MoveObj=chara_robot", "trueObj=Item_angel"),
