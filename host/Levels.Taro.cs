@@ -3,7 +3,8 @@
 // but PuniCon_miko in stage 07. The joystick walks chara_belbevik, the object that the exit trigger
 // compares, which is also the stage's mainchara. The scenes hold more sound clips than the scripts'
 // arrays start with (and stage 05 seven quiz answers). The boxes, stage 05's quiz and prize box, and
-// the action colliders start hidden.
+// the action colliders start hidden; from stage 02 on the robot suit's is robot_col, and the magician's
+// of stages 06 and 07 magic_col, the names that the reactions check.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -16,15 +17,17 @@ static partial class Levels
 		{
 			string stage = "Scene_Stage0" + n + "taro";
 			var fields = typeof(Title).Assembly.GetType(stage).GetFields().Select(f => f.Name).ToList();
+			string[] cols = Enumerable.Range(0, 6).Select(i => i == 1 && n >= 2 ? "robot_col" : i == 3 && n >= 6 ? "magic_col" : "action_col[" + i + "]").ToArray();
 			var holds = new List<Hold>
 			{
-				On(stage, null, "mainchara=chara_belbevik", "BGM=" + new[] { 12, 20, 20, 21, 21, 22, 20 }[n - 1]),
+				On(stage, null, new[] { "mainchara=chara_belbevik", "BGM=" + new[] { 12, 20, 20, 21, 21, 22, 20 }[n - 1] }
+					.Concat(Enumerable.Range(0, 6).Where(i => !cols[i].StartsWith("action")).Select(i => "action_col[" + i + "]=" + cols[i])).ToArray()),
 				On("aa", "Game_item_miko"),
 				On("UIcamera2", n == 7 ? "PuniCon_miko" : "PuniCon_belbevik", "mainChar=chara_belbevik"),
 			};
 			holds.AddRange(new[] { "giveup", "help", "stageclear", "fadein", "memopic", "itempic", "charapic", "charapic_face",
 				"flame02", "flame03", "flame_tuto2", "flame_tuto3", "passbord01", "itempic_mini", "itempic_mini2" }
-				.Concat(n == 5 ? new[] { "QUIZ", "box" } : new string[0]).Where(fields.Contains).Concat(Enumerable.Range(0, 6).Select(i => "action_col[" + i + "]")).Select(Hidden));
+				.Concat(n == 5 ? new[] { "QUIZ" } : new string[0]).Where(fields.Contains).Concat(cols).Select(Hidden));
 			// The boards that the stages show as passbord01: the orders of stage 03, the weather of
 			// stage 04, and stage 07's lift, whose word the hint of this stage spells (Passward_EV01 is Miko's).
 			// A board closes the frame that the stage opened with it (flame03) and gives back the stage's frame.
@@ -32,6 +35,16 @@ static partial class Levels
 			if (n == 3) holds.Add(On("passbord01", "Passward1", "flame01=flame03", "flame02=flame"));
 			if (n == 4) holds.Add(On("passbord01", "Passward_tenki", "passbord=passbord01", "flame01=flame03", "flame02=flame"));
 			if (n == 7) holds.Add(On("passbord01", "Passward_EV02", "flame01=flame03", "flame02=flame"));
+			// What the robot suit's charge powers, each with the flag that the stage reads: stage 04's radio
+			// and TVs (2, 1, 0); stage 05's quiz machine (1), its second screen (0), and the cabinet that
+			// shows the archive tablet. Stage 05's prize box and tablet are the objects tapped, hidden until
+			// shown. Stage 06's key is in the ice that the magician's fire melts.
+			if (n == 4) holds.AddRange(new[] { On("BG_InteriorShop_radio", "HitAction_robot", "FlagInt=2"),
+				On("BG_InteriorShop_tv", "HitAction_robot", "FlagInt=1"), On("BG_InteriorShop_tv02", "HitAction_robot", "FlagInt=0") });
+			if (n == 5) holds.AddRange(new[] { On("BG_GameCenter_game02", "HitAction_robot_meshcol", "FlagInt=1"),
+				On("BG_GameCenter_game12", "HitAction_robot_meshcol", "FlagInt=0"), On("archives_game", "HitAction_robot_meshon", "obj=obj_archive"),
+				On(stage, null, "box=obj_box", "archives=obj_archive"), Hidden("obj_box"), Hidden("obj_archive") });
+			if (n == 6) holds.Add(On("obj_ice", "HitAction_ice_noflag"));
 			table["stage0" + n + "_belbevik"] = holds.ToArray();
 		}
 		return table;

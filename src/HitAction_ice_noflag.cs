@@ -14,6 +14,18 @@ public class HitAction_ice_noflag : MonoBehaviour
 	}
 
 	/// <summary>
+	/// The magician's fire melts the ice: its sound, and the ice is gone.
+	/// </summary>
+	public virtual void OnTriggerStay(Collider other)
+	{
+		if (((UnityEngine.Object)((Component)other).gameObject).name == "magic_col")
+		{
+			BGMplay(0);
+			((Component)this).gameObject.SetActive(false);
+		}
+	}
+
+	/// <summary>
 	/// BGMno must be in 0 to 5 for the default six-clip array.
 	/// </summary>
 	public virtual void BGMplay(int BGMno)

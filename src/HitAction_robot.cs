@@ -19,11 +19,16 @@ public class HitAction_robot : MonoBehaviour
 		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 	}
 	/// <summary>
-	/// No reaction is defined here. The coroutine ends at once on every physics step.
+	/// The robot's charge: its sound, the screen's texture and the flag that the stage reads.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay (Collider other)
 	{
-		
+		if (other.gameObject.name == "robot_col") {
+			BGMplay(0);
+			this.renderer.material.mainTexture = playerTexture1;
+			tex_val = 0;
+			js.gameflag[FlagInt] = true;
+		}
 		yield break;
 	}
 	/// <summary>

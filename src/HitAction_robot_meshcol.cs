@@ -19,10 +19,16 @@ public class HitAction_robot_meshcol : MonoBehaviour
 		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 	}
 	/// <summary>
-	/// The trigger is accepted but ends immediately, with no animation or collider change.
+	/// As HitAction_robot, on an object whose collider is its mesh: no collider change.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay (Collider other)
 	{
+		if (other.gameObject.name == "robot_col") {
+			BGMplay(0);
+			this.renderer.material.mainTexture = playerTexture1;
+			tex_val = 0;
+			js.gameflag[FlagInt] = true;
+		}
 		yield break;
 	}
 	/// <summary>

@@ -9,10 +9,14 @@ public class HitAction_robot_meshon : MonoBehaviour
 	public GameObject obj;
 	
 	/// <summary>
-	/// Ends at once, so touching this object has no effect.
+	/// The robot's charge shows obj.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay (Collider other)
 	{
+		if (other.gameObject.name == "robot_col") {
+			BGMplay(0);
+			obj.SetActive(true);
+		}
 		yield break;
 	}
 	/// <summary>

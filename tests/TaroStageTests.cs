@@ -10,9 +10,6 @@ public class TaroStageTests
 	[Theory]
 	[InlineData("stage02_belbevik", "Scene_Stage02taro", "stage03taro")]
 	[InlineData("stage03_belbevik", "Scene_Stage03taro", "stage04taro")]
-	[InlineData("stage04_belbevik", "Scene_Stage04taro", "stage05taro")]
-	[InlineData("stage05_belbevik", "Scene_Stage05taro", "stage06taro")]
-	[InlineData("stage06_belbevik", "Scene_Stage06taro", "stage07taro")]
 	public void TheHeroineAtTheExitClearsTheStage(string level, string stage, string flag)
 	{
 		using (var p = new Play(level))
@@ -53,18 +50,49 @@ public class TaroStageTests
 	}
 
 	[Fact]
-	public void Stage05ClearsWithTheMagicianCostumeFromTheBox()
+	public void Stage05TheRobotsChargeStartsTheQuizWhosePrizeBoxClearsTheStage()
 	{
 		using (var p = new Play("stage05_belbevik"))
 		{
-			var lines = p.Do("click SpeakFalse", "tap obj_box");
+			var lines = p.Do("click SpeakFalse", "tap obj_box", "tap BG_GameCenter_game02");
+			Assert.DoesNotContain(lines, l => l.Contains("マジシャン服"));
+			Assert.Contains(Said("アーケード筐体が置いてある\n…けど画面には何も映ってないよ"), lines);
+			lines = p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "touch BG_GameCenter_game02 robot_col", "wait 1.5");
+			Assert.Contains("texture BG_GameCenter_game02 playerTexture1", lines);
+			lines = p.Do("tap obj_exchanger", "click SpeakFalse", "tap BG_GameCenter_game02");
+			Assert.Contains(Said("\n　[FFFD77]両替をして100円玉を手に入れた"), lines);
+			Assert.True(p.Obj("QUIZ").activeSelf);
+			lines = p.Do("click QUIZ_02", "click QUIZ_03", "click QUIZ_NG");
+			Assert.Contains(Said("\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！"), lines);
+			Assert.True(p.Obj("QUIZ_no[1]").activeSelf);
+			Assert.False(p.Obj("QUIZ_no[3]").activeSelf);
+			p.Do("click SpeakFalse", "tap BG_GameCenter_game02", "click QUIZ_02", "click QUIZ_03", "click QUIZ_04", "click QUIZ_05", "click QUIZ_06", "click QUIZ_07", "wait 2");
+			Assert.True(p.Obj("obj_box").activeSelf);
+			Assert.Contains("move obj_box (18.7, 1.1, 7.8)", p.Lines);
+			lines = p.Do("click SpeakFalse", "tap obj_box");
 			Assert.Contains(Said("　\n[FFFF00]　マジシャン服を手に入れた！\n[FFFFFF]　手品師！タネも仕掛けもございます！"), lines);
-			p.Do("wait 0.1");
-			Assert.True(p.Obj("itemIcom[2]").activeSelf);
-			lines = p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
+			p.Do("click speaknext", "click speaknext", "click speaknext", "wait 2.1");
 			Assert.Equal(1, StageSaveFlag.stage06taro);
 			Assert.Equal("Stage_select", p.Level);
-			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
+			p.NoException();
+		}
+	}
+
+	[Fact]
+	public void Stage05TheChargedCabinetShowsTheTabletAndASecondVisitStartsWithTheGoal()
+	{
+		using (var p = new Play("stage05_belbevik"))
+		{
+			p.Do("click SpeakFalse", "tap obj_archive", "click aa.equip_1", "touch archives_game robot_col");
+			Assert.Equal(0, StageSaveFlag.archives06);
+			var lines = p.Do("tap obj_archive");
+			Assert.Contains(Said("\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます"), lines);
+			p.Do("click SpeakFalse", "click GiveupSel", "click GiveupOK", "wait 0.1");
+			Assert.Equal(1, PlayerPrefs.GetInt("「アーカイブ６」"));
+			lines = p.Do("level stage05_belbevik");
+			Assert.Contains(Said("\n[FFFF00]　ステージ05　クリア条件\n　「隠された衣装を手に入れよう」"), lines);
+			Assert.False(p.Obj("obj_archive").activeSelf);
+			p.NoException();
 		}
 	}
 
@@ -179,46 +207,39 @@ public class TaroStageTests
 	}
 
 	[Fact]
-	public void Stage04TheWeatherCodeOpensTheShutter()
+	public void Stage04TheRobotsChargeGivesTheWeatherWhoseCodeOpensTheShutter()
 	{
 		using (var p = new Play("stage04_belbevik"))
 		{
+			var lines = p.Do("click SpeakFalse", "tap BG_InteriorShop_radio");
+			Assert.Contains(Said("レトロな外見なラジオだね\n[FFFD77]電源ははいってないみたい…"), lines);
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "touch BG_InteriorShop_radio robot_col",
+				"touch BG_InteriorShop_tv robot_col", "touch BG_InteriorShop_tv02 robot_col", "wait 1.5");
+			lines = p.Do("tap BG_InteriorShop_radio", "click SpeakFalse", "tap BG_InteriorShop_tv", "click SpeakFalse", "tap BG_InteriorShop_tv02");
+			Assert.Contains(Said("[FFFD77]「19日の日曜日快晴となりましたね！\n今日から三日間は晴れるでしょう！」[FFFFFF]\nラジオのＤＪが生き生きと話してるよ"), lines);
+			Assert.Contains(Said("[FFFD77]「今日はあいにくの雨となりましたが\n明日25日は雨は上がり曇りとなります」[FFFFFF]\nなんだ天気予報かー…\nつまらないけど大事だよね"), lines);
+			Assert.Contains(Said("[FFFD77]「三日続いた晴れでしたが\n残念ながら今日は朝から雨となりました…\nしかし明日はまた晴れることでしょう」[FFFFFF]\n週間天気予報かな？断片的だけど…"), lines);
 			p.Do("click SpeakFalse", "tap PassBoard", "click passbord01.TENKI04", "click passbord01.TENKI04",
 				"click passbord01.TENKI06", "click passbord01.TENKI06", "click passbord01.TENKI07");
-			var lines = p.Do("click passbord01.PASS", "wait 3", "click SpeakFalse", "tap PassBoard");
+			lines = p.Do("click passbord01.PASS", "wait 3", "click SpeakFalse", "tap PassBoard");
 			Assert.Contains(Said("\n[FFFF00]　　 　パスコード入力完了\n 　　ロックドアをオープンします"), lines);
 			Assert.Contains(Said("パスコードは入力したから\nシャッターはもう開いてるよ…"), lines);
 			Assert.False(p.Obj("passbord01").activeSelf);
-		}
-	}
-
-	[Fact]
-	public void Stage05AWrongQuizAnswerStartsOverAndTheLastGivesThePrizeBox()
-	{
-		using (var p = new Play("stage05_belbevik"))
-		{
-			var lines = p.Do("click SpeakFalse", "tap obj_exchanger", "click SpeakFalse", "click QUIZ_02", "click QUIZ_03", "click QUIZ_NG");
-			Assert.Contains(Said("\n　[FFFD77]両替をして100円玉を手に入れた"), lines);
-			Assert.Contains(Said("\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！"), lines);
-			Assert.True(p.Obj("QUIZ_no[1]").activeSelf);
-			Assert.False(p.Obj("QUIZ_no[3]").activeSelf);
-			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
-			p.Do("click QUIZ_02", "click QUIZ_03", "click QUIZ_04", "click QUIZ_05", "click QUIZ_06", "click QUIZ_07", "wait 2");
-			Assert.True(p.Obj("box").activeSelf);
-			Assert.Contains("move box (18.7, 1.1, 7.8)", p.Lines);
-			lines = p.Do("click SpeakFalse", "tap BG_GameCenter_game02");
-			Assert.Contains(Said("クイズっていうか\n記憶力テストっていうか…\nまあそれはそれでいっか"), lines);
+			p.Do("click SpeakFalse", "tap obj_box", "click SpeakFalse", "touch Scene_Stage04taro chara_belbevik", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage05taro);
+			Assert.Equal("Stage_select", p.Level);
+			p.NoException();
 		}
 	}
 
 	[Theory]
-	[InlineData("stage01_belbevik", "equip_1", "chara_taromaru@china", 1, "BGM[9]")]
-	[InlineData("stage02_belbevik", "equip_1", "chara_belbevik@robot", 1, "BGM[19]")]
-	[InlineData("stage03_belbevik", "equip_2", "chara_miko@cat", 2, "BGM[8]")]
-	[InlineData("stage05_belbevik", "equip_1", "chara_belbevik@robot", 1, "BGM[19]")]
-	[InlineData("stage06_belbevik", "equip_3", "chara_miko@think", 2, "BGM[8]")]
-	[InlineData("stage07_belbevik", "equip_3", "chara_belbevik@magic", 3, "BGM[18]")]
-	public void ActionPlaysTheWornCostumeAndPulsesItsCollider(string level, string equip, string anim, int col, string sound)
+	[InlineData("stage01_belbevik", "equip_1", "chara_taromaru@china", "action_col[1]", "BGM[9]")]
+	[InlineData("stage02_belbevik", "equip_1", "chara_belbevik@robot", "robot_col", "BGM[19]")]
+	[InlineData("stage03_belbevik", "equip_2", "chara_miko@cat", "action_col[2]", "BGM[8]")]
+	[InlineData("stage05_belbevik", "equip_1", "chara_belbevik@robot", "robot_col", "BGM[19]")]
+	[InlineData("stage06_belbevik", "equip_3", "chara_miko@think", "action_col[2]", "BGM[8]")]
+	[InlineData("stage07_belbevik", "equip_3", "chara_belbevik@magic", "magic_col", "BGM[18]")]
+	public void ActionPlaysTheWornCostumeAndPulsesItsCollider(string level, string equip, string anim, string col, string sound)
 	{
 		using (var p = new Play(level))
 		{
@@ -226,8 +247,8 @@ public class TaroStageTests
 			Assert.Contains("anim chara_belbevik " + anim, lines);
 			Assert.True(p.Obj("clickstop").activeSelf);
 			lines.AddRange(p.Do("wait 2"));
-			int on = lines.IndexOf("active action_col[" + col + "] True");
-			Assert.True(on >= 0 && lines.IndexOf("active action_col[" + col + "] False") > on);
+			int on = lines.IndexOf("active " + col + " True");
+			Assert.True(on >= 0 && lines.IndexOf("active " + col + " False") > on);
 			Assert.Contains("play audioSource " + sound, lines);
 			Assert.False(p.Obj("clickstop").activeSelf);
 			Assert.DoesNotContain(lines, l => l.Contains("Exception"));
@@ -235,15 +256,25 @@ public class TaroStageTests
 	}
 
 	[Fact]
-	public void Stage06TheMagicianNeedsTheSeedForItsMagic()
+	public void Stage06TheMagiciansFireMeltsTheIceForTheKeyThatOpensTheShutter()
 	{
 		using (var p = new Play("stage06_belbevik"))
 		{
-			var lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "wait 2");
+			var lines = p.Do("click SpeakFalse", "tap BG_passage2_shutterB02");
+			Assert.Contains(Said("[FFFD77]あれ…？カギ穴…かな？\n開かないシャッターだけど\n逆にカギがあれば開くってことだよね"), lines);
+			lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "touch obj_ice magic_col", "wait 2");
 			Assert.Contains("active seed False", lines);
 			Assert.Contains("anim chara_belbevik chara_belbevik@magic", lines);
 			Assert.Contains("play audioSource BGM[21]", lines);
-			Assert.Contains("active action_col[3] True", lines);
+			Assert.Contains("active magic_col True", lines);
+			Assert.False(p.Obj("obj_ice").activeSelf);
+			lines = p.Do("tap shine_key", "click SpeakFalse", "tap BG_passage2_shutterB02", "wait 2");
+			Assert.Contains(Said("\n　　　[FFFD77]カギを手に入れた"), lines);
+			Assert.Contains("move shutter (18.5, 1.9, -15.8)", lines);
+			p.Do("touch Scene_Stage06taro chara_belbevik", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage07taro);
+			Assert.Equal("Stage_select", p.Level);
+			p.NoException();
 		}
 	}
 
