@@ -1,10 +1,10 @@
 // The host's level table: the objects of the Taromaru stages (stage0N_belbevik) that carry game scripts.
 // Each stage fetches a Game_item_miko from `aa` and reads the joystick on UIcamera2: PuniCon_belbevik,
 // but PuniCon_miko in stage 07. The joystick walks chara_belbevik, the object that the exit trigger
-// compares, which is also the stage's mainchara. The scenes hold more sound clips than the scripts'
-// arrays start with (and stage 05 seven quiz answers). The boxes, stage 05's quiz and prize box, and
-// the action colliders start hidden; from stage 02 on the robot suit's is robot_col, and the magician's
-// of stages 06 and 07 magic_col, the names that the reactions check.
+// compares, which is also the stage's mainchara and the item manager's character. The scenes hold more
+// sound clips than the scripts' arrays start with (and stage 05 seven quiz answers). The boxes, stage
+// 05's quiz and prize box, and the action colliders start hidden; from stage 02 on the robot suit's is
+// robot_col, and the magician's of stages 06 and 07 magic_col, the names that the reactions check.
 using System.Collections.Generic;
 using System.Linq;
 
@@ -22,7 +22,7 @@ static partial class Levels
 			{
 				On(stage, null, new[] { "mainchara=chara_belbevik", "BGM=" + new[] { 12, 20, 20, 21, 21, 22, 20 }[n - 1] }
 					.Concat(Enumerable.Range(0, 6).Where(i => !cols[i].StartsWith("action")).Select(i => "action_col[" + i + "]=" + cols[i])).ToArray()),
-				On("aa", "Game_item_miko"),
+				On("aa", "Game_item_miko", "character=chara_belbevik"),
 				On("UIcamera2", n == 7 ? "PuniCon_miko" : "PuniCon_belbevik", "mainChar=chara_belbevik"),
 			};
 			holds.AddRange(new[] { "giveup", "help", "stageclear", "fadein", "memopic", "itempic", "charapic", "charapic_face",
