@@ -19,7 +19,7 @@ public class HitAction_robot_meshcol : MonoBehaviour
 		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 	}
 	/// <summary>
-	/// As HitAction_robot, on an object whose collider is its mesh: no collider change.
+	/// The robot's charge, as HitAction_robot: its sound, the screen's texture and the flag.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay (Collider other)
 	{
