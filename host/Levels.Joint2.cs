@@ -5,8 +5,8 @@
 // fields UIcamera_X (read by CHANGE) and UIcamera2_X (read by CHARASTOP and SpeakFalse) name the
 // set of heroine X. The goal zones set flags 5 (Miko on goal01) and 6 (Taromaru on goal02, where
 // Miko tells him to wait); the scene holds set the exit's latch gameflag[7], which the ending check
-// clears, and gameflag[9], the time limit that FixedUpdate counts down from Main's TimeGage. The arrays are as long as the scenes hold them (BGMplay(32),
-// action_col[13], gameflag[22] ...).
+// clears, and gameflag[9], the time limit that FixedUpdate counts down from Main's TimeGage. The
+// arrays are as long as the scenes hold them (BGMplay(32), action_col[13], gameflag[22] ...).
 using System.Collections.Generic;
 using System.Linq;
 
