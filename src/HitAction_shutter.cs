@@ -15,6 +15,14 @@ public class HitAction_shutter : MonoBehaviour {
 		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 	}
 	
+	public virtual void OnTriggerStay ( Collider other  ){
+		if (other.gameObject.name == "fighter_col") {
+			BGMplay(0);
+			MoveObj.transform.position = MovePoint;
+			js.gameflag[FlagInt] = true;
+		}
+	}
+	
 	/// <summary>
 	/// BGMno must be a valid index into BGM, which holds six slots by default.
 	/// </summary>

@@ -106,6 +106,35 @@ public class Scene_Stage06miko : MonoBehaviour
 		speaktext.text = "\n[FFFF00]　ステージ06　クリア条件\n　「謎を解いて先に進もう」";
 	}
 
+	public virtual void Update()
+	{
+		maincharaPT = efeectcol.transform.position;
+		maincharaX = maincharaPT.x;
+		maincharaZ = maincharaPT.z;
+		UIcamera2.SetActive(true);
+		if (Input.GetMouseButtonDown(0))
+		{
+			sc = CLICK();
+			if (!(bool)sc)
+			{
+				return;
+			}
+			if (sc.name == "Sel_col")
+			{
+				UIcamera2.SetActive(false);
+			}
+			else if (sc.name == "obj_archive")
+			{
+				CHARASTOP();
+				BGMplay(2);
+				speak.SetActive(true);
+				speaktext.text = "\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
+				StageSaveFlag.archives05 = 1;
+				archives.SetActive(false);
+			}
+		}
+	}
+
 	/// <summary>
 	/// Returns the object under the pointer within 100 units, or null when nothing is hit.
 	/// </summary>

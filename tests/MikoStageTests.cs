@@ -8,11 +8,11 @@ public class MikoStageTests
 	static bool Walks(Play p) { return p.Script<PuniCon_miko>().enabled; }
 
 	[Theory]
-	[InlineData("stage01_miko", "Scene_Stage01miko", 0, "stage02")]
-	[InlineData("stage04_miko", "Scene_Stage04miko", 2, "stage05")]
-	[InlineData("stage05_miko", "Scene_Stage05miko", 2, "stage06")]
-	[InlineData("stage06_miko", "Scene_Stage06miko", 3, "stage07")]
-	public void StartsWithItsMessageAndItemsThenTheHeroineAtTheExitUnlocksTheNextStage(string level, string script, int items, string next)
+	[InlineData("stage01_miko", 0)]
+	[InlineData("stage04_miko", 2)]
+	[InlineData("stage05_miko", 2)]
+	[InlineData("stage06_miko", 3)]
+	public void StartsWithItsMessageAndItems(string level, int items)
 	{
 		using (var p = new Play(level))
 		{
@@ -21,16 +21,66 @@ public class MikoStageTests
 			Assert.True(p.Obj("BGMBOX").activeSelf);
 			Assert.Equal("miniicon_sound", p.Obj("BGMicon_onoff").GetComponent<UISprite>().spriteName);
 			for (int i = 0; i < 6; i++) Assert.Equal(i < items, p.Obj("itemIcom[" + i + "]").activeSelf);
+		}
+	}
 
-			p.Do("click SpeakFalse", "touch " + script + " chara_dornemex", "wait 2.1");
-			Assert.Equal(level, p.Level);
-			p.Do("touch " + script + " chara_miko", "wait 1");
+	[Fact]
+	public void Stage01ThePunchOpensTheKnockShutterAndTheHeroineAtTheExitUnlocksStage02()
+	{
+		using (var p = new Play("stage01_miko"))
+		{
+			p.Do("click TUTO1", "click TUTO2", "click SpeakFalse", "tap obj_box", "click TUTO3", "click SpeakFalse", "click aa.equip_1", "tap chara_dornemex");
+			Assert.Contains("それが不思議な衣装かー", Said(p));
+			p.Do("click SpeakFalse", "click ACTION", "wait 0.8", "touch BG_passage_shutterB03 fighter_col", "wait 1", "tap chara_dornemex");
+			Assert.Equal(new Vector3(25f, 0f, 0f), p.Obj("BG_passage_shutterB03").transform.position);
+			Assert.Contains("シャッターが開いたぜ", Said(p));
+
+			p.Do("click SpeakFalse", "touch Scene_Stage01miko chara_dornemex", "wait 2.1");
+			Assert.Equal("stage01_miko", p.Level);
+			p.Do("touch Scene_Stage01miko chara_miko", "wait 1");
 			Assert.True(p.Obj("stageclear").activeSelf);
 			Assert.False(Walks(p));
-			Assert.Equal(0, Play.Flag(next));
+			Assert.Equal(0, StageSaveFlag.stage02);
 			p.Do("wait 1.1");
-			Assert.Equal(1, Play.Flag(next));
+			Assert.Equal(1, StageSaveFlag.stage02);
 			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Fact]
+	public void Stage04TheExitDoorOpensOnceTheDialsRestTheMirrorIsPunchedAndBothDisplaysAreSet()
+	{
+		using (var p = new Play("stage04_miko"))
+		{
+			string turn = "click ACTION|wait 0.5|touch rolling01 marching_col|wait 2";
+			p.Do(("click SpeakFalse|click aa.equip_2|" + turn + "|click aa.equip_1|click ACTION|wait 0.8|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
+			Assert.Contains("壊しちゃった", Said(p));
+			p.Do("click SpeakFalse", "tap BG_ClothStore_show01", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse");
+			Assert.True(p.Obj("doorcol").activeSelf);
+			var lines = p.Do(("click aa.equip_2|" + turn + "|" + turn + "|" + turn).Split('|'));
+			Assert.Contains("anim door door@open", lines);
+			Assert.False(p.Obj("doorcol").activeSelf);
+			p.Do("touch Scene_Stage04miko chara_miko", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage05);
+			Assert.Equal("Stage_select", p.Level);
+		}
+	}
+
+	[Fact]
+	public void Stage06TheTabletIsFoundOnceTheWarpsTakeTheHeroineAndTheExitUnlocksStage07()
+	{
+		using (var p = new Play("stage06_miko"))
+		{
+			p.Do("click SpeakFalse", "tap obj_archive");
+			Assert.Contains("アーカイブ石版を見つけた", Said(p));
+			Assert.Equal(1, StageSaveFlag.archives05);
+			Assert.False(p.Obj("archives").activeSelf);
+			p.Do("click SpeakFalse", "walk 100 20 0.5", "touch warp1_roop chara_miko");
+			Assert.Equal(0f, p.Obj("chara_miko").transform.position.x);
+			p.Do("touch Scene_Stage06miko chara_miko", "wait 2.1");
+			Assert.Equal(1, StageSaveFlag.stage07);
+			p.Go("stage06_miko");
+			Assert.False(p.Obj("archives").activeSelf);
 		}
 	}
 
@@ -57,10 +107,21 @@ public class MikoStageTests
 	}
 
 	[Fact]
-	public void Stage05TheBoxGivesTheNurseCostumeAndItsLastLineClearsTheStage()
+	public void Stage05ThePunchDropsTheBookItsColoursOpenTheCubeAndTheCubeTheLockerWithTheNurseCostume()
 	{
 		using (var p = new Play("stage05_miko"))
 		{
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.8", "touch obj_book fighter_col", "wait 1", "tap obj_book");
+			Assert.Contains("チューリップ", Said(p));
+			p.Do("click SpeakFalse", "tap obj_box", "touch rappacube tatiset_col", "wait 1");
+			Assert.Equal("", Said(p));
+			p.Do("tap book_red", "tap book_white", "tap book_yerrow");
+			Assert.True(p.Obj("rappacube").activeSelf);
+			p.Do("touch rappacube tatiset_col", "wait 1");
+			Assert.Contains("エレベーターの方で何か音がした", Said(p));
+			Assert.False(p.Obj("rappacube").activeSelf);
+			Assert.True(p.Obj("obj_box").activeSelf);
+
 			p.Do("click SpeakFalse", "tap obj_box");
 			Assert.Contains("ナース服を手に入れた", Said(p));
 			Assert.True(p.Obj("itemIcom[2]").activeSelf);
@@ -82,6 +143,8 @@ public class MikoStageTests
 			var lines = p.Do("type ward01 むいしき", "click passbord01.PASS", "wait 1");
 			Assert.Contains("パスワードが違います", Said(p));
 			Assert.False(p.Obj("passbord01").activeSelf);
+			Assert.False(p.Obj("flame03").activeSelf);
+			Assert.True(p.Obj("flame").activeSelf);
 			Assert.DoesNotContain("play audioSource BGM[19]", lines);
 
 			lines = p.Do("click SpeakFalse", "tap EV_buttun", "type ward01 こんがん", "click passbord01.PASS");
@@ -159,8 +222,8 @@ public class MikoStageTests
 			Assert.False(Walks(p));
 			lines.AddRange(p.Do("wait 2.2"));
 			Assert.Contains("anim chara_miko chara_miko@" + move, lines);
-			string col = "active action_col[" + costume + "] ";
-			Assert.Equal(new[] { col + "True", col + "False" }, lines.Where(l => l.StartsWith("active action_col")));
+			string col = "active " + new[] { "action_col[0]", "fighter_col", "marching_col", "nurse_col" }[costume] + " ";
+			Assert.Equal(new[] { col + "True", col + "False" }, lines.Where(l => l.StartsWith("active ") && l.Contains("_col")));
 			Assert.Equal("anim chara_miko chara_miko@idel", lines.Last(l => l.StartsWith("anim chara_miko")));
 			Assert.True(Walks(p));
 			Assert.False(p.Obj("clickstop").activeSelf);
