@@ -18,9 +18,10 @@ static partial class Levels
 			{ "stage01_miko", MikoStage("Scene_Stage01miko", 12, "flame_tuto2", "flame_tuto3")
 				.Append(On("BG_passage_shutterB03", "HitAction_shutter", "MoveObj=BG_passage_shutterB03", "FlagInt=1")).ToArray() },
 			{ "stage02_miko", MikoStage("Scene_Stage02miko", 14, "miniitem1", "miniitem2") },
-			// The exit door: the trumpet's (marching_col) three dials set gameflag 0 to 2 while they rest
-			// at their turn, the punch on the clouded mirror (3), the displays set 4 and 5, and the
-			// door's one-shot latch 7 is held set.
+			// The exit door: three dials that the trumpet turns (marching_col, as Runaru's trumpet line hints)
+			// set gameflag 0 to 2 while each rests at its turn, the punch on the clouded mirror sets 3, the
+			// displays set 4 and 5, and the door's one-shot latch 7 is held set. The stage names neither
+			// the dials nor what the mirror's punch moves: rolling01 to 03 at the script's turn 0, MoveObj.
 			{ "stage04_miko", MikoStage("Scene_Stage04miko", 17)
 				.Concat(Enumerable.Range(1, 3).Select(i => On("rolling0" + i, "HitAction_rolling", "rollobj=rolling0" + i, "FlagInt=" + (i - 1))))
 				.Append(On("BG_ClothStore_mirror_B2", "HitAction_shutter", "FlagInt=3"))
