@@ -21,9 +21,10 @@ static partial class Levels
 			// The exit door: three dials that the trumpet turns (marching_col, as Runaru's trumpet line hints)
 			// set gameflag 0 to 2 while each rests at its turn, the punch on the clouded mirror sets 3, the
 			// displays set 4 and 5, and the door's one-shot latch 7 is held set. The stage names neither
-			// the dials nor what the mirror's punch moves: rolling01 to 03 at the script's turn 0, MoveObj.
+			// the dials nor what the mirror's punch moves: rolling01 to 03, each at its mark a quarter turn
+			// on (as Stage11's dials), and MoveObj.
 			{ "stage04_miko", MikoStage("Scene_Stage04miko", 17)
-				.Concat(Enumerable.Range(1, 3).Select(i => On("rolling0" + i, "HitAction_rolling", "rollobj=rolling0" + i, "FlagInt=" + (i - 1))))
+				.Concat(Enumerable.Range(1, 3).Select(i => On("rolling0" + i, "HitAction_rolling", "rollobj=rolling0" + i, "FlagInt=" + (i - 1), "rollInt=1")))
 				.Append(On("BG_ClothStore_mirror_B2", "HitAction_shutter", "FlagInt=3"))
 				.Append(On("aa", null, "gameflag[7]=true")).ToArray() },
 			// The punch drops the book (gameflag[0]); the cube that the book puzzle shows sets 5 when

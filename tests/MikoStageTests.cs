@@ -52,12 +52,12 @@ public class MikoStageTests
 	{
 		using (var p = new Play("stage04_miko"))
 		{
-			string turn = "click ACTION|wait 0.5|touch rolling01 marching_col|wait 2";
-			p.Do(("click SpeakFalse|click aa.equip_2|" + turn + "|click aa.equip_1|click ACTION|wait 0.8|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
+			string turn = "click ACTION|wait 0.5|touch rolling0{0} marching_col|wait 2";
+			p.Do(("click SpeakFalse|click aa.equip_2|" + string.Format(turn, 1) + "|click aa.equip_1|click ACTION|wait 0.8|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
 			Assert.Contains("壊しちゃった", Said(p));
 			p.Do("click SpeakFalse", "tap BG_ClothStore_show01", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse");
 			Assert.True(p.Obj("doorcol").activeSelf);
-			var lines = p.Do(("click aa.equip_2|" + turn + "|" + turn + "|" + turn).Split('|'));
+			var lines = p.Do(("click aa.equip_2|" + string.Format(turn, 2) + "|" + string.Format(turn, 3)).Split('|'));
 			Assert.Contains("anim door door@open", lines);
 			Assert.False(p.Obj("doorcol").activeSelf);
 			p.Do("touch Scene_Stage04miko chara_miko", "wait 2.1");
