@@ -275,8 +275,12 @@ public sealed class Player
 				break;
 			case "touch":
 				Collider other = Object(w[2]).collider;
-				foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerEnter", other);
-				foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerStay", other);
+				// A hidden object's trigger meets nothing, as in Unity.
+				if (Object(w[1]).activeSelf && other.gameObject.activeSelf)
+				{
+					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerEnter", other);
+					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerStay", other);
+				}
 				Frame();
 				break;
 			case "add":

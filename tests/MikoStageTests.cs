@@ -31,7 +31,7 @@ public class MikoStageTests
 		{
 			p.Do("click TUTO1", "click TUTO2", "click SpeakFalse", "tap obj_box", "click TUTO3", "click SpeakFalse", "click aa.equip_1", "tap chara_dornemex");
 			Assert.Contains("それが不思議な衣装かー", Said(p));
-			p.Do("click SpeakFalse", "click ACTION", "wait 0.8", "touch BG_passage_shutterB03 fighter_col", "wait 1", "tap chara_dornemex");
+			p.Do("click SpeakFalse", "click ACTION", "wait 0.85", "touch BG_passage_shutterB03 fighter_col", "wait 1", "tap chara_dornemex");
 			Assert.Equal(new Vector3(25f, 0f, 0f), p.Obj("BG_passage_shutterB03").transform.position);
 			Assert.Contains("シャッターが開いたぜ", Said(p));
 
@@ -53,7 +53,7 @@ public class MikoStageTests
 		using (var p = new Play("stage04_miko"))
 		{
 			string turn = "click ACTION|wait 0.5|touch rolling0{0} marching_col|wait 2";
-			p.Do(("click SpeakFalse|click aa.equip_2|" + string.Format(turn, 1) + "|click aa.equip_1|click ACTION|wait 0.8|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
+			p.Do(("click SpeakFalse|click aa.equip_2|" + string.Format(turn, 1) + "|click aa.equip_1|click ACTION|wait 0.85|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
 			Assert.Contains("壊しちゃった", Said(p));
 			p.Do("click SpeakFalse", "tap BG_ClothStore_show01", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse");
 			Assert.True(p.Obj("doorcol").activeSelf);
@@ -111,7 +111,7 @@ public class MikoStageTests
 	{
 		using (var p = new Play("stage05_miko"))
 		{
-			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.8", "touch obj_book fighter_col", "wait 1", "tap obj_book");
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.85", "touch obj_book fighter_col", "wait 1", "tap obj_book");
 			Assert.Contains("チューリップ", Said(p));
 			p.Do("click SpeakFalse", "tap obj_box", "touch rappacube tatiset_col", "wait 1");
 			Assert.Equal("", Said(p));

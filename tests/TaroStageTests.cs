@@ -57,7 +57,7 @@ public class TaroStageTests
 			var lines = p.Do("click SpeakFalse", "tap obj_box", "tap BG_GameCenter_game02");
 			Assert.DoesNotContain(lines, l => l.Contains("マジシャン服"));
 			Assert.Contains(Said("アーケード筐体が置いてある\n…けど画面には何も映ってないよ"), lines);
-			lines = p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "touch BG_GameCenter_game02 robot_col", "wait 1.5");
+			lines = p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.85", "touch BG_GameCenter_game02 robot_col", "wait 1.5");
 			Assert.Contains("texture BG_GameCenter_game02 playerTexture1", lines);
 			lines = p.Do("tap obj_exchanger", "click SpeakFalse", "tap BG_GameCenter_game02");
 			Assert.Contains(Said("\n　[FFFD77]両替をして100円玉を手に入れた"), lines);
@@ -83,7 +83,7 @@ public class TaroStageTests
 	{
 		using (var p = new Play("stage05_belbevik"))
 		{
-			p.Do("click SpeakFalse", "tap obj_archive", "click aa.equip_1", "touch archives_game robot_col");
+			p.Do("click SpeakFalse", "tap obj_archive", "click aa.equip_1", "click ACTION", "wait 0.85", "touch archives_game robot_col");
 			Assert.Equal(0, StageSaveFlag.archives06);
 			var lines = p.Do("tap obj_archive");
 			Assert.Contains(Said("\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます"), lines);
@@ -213,7 +213,7 @@ public class TaroStageTests
 		{
 			var lines = p.Do("click SpeakFalse", "tap BG_InteriorShop_radio");
 			Assert.Contains(Said("レトロな外見なラジオだね\n[FFFD77]電源ははいってないみたい…"), lines);
-			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "touch BG_InteriorShop_radio robot_col",
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.85", "touch BG_InteriorShop_radio robot_col",
 				"touch BG_InteriorShop_tv robot_col", "touch BG_InteriorShop_tv02 robot_col", "wait 1.5");
 			lines = p.Do("tap BG_InteriorShop_radio", "click SpeakFalse", "tap BG_InteriorShop_tv", "click SpeakFalse", "tap BG_InteriorShop_tv02");
 			Assert.Contains(Said("[FFFD77]「19日の日曜日快晴となりましたね！\n今日から三日間は晴れるでしょう！」[FFFFFF]\nラジオのＤＪが生き生きと話してるよ"), lines);
@@ -262,7 +262,7 @@ public class TaroStageTests
 		{
 			var lines = p.Do("click SpeakFalse", "tap BG_passage2_shutterB02");
 			Assert.Contains(Said("[FFFD77]あれ…？カギ穴…かな？\n開かないシャッターだけど\n逆にカギがあれば開くってことだよね"), lines);
-			lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "touch obj_ice magic_col", "wait 2");
+			lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "wait 0.85", "touch obj_ice magic_col", "wait 2");
 			Assert.Contains("active seed False", lines);
 			Assert.Contains("anim chara_belbevik chara_belbevik@magic", lines);
 			Assert.Contains("play audioSource BGM[21]", lines);
