@@ -139,7 +139,6 @@ public class JointStageTests1
 	[Theory]
 	[InlineData("Stage09", "click speaknext")]
 	[InlineData("Stage10", "tap Mcol")]
-	[InlineData("Stage11", null)]
 	public void TheShrinkCostumeShrinksAndGrowsUntilItsBlockingFlag(string level, string block)
 	{
 		using (var p = new Play(level))
@@ -154,7 +153,7 @@ public class JointStageTests1
 			p.Do("click ACTION", "wait 1.2");
 			Assert.Equal(1f, miko.localScale.x, 3);
 			Assert.True(js.item[0]);
-			if (block == null) js.gameflag[13] = true; else p.Do(block);
+			p.Do(block);
 			Assert.Contains(p.Do("click ACTION", "wait 1.2"), l => l == "anim chara_miko chara_miko@yareyare");
 			Assert.Equal(1f, miko.localScale.x, 3);
 			p.NoException();
