@@ -49,8 +49,7 @@ static partial class Levels
 		string[] cols = { "action_col[0]", "fighter_col", "marching_col", "nurse_col", "action_col[4]", "action_col[5]" };
 		return new[]
 		{
-			On(script, null, "BGM=" + sounds, "mainchara=chara_miko", "BGMONOFF=audioSource2", "BGMBASE=BGMBOX",
-				"action_col[1]=fighter_col", "action_col[2]=marching_col", "action_col[3]=nurse_col"),
+			On(script, null, new[] { "BGM=" + sounds, "mainchara=chara_miko", "BGMONOFF=audioSource2", "BGMBASE=BGMBOX" }.Concat(Colliders(cols)).ToArray()),
 			On("aa", "Game_item_miko", "character=chara_miko"),
 			On("UIcamera2", "PuniCon_miko", "mainChar=chara_miko"),
 		}.Concat(shut.Concat(hidden).Concat(cols).Select(Hidden)).ToArray();

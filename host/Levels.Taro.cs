@@ -21,7 +21,7 @@ static partial class Levels
 			var holds = new List<Hold>
 			{
 				On(stage, null, new[] { "mainchara=chara_belbevik", "BGM=" + new[] { 12, 20, 20, 21, 21, 22, 20 }[n - 1] }
-					.Concat(Enumerable.Range(0, 6).Where(i => !cols[i].StartsWith("action")).Select(i => "action_col[" + i + "]=" + cols[i])).ToArray()),
+					.Concat(Colliders(cols)).ToArray()),
 				On("aa", "Game_item_miko", "character=chara_belbevik"),
 				On("UIcamera2", n == 7 ? "PuniCon_miko" : "PuniCon_belbevik", "mainChar=chara_belbevik"),
 			};

@@ -52,6 +52,13 @@ static partial class Levels
 		return h;
 	}
 
+	/// <summary>The links of the action colliders that the scene names ("action_col[1]=robot_col"); a slot
+	/// still named action_col[i] is left to the host.</summary>
+	static IEnumerable<string> Colliders(string[] cols)
+	{
+		return cols.Select((c, i) => "action_col[" + i + "]=" + c).Where(l => !l.Contains("=action_col"));
+	}
+
 	/// <summary>OBJECT hidden when the level loads.</summary>
 	static Hold Hidden(string obj) { return new Hold { Object = obj, Inactive = true }; }
 
