@@ -16,15 +16,16 @@ static partial class Levels
 			return new[] { On("aa", "Game_item_miko", flags.Append("character=" + heroine).ToArray()), On("UIcamera2", joystick, "mainChar=" + heroine), On(script, null, "mainchara=" + heroine, "BGM=" + clips) }
 				.Concat(boxes.Concat(hidden).Select(Hidden)).ToArray();
 		}
-		string[] none = { };
 		return new Dictionary<string, Hold[]>
 		{
 			// gameflag[7]: Miwa gives her hint until a drink is bought.
 			{ "stage01_minami", Escape("Scene_Stage01minami", "chara_minami", 16, new[] { "miniitem1" }, "gameflag[7]=true") },
 			// The loop crossroads: each way out leads back in (Warp_if_flag); north, east, west and south in
 			// turn (the blackboard's N・E・W・S) step gameflag 0 to 4, and a wrong way starts over at 0.
-			{ "stage02_minami", Escape("Scene_Stage02minami", "chara_minami", 12, none, "gameflag[0]=true")
-				.Concat("NEWS".Select((d, i) => On("warp_" + d, "Warp_if_flag", "chara3=chara_minami", "flag_if=" + i, "flag_on=" + (i + 1), "flag_off=" + i))).ToArray() },
+			// Each way taken in turn shows its marker (obj1 to obj4, held hidden); a wrong way hides them all.
+			{ "stage02_minami", Escape("Scene_Stage02minami", "chara_minami", 12, new[] { "obj1", "obj2", "obj3", "obj4" }, "gameflag[0]=true")
+				.Concat("NEWS".Select((d, i) => On("warp_" + d, "Warp_if_flag", new[] { "chara3=chara_minami", "flag_if=" + i, "flag_on=" + (i + 1), "flag_off=" + i }
+					.Concat(Enumerable.Range(1, 4).OrderBy(m => m != i + 1).Select((m, k) => "obj" + (k + 1) + "=obj" + m)).ToArray()))).ToArray() },
 			// gameflag[7]: the spotlight LightP follows the switches until Minami stands in it
 			// (HitAction_minamistage), which sets 6, Miwa's solved line, and clears 7.
 			{ "stage03_minami", Escape("Scene_Stage03minami", "chara_minami", 17, new[] { "Light01", "Light02", "Light03", "Light04", "LightP", "upcol", "DoorObj2" }, "gameflag[7]=true")

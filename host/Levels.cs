@@ -59,9 +59,40 @@ static partial class Levels
 		return cols.Select((c, i) => "action_col[" + i + "]=" + c).Where(l => !l.Contains("=action_col"));
 	}
 
+	/// <summary>The costumes' colliders of a joint stage, slot by slot as its ACTION pulses them (the first n):
+	/// Miko's training wear, trumpet, nurse, the size change (no collider), swimsuit and witch; Taromaru's robot
+	/// suit, cold-weather wear, magician, schoolgirl, onmyou and angel; the plain actions 0 and 7 keep their slots.</summary>
+	static string[] JointColliders(int n)
+	{
+		return new[] { "action_col[0]", "fighter_col", "marching_col", "nurse_col", "action_col[4]", "swim_col", "witch_col",
+			"action_col[7]", "robot_col", "kita_col", "magic_col", "JK_col", "onmyou_col", "angel_col" }.Take(n).ToArray();
+	}
+
+	/// <summary>Each companion whose object a stage's script names (its field chara_NAME) reacts to the heroine's
+	/// costumes: HitAction_reaction_NAME on chara_NAME; Stage09's Takuto answers Taromaru's (HitAction_reaction_takuto9th).</summary>
+	static Dictionary<string, Hold[]> Reactions(Dictionary<string, Hold[]> levels)
+	{
+		string[] companions = { "bucyo", "dornemex", "homare", "kaicyo", "kasumi", "lcium", "minami", "miwa", "runaru", "takuto" };
+		foreach (string level in levels.Keys.ToList())
+		{
+			var fields = typeof(Title).Assembly.GetType(Scripts[level]).GetFields().Select(f => f.Name).ToList();
+			levels[level] = levels[level].Concat(companions.Where(c => fields.Contains("chara_" + c))
+				.Select(c => On("chara_" + c, "HitAction_reaction_" + c + (level == "Stage09" && c == "takuto" ? "9th" : "")))).ToArray();
+		}
+		return levels;
+	}
+
 	/// <summary>OBJECT hidden when the level loads.</summary>
 	static Hold Hidden(string obj) { return new Hold { Object = obj, Inactive = true }; }
 
-	public static readonly Dictionary<string, Hold[]> Holds = new[] { Menus(), Stories(), Miko(), Taro(), MinamiNagara(), Joint1(), Joint2(), Stage12(), Scenes(), Gacha() }
-		.SelectMany(x => x).ToDictionary(x => x.Key, x => x.Value);
+	/// <summary>The archive tablet that a stage's script hides once found (its field archives) is the object tapped, obj_archive.</summary>
+	static Dictionary<string, Hold[]> Tablets(Dictionary<string, Hold[]> levels)
+	{
+		foreach (string level in levels.Keys.Where(l => Scripts.GetValueOrDefault(l) != null && typeof(Title).Assembly.GetType(Scripts[l]).GetField("archives") != null).ToList())
+			levels[level] = levels[level].Append(On(Scripts[level], null, "archives=obj_archive")).ToArray();
+		return levels;
+	}
+
+	public static readonly Dictionary<string, Hold[]> Holds = Tablets(new[] { Menus(), Stories(), Reactions(Miko()), Reactions(Taro()), MinamiNagara(), Reactions(Joint1()), Reactions(Joint2()), Reactions(Stage12()), Scenes(), Gacha() }
+		.SelectMany(x => x).ToDictionary(x => x.Key, x => x.Value));
 }

@@ -275,8 +275,8 @@ public sealed class Player
 				break;
 			case "touch":
 				Collider other = Object(w[2]).collider;
-				// A hidden object's trigger meets nothing, as in Unity.
-				if (Object(w[1]).activeSelf && other.gameObject.activeSelf)
+				// A hidden object's trigger, or a switched-off collider, meets nothing, as in Unity.
+				if (Object(w[1]).activeSelf && other.gameObject.activeSelf && Object(w[1]).collider.enabled && other.enabled)
 				{
 					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerEnter", other);
 					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerStay", other);

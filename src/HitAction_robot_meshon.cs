@@ -9,11 +9,11 @@ public class HitAction_robot_meshon : MonoBehaviour
 	public GameObject obj;
 	
 	/// <summary>
-	/// The robot's charge shows obj.
+	/// The robot's charge shows obj, until the stage switches this script off.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay (Collider other)
 	{
-		if (other.gameObject.name == "robot_col") {
+		if (enabled && other.gameObject.name == "robot_col") {
 			BGMplay(0);
 			obj.SetActive(true);
 		}

@@ -79,29 +79,62 @@ public class JointStageTests1
 		using (var p = new Play("Stage11"))
 		{
 			bool[] f = p.Script<Game_item_twin>().gameflag;
-			// The trumpet's notes turn each maid torso a quarter to its mark; the robots take their poses.
-			p.Do("click SpeakFalse", "click aa.equip_2", "touch torso01 marching_col", "wait 0.5", "touch torso02 marching_col", "wait 0.5",
-				"touch torso03 marching_col", "tap robot_01", "tap robot_02", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03",
-				"tap robot_04", "tap robot_04", "tap robot_04");
+			var torso = p.Obj("torso01").GetComponent<HitAction_rolling2>();
+			// The nurse's ACTION turns no torso, nor does the trumpet's collider while no ACTION shows it.
+			p.Do("click SpeakFalse", "click aa.equip_3", "click ACTION", "wait 0.95", "touch torso01 nurse_col", "wait 1",
+				"click aa.equip_2", "touch torso01 marching_col");
+			Assert.Equal(0, torso.roll_val);
+			// The trumpet's ACTION turns each maid torso a quarter to its mark (a second touch while one turns
+			// meets its switched-off collider); the robots take their poses.
+			string turn = "click ACTION|wait 0.55|touch torso0{0} marching_col|wait 1";
+			p.Do("click ACTION", "wait 0.55", "touch torso01 marching_col", "touch torso01 marching_col", "wait 1");
+			Assert.Equal(1, torso.roll_val);
+			p.Do((string.Format(turn, 2) + "|" + string.Format(turn, 3)).Split('|'));
+			p.Do("tap robot_01", "tap robot_02", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03", "tap robot_04", "tap robot_04", "tap robot_04");
 			Assert.False(p.Obj("robot05").activeSelf);
-			p.Do("touch torso04 marching_col", "wait 0.5");
+			p.Do(string.Format(turn, 4).Split('|'));
 			Assert.True(p.Obj("robot05").activeSelf);
 			Assert.True(p.Obj("maru_miko").activeSelf);
 			Assert.False(f[0]);
 
 			// The nurse heals the cat and the robot costume charges the robot: each leaves its gift.
 			Assert.False(p.Obj("Item_witch").activeSelf);
-			p.Do("click aa.equip_3", "touch chara_cat nurse_col", "wait 1.6");
+			p.Do("click aa.equip_3", "click ACTION", "wait 0.95", "touch chara_cat nurse_col", "wait 1.6");
 			Assert.True(f[16]);
 			p.Do("click aa.equip_6", "tap Item_witch", "click speaknext", "click speaknext", "click SpeakFalse");
 			Assert.True(f[6]);
 			Assert.True(p.Obj("item_miko02").activeSelf);
-			p.Do("click CHANGE", "click aa.equip_8", "touch robot_B robot_col", "wait 1.6");
+			// The witch's magic takes the crystal's spell off.
+			Assert.Contains("texture obj_crystal playerTexture1", p.Do("click ACTION", "wait 1.35", "touch obj_crystal witch_col", "wait 1"));
+			Assert.False(p.Obj("Obj_off1").activeSelf);
+			p.Do("click CHANGE", "click aa.equip_8", "click ACTION", "wait 0.85", "touch robot_B robot_col", "wait 1.6");
 			Assert.True(f[5]);
 			p.Do("click aa.equip_13", "tap Item_angel", "click speaknext2", "click speaknext2");
 			Assert.True(f[17]);
 			Assert.True(p.Obj("item_belbevik02").activeSelf);
 			Assert.Contains(p.Do("click SpeakFalse", "click ACTION", "wait 2"), l => l == "anim chara_belbevik chara_belbevik@angel");
+			p.NoException();
+		}
+	}
+
+	[Fact]
+	public void Stage11CompanionsTheTalismanAndTheMarkerAnswerTaromarusCostumes()
+	{
+		using (var p = new Play("Stage11"))
+		{
+			// Bucyo reacts to the robot suit's ACTION, and not to its collider while no ACTION shows it.
+			p.Do("click SpeakFalse", "click CHANGE", "click aa.equip_8");
+			Assert.DoesNotContain(p.Do("touch chara_bucyo robot_col", "wait 1"), l => l.StartsWith("anim chara_bucyo"));
+			Assert.Contains("anim chara_bucyo chara_taromaru@action01", p.Do("click ACTION", "wait 0.85", "touch chara_bucyo robot_col", "wait 1"));
+			// The onmyou ACTION takes the talisman off.
+			p.Do("click aa.equip_12", "click ACTION", "wait 1.25", "touch obj_ofuda onmyou_col", "wait 1");
+			Assert.False(p.Obj("obj_ofuda").activeSelf);
+			Assert.True(p.Script<Game_item_twin>().gameflag[19]);
+			// Taromaru's marker shows only for the schoolgirl.
+			p.Do("touch warp_belbevik chara_belbevik");
+			Assert.False(p.Obj("maru_belbevik").activeSelf);
+			p.Do("click aa.equip_11", "touch warp_belbevik chara_belbevik");
+			Assert.True(p.Obj("maru_belbevik").activeSelf);
 			p.NoException();
 		}
 	}
@@ -208,7 +241,7 @@ public class JointStageTests1
 		{
 			p.Do("click SpeakFalse", "tap obj_archive");
 			Assert.Contains("アーカイブ石版を見つけた", p.Obj("speaktext").GetComponent<UILabel>().text);
-			Assert.False(p.Obj("archives").activeSelf);
+			Assert.False(p.Obj("obj_archive").activeSelf);
 			p.Go("Archives");
 			Assert.True(p.Obj("miniIcon[" + n + "]").activeSelf);
 			p.Do("click Archive_mini0" + n);

@@ -63,14 +63,19 @@ public class JointStageTests2
 		}
 	}
 
-	/// <summary>Stage14: the intro closed, then each companion told to leave (Takuto only listens to Taromaru).</summary>
+	/// <summary>Stage14: the intro closed, then each companion told to leave (Takuto only listens to Taromaru;
+	/// Kasumi, bound by the talisman, answers no tap until Taromaru's onmyou ACTION has taken it off).</summary>
 	static void Stage14Escapes(Play p)
 	{
 		var c = new List<string>();
-		foreach (string who in new[] { "dornemex", "runaru", "kasumi", "minami", "miwa", "kaicyo", "lcium", "bucyo", "homare" })
+		foreach (string who in new[] { "dornemex", "runaru", "minami", "miwa", "kaicyo", "lcium", "bucyo", "homare" })
 			c.AddRange(new[] { "tap chara_" + who, "click SpeakFalse", "wait 1.1" });
-		c.AddRange(new[] { "click CHANGE", "tap chara_takuto", "click SpeakFalse", "wait 1.1" });
+		c.AddRange(new[] { "click CHANGE", "tap chara_takuto", "click SpeakFalse", "wait 1.1", "tap chara_kasumi" });
 		p.Do(c.ToArray());
+		Assert.False(p.Obj("speak").activeSelf);
+		p.Do("click aa.equip_12", "click ACTION", "wait 1.25", "touch obj_ofuda onmyou_col", "wait 1");
+		Assert.False(p.Obj("obj_ofuda").activeSelf);
+		p.Do("tap chara_kasumi", "click SpeakFalse", "wait 1.1");
 		foreach (int f in new[] { 11, 12, 13, 14, 15, 16, 19, 20, 21, 22 })
 			Assert.True(p.Script<Game_item_twin>().gameflag[f], "gameflag " + f);
 		Assert.False(p.Obj("chara_homare").activeSelf);

@@ -52,7 +52,7 @@ public class MikoStageTests
 	{
 		using (var p = new Play("stage04_miko"))
 		{
-			string turn = "click ACTION|wait 0.5|touch rolling0{0} marching_col|wait 2";
+			string turn = "click ACTION|wait 0.55|touch rolling0{0} marching_col|wait 2";
 			p.Do(("click SpeakFalse|click aa.equip_2|" + string.Format(turn, 1) + "|click aa.equip_1|click ACTION|wait 0.85|touch BG_ClothStore_mirror_B2 fighter_col|wait 1|tap BG_ClothStore_mirror_B2").Split('|'));
 			Assert.Contains("壊しちゃった", Said(p));
 			p.Do("click SpeakFalse", "tap BG_ClothStore_show01", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse", "tap BG_ClothStore_show02", "click SpeakFalse");
@@ -74,13 +74,15 @@ public class MikoStageTests
 			p.Do("click SpeakFalse", "tap obj_archive");
 			Assert.Contains("アーカイブ石版を見つけた", Said(p));
 			Assert.Equal(1, StageSaveFlag.archives05);
-			Assert.False(p.Obj("archives").activeSelf);
-			p.Do("click SpeakFalse", "walk 100 20 0.5", "touch warp1_roop chara_miko");
+			Assert.False(p.Obj("obj_archive").activeSelf);
+			// The tablet taken is gone: a second tap finds nothing.
+			Assert.DoesNotContain(p.Do("click SpeakFalse", "tap obj_archive"), l => l.Contains("アーカイブ石版"));
+			p.Do("walk 100 20 0.5", "touch warp1_roop chara_miko");
 			Assert.Equal(0f, p.Obj("chara_miko").transform.position.x);
 			p.Do("touch Scene_Stage06miko chara_miko", "wait 2.1");
 			Assert.Equal(1, StageSaveFlag.stage07);
 			p.Go("stage06_miko");
-			Assert.False(p.Obj("archives").activeSelf);
+			Assert.False(p.Obj("obj_archive").activeSelf);
 		}
 	}
 

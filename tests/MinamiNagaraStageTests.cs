@@ -25,11 +25,16 @@ public class MinamiNagaraStageTests
 		using (var p = new Play("stage02_minami"))
 		{
 			var js = p.Script<Game_item_miko>();
-			p.Do("click SpeakFalse", "touch warp_N chara_minami", "touch warp_E chara_minami", "touch warp_E chara_minami");
+			string[] markers = { "obj1", "obj2", "obj3", "obj4" };
+			p.Do("click SpeakFalse", "touch warp_N chara_minami");
+			Assert.True(p.Obj("obj1").activeSelf);
+			p.Do("touch warp_E chara_minami", "touch warp_E chara_minami");
 			Assert.True(js.gameflag[0]);
 			Assert.False(js.gameflag[2]);
+			Assert.DoesNotContain(markers, m => p.Obj(m).activeSelf);
 			p.Do("touch warp_N chara_minami", "touch warp_E chara_minami", "touch warp_W chara_minami", "touch warp_S chara_minami", "tap chara_miwa");
 			Assert.True(js.gameflag[4]);
+			Assert.All(markers, m => Assert.True(p.Obj(m).activeSelf));
 			Assert.Equal(MiwaSolved, p.Obj("speaktext").GetComponent<UILabel>().text);
 			p.Do("click SpeakFalse");
 			Exit(p, "Scene_Stage02minami", "stage03minami");

@@ -62,6 +62,7 @@ public class TaroStageTests
 			lines = p.Do("tap obj_exchanger", "click SpeakFalse", "tap BG_GameCenter_game02");
 			Assert.Contains(Said("\n　[FFFD77]両替をして100円玉を手に入れた"), lines);
 			Assert.True(p.Obj("QUIZ").activeSelf);
+			Assert.False(p.Obj("QUIZ_no[2]").activeSelf);
 			lines = p.Do("click QUIZ_02", "click QUIZ_03", "click QUIZ_NG");
 			Assert.Contains(Said("\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！"), lines);
 			Assert.True(p.Obj("QUIZ_no[1]").activeSelf);
@@ -79,6 +80,20 @@ public class TaroStageTests
 	}
 
 	[Fact]
+	public void Stage03LockerThreeBringsOutTheTablet()
+	{
+		using (var p = new Play("stage03_belbevik"))
+		{
+			Assert.DoesNotContain(p.Do("click SpeakFalse", "tap obj_archive"), l => l.Contains("アーカイブ石版"));
+			p.Do("tap obj_locker3", "click SpeakFalse");
+			Assert.Contains(p.Do("tap obj_archive"), l => l.Contains("アーカイブ石版"));
+			Assert.Equal(1, StageSaveFlag.archives04);
+			Assert.False(p.Obj("obj_archive").activeSelf);
+			p.NoException();
+		}
+	}
+
+	[Fact]
 	public void Stage05TheChargedCabinetShowsTheTabletAndASecondVisitStartsWithTheGoal()
 	{
 		using (var p = new Play("stage05_belbevik"))
@@ -91,6 +106,9 @@ public class TaroStageTests
 			Assert.Equal(1, PlayerPrefs.GetInt("「アーカイブ６」"));
 			lines = p.Do("level stage05_belbevik");
 			Assert.Contains(Said("\n[FFFF00]　ステージ05　クリア条件\n　「隠された衣装を手に入れよう」"), lines);
+			Assert.False(p.Obj("obj_archive").activeSelf);
+			// The stage has switched the cabinet's script off: the charge no longer brings the tablet back.
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.85", "touch archives_game robot_col");
 			Assert.False(p.Obj("obj_archive").activeSelf);
 			p.NoException();
 		}
@@ -237,7 +255,7 @@ public class TaroStageTests
 	[InlineData("stage02_belbevik", "equip_1", "chara_belbevik@robot", "robot_col", "BGM[19]")]
 	[InlineData("stage03_belbevik", "equip_2", "chara_miko@cat", "action_col[2]", "BGM[8]")]
 	[InlineData("stage05_belbevik", "equip_1", "chara_belbevik@robot", "robot_col", "BGM[19]")]
-	[InlineData("stage06_belbevik", "equip_3", "chara_miko@think", "action_col[2]", "BGM[8]")]
+	[InlineData("stage06_belbevik", "equip_3", "chara_miko@think", "kita_col", "BGM[8]")]
 	[InlineData("stage07_belbevik", "equip_3", "chara_belbevik@magic", "magic_col", "BGM[18]")]
 	public void ActionPlaysTheWornCostumeAndPulsesItsCollider(string level, string equip, string anim, string col, string sound)
 	{
@@ -263,7 +281,7 @@ public class TaroStageTests
 			var lines = p.Do("click SpeakFalse", "tap BG_passage2_shutterB02");
 			Assert.Contains(Said("[FFFD77]あれ…？カギ穴…かな？\n開かないシャッターだけど\n逆にカギがあれば開くってことだよね"), lines);
 			lines = p.Do("click SpeakFalse", "tap shine_seed", "click SpeakFalse", "click aa.equip_3", "click ACTION", "wait 0.85", "touch obj_ice magic_col", "wait 2");
-			Assert.Contains("active seed False", lines);
+			Assert.Contains("active shine_seed False", lines);
 			Assert.Contains("anim chara_belbevik chara_belbevik@magic", lines);
 			Assert.Contains("play audioSource BGM[21]", lines);
 			Assert.Contains("active magic_col True", lines);

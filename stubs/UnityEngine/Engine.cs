@@ -15,7 +15,7 @@ namespace UnityEngine
 		internal static Action<string> Log;
 		internal static readonly List<GameObject> Objects = new List<GameObject>();
 		internal static readonly List<Coroutine> Coroutines = new List<Coroutine>();
-		internal static readonly List<KeyValuePair<Object, float>> Destroys = new List<KeyValuePair<Object, float>>();
+		internal static readonly List<KeyValuePair<Object, double>> Destroys = new List<KeyValuePair<Object, double>>();
 		internal static readonly List<IStepped> Stepped = new List<IStepped>();
 		internal static string NextLevel;
 		internal static bool QuitAsked;
@@ -32,7 +32,8 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		internal static float time;
+		// Kept in double, so that a wait of whole frames ends on its frame however long the run.
+		internal static double time;
 		public static float timeScale = 1f;
 		public static float deltaTime { get { return timeScale / 60f; } }
 	}
@@ -170,7 +171,7 @@ namespace UnityEngine
 	{
 		internal readonly MonoBehaviour owner;
 		readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
-		float until;
+		double until;
 		Coroutine waitingFor;
 		internal bool done;
 

@@ -22,7 +22,7 @@ namespace UnityEngine
 		public override string ToString() { return name; }
 
 		public static void Destroy(Object o) { Destroy(o, 0f); }
-		public static void Destroy(Object o, float t) { if ((object)o != null) Engine.Destroys.Add(new KeyValuePair<Object, float>(o, Time.time + t)); }
+		public static void Destroy(Object o, float t) { if ((object)o != null) Engine.Destroys.Add(new KeyValuePair<Object, double>(o, Time.time + t)); }
 		public static void DestroyObject(Object o) { Destroy(o); }
 		public static void DestroyObject(Object o, float t) { Destroy(o, t); }
 		public static void print(object message) { Debug.Log(message); }
