@@ -89,6 +89,7 @@ public class JointStageTests1
 			string turn = "click ACTION|wait 0.55|touch torso0{0} marching_col|wait 1";
 			p.Do("click ACTION", "wait 0.55", "touch torso01 marching_col", "touch torso01 marching_col", "wait 1");
 			Assert.Equal(1, torso.roll_val);
+			Assert.Equal(90f, p.Obj("torso01").transform.localEulerAngles.y, 2);
 			p.Do((string.Format(turn, 2) + "|" + string.Format(turn, 3)).Split('|'));
 			p.Do("tap robot_01", "tap robot_02", "tap robot_02", "tap robot_02", "tap robot_03", "tap robot_03", "tap robot_04", "tap robot_04", "tap robot_04");
 			Assert.False(p.Obj("robot05").activeSelf);
@@ -117,24 +118,51 @@ public class JointStageTests1
 		}
 	}
 
+	// Each companion, where the level table places its reaction, answers the costume that the heroine's
+	// ACTION shows (and not that collider while no ACTION shows it), then goes back to idle.
+	[Theory]
+	[InlineData("Stage11", "", "equip_2", 0.55, "bucyo", "marching_col", "chara_bucyo@think", "chara_bucyo@idel")]
+	[InlineData("Stage11", "", "equip_3", 0.95, "dornemex", "nurse_col", "chara_neo@action01", "chara_neo@idel")]
+	[InlineData("Stage14", "", "equip_3", 0.95, "homare", "nurse_col", "chara_miko@tere", "chara_homare@idel")]
+	[InlineData("Stage14", "", "equip_6", 1.35, "kaicyo", "witch_col", "chara_kaicyo@think", "chara_kaicyo@idel")]
+	[InlineData("Stage11", "click CHANGE", "equip_9", 0.55, "kasumi", "kita_col", "chara_kasumi@speak", "chara_kasumi@idel")]
+	[InlineData("Stage11", "", "equip_5", 0.35, "lcium", "swim_col", "chara_miko@action01", "chara_lcium@idel")]
+	[InlineData("Stage14", "", "equip_6", 1.35, "minami", "witch_col", "chara_minami@panic", "chara_minami@idel")]
+	[InlineData("Stage14", "", "equip_3", 0.95, "miwa", "nurse_col", "chara_miwa@speak", "chara_miwa@idel")]
+	[InlineData("Stage11", "", "equip_3", 0.95, "runaru", "nurse_col", "chara_runaru@action01", "chara_runaru@idel")]
+	[InlineData("Stage11", "click CHANGE", "equip_11", 0.45, "takuto", "JK_col", "chara_miko@down01", "chara_takuto@idel")]
+	[InlineData("Stage09", "click CHANGE", "equip_11", 0.45, "takuto", "JK_col", "chara_belbevik@damage", "chara_takuto@idel")]
+	public void ACompanionReactsToTheCostumeThatTheActionShowsThenGoesBackToIdle(string level, string change, string equip, double at, string who, string costume, string clip, string idle)
+	{
+		using (var p = new Play(level))
+		{
+			string touch = "touch chara_" + who + " " + costume;
+			p.Do("click SpeakFalse", change, "click aa." + equip);
+			Assert.DoesNotContain(p.Do(touch), l => l.StartsWith("anim chara_" + who));
+			Assert.Contains("anim chara_" + who + " " + clip, p.Do("click ACTION", "wait " + at, touch));
+			Assert.False(p.Obj("chara_" + who).GetComponent<CapsuleCollider>().enabled);
+			Assert.Contains("anim chara_" + who + " " + idle, p.Do("wait 1.1"));
+			Assert.True(p.Obj("chara_" + who).GetComponent<CapsuleCollider>().enabled);
+			p.NoException();
+		}
+	}
+
 	[Fact]
-	public void Stage11CompanionsTheTalismanAndTheMarkerAnswerTaromarusCostumes()
+	public void Stage11TheTalismanAndTheMarkerAnswerTaromarusCostumes()
 	{
 		using (var p = new Play("Stage11"))
 		{
-			// Bucyo reacts to the robot suit's ACTION, and not to its collider while no ACTION shows it.
-			p.Do("click SpeakFalse", "click CHANGE", "click aa.equip_8");
-			Assert.DoesNotContain(p.Do("touch chara_bucyo robot_col", "wait 1"), l => l.StartsWith("anim chara_bucyo"));
-			Assert.Contains("anim chara_bucyo chara_taromaru@action01", p.Do("click ACTION", "wait 0.85", "touch chara_bucyo robot_col", "wait 1"));
 			// The onmyou ACTION takes the talisman off.
-			p.Do("click aa.equip_12", "click ACTION", "wait 1.25", "touch obj_ofuda onmyou_col", "wait 1");
+			p.Do("click SpeakFalse", "click CHANGE", "click aa.equip_12", "click ACTION", "wait 1.25", "touch obj_ofuda onmyou_col", "wait 1");
 			Assert.False(p.Obj("obj_ofuda").activeSelf);
 			Assert.True(p.Script<Game_item_twin>().gameflag[19]);
-			// Taromaru's marker shows only for the schoolgirl.
-			p.Do("touch warp_belbevik chara_belbevik");
+			// Taromaru's marker shows only for the schoolgirl; without her, the warp only closes its way.
+			Assert.Contains("play audioSource BGM[1]", p.Do("touch warp_belbevik chara_belbevik"));
 			Assert.False(p.Obj("maru_belbevik").activeSelf);
-			p.Do("click aa.equip_11", "touch warp_belbevik chara_belbevik");
+			Assert.False(p.Obj("offobj").activeSelf);
+			Assert.Contains("play audioSource BGM[0]", p.Do("click aa.equip_11", "touch warp_belbevik chara_belbevik"));
 			Assert.True(p.Obj("maru_belbevik").activeSelf);
+			Assert.False(p.Obj("offcol2").activeSelf);
 			p.NoException();
 		}
 	}

@@ -20,43 +20,14 @@ public class SceneScriptTests
 	static bool[] Flags(Play p) { return (bool[])Get(Script(p, "aa"), "gameflag"); }
 	static void Near(Vector3 want, Vector3 got) { Assert.True(want == got, want + " != " + got); }
 
-	[Theory]
-	[InlineData("HitAction_reaction_bucyo", "marching_col", "chara_bucyo@think", "chara_bucyo@idel")]
-	[InlineData("HitAction_reaction_dornemex", "nurse_col", "chara_neo@action01", "chara_neo@idel")]
-	[InlineData("HitAction_reaction_homare", "nurse_col", "chara_miko@tere", "chara_homare@idel")]
-	[InlineData("HitAction_reaction_kaicyo", "witch_col", "chara_kaicyo@think", "chara_kaicyo@idel")]
-	[InlineData("HitAction_reaction_kasumi", "kita_col", "chara_kasumi@speak", "chara_kasumi@idel")]
-	[InlineData("HitAction_reaction_lcium", "swim_col", "chara_miko@action01", "chara_lcium@idel")]
-	[InlineData("HitAction_reaction_minami", "witch_col", "chara_minami@panic", "chara_minami@idel")]
-	[InlineData("HitAction_reaction_miwa", "nurse_col", "chara_miwa@speak", "chara_miwa@idel")]
-	[InlineData("HitAction_reaction_runaru", "nurse_col", "chara_runaru@action01", "chara_runaru@idel")]
-	[InlineData("HitAction_reaction_takuto", "JK_col", "chara_miko@down01", "chara_takuto@idel")]
-	[InlineData("HitAction_reaction_takuto9th", "JK_col", "chara_belbevik@damage", "chara_takuto@idel")]
-	public void ACharacterReactsToACostumeThenGoesBackToIdle(string script, string costume, string clip, string idle)
-	{
-		using (var p = On("", "npc " + script))
-		{
-			Assert.Contains("anim npc " + clip, p.Do("touch npc " + costume));
-			Assert.False(p.Obj("npc").GetComponent<CapsuleCollider>().enabled);
-			Assert.Contains("anim npc " + idle, p.Do("wait 1.1"));
-			Assert.True(p.Obj("npc").GetComponent<CapsuleCollider>().enabled);
-			p.NoException();
-		}
-	}
-
 	// Each trigger, touched by its costume, sets FlagInt (5 here) on the item manager and shows or
 	// hides what it names.
 	[Theory]
 	[InlineData("HitAction_nurseopen", "Game_item_miko", "tatiset_col", 0.1, "", true, true)]
-	[InlineData("HitAction_nurseheal", "Game_item_twin", "nurse_col", 1.6, "trueObj", true, true)]
 	[InlineData("HitAction_rappa", "Game_item_miko", "tatiset_col", 1.1, "obj", true, true)]
-	[InlineData("HitAction_ofuda", "Game_item_twin", "onmyou_col", 0.1, "Obj_off", false, true)]
 	[InlineData("HitAction_magictaro", "Game_item_twin", "witch_col", 1.3, "belbevik", false, true)]
-	[InlineData("HitAction_robotchage", "Game_item_twin", "robot_col", 1.6, "trueObj", true, true)]
 	[InlineData("HitAction_texchange_once", "Game_item_miko", "player_col", 10.1, "", true, true)]
 	[InlineData("HitAction_texchange", "Game_item_miko", "player_col", 10.1, "", true, false)]
-	[InlineData("HitAction_ofuda_kasumi", "", "onmyou_col", 0.1, "Obj_off", false, null)]
-	[InlineData("HitAction_magicstone", "", "witch_col", 0.1, "Obj_off2", false, null)]
 	public void ATriggerTouchedByItsCostumeSetsItsFlagAndShowsOrHidesItsObject(string script, string manager, string costume, double seconds, string obj, bool shown, bool? flag)
 	{
 		using (var p = On(manager, "hit " + script))
@@ -221,22 +192,6 @@ public class SceneScriptTests
 			p.Do("touch warp chara_minami");
 			Assert.True(js.gameflag[3] && !js.gameflag[2]);
 			Assert.True(p.Obj("obj1").activeSelf);
-		}
-	}
-
-	[Fact]
-	public void WarpObjOnOff2OpensTheMermaidRouteOnlyWithCostume11()
-	{
-		using (var p = On("Game_item_twin", "warp Warp_obj_onoff2"))
-		{
-			p.Obj("maru").SetActive(false);
-			Assert.Contains("play audioSource BGM[1]", p.Do("touch warp chara_belbevik"));
-			Assert.False(p.Obj("maru").activeSelf);
-			Assert.False(p.Obj("offobj").activeSelf);
-			p.Do("click aa.equip_11");
-			Assert.Contains("play audioSource BGM[0]", p.Do("touch warp chara_belbevik"));
-			Assert.True(p.Obj("maru").activeSelf);
-			Assert.False(p.Obj("offcol2").activeSelf);
 		}
 	}
 

@@ -231,7 +231,7 @@ public class TaroStageTests
 		{
 			var lines = p.Do("click SpeakFalse", "tap BG_InteriorShop_radio");
 			Assert.Contains(Said("レトロな外見なラジオだね\n[FFFD77]電源ははいってないみたい…"), lines);
-			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.85", "touch BG_InteriorShop_radio robot_col",
+			p.Do("click SpeakFalse", "click aa.equip_1", "click ACTION", "wait 0.82", "touch BG_InteriorShop_radio robot_col",
 				"touch BG_InteriorShop_tv robot_col", "touch BG_InteriorShop_tv02 robot_col", "wait 1.5");
 			lines = p.Do("tap BG_InteriorShop_radio", "click SpeakFalse", "tap BG_InteriorShop_tv", "click SpeakFalse", "tap BG_InteriorShop_tv02");
 			Assert.Contains(Said("[FFFD77]「19日の日曜日快晴となりましたね！\n今日から三日間は晴れるでしょう！」[FFFFFF]\nラジオのＤＪが生き生きと話してるよ"), lines);
