@@ -17,7 +17,7 @@ static partial class Levels
 		for (int n = 1; n <= 7; n++)
 		{
 			string stage = "Scene_Stage0" + n + "taro";
-			var fields = typeof(Title).Assembly.GetType(stage).GetFields().Select(f => f.Name).ToList();
+			var fields = Fields(stage);
 			string[] cols = Enumerable.Range(0, 6).Select(i => i == 1 && n >= 2 ? "robot_col" : i == 2 && n >= 4 ? "kita_col" : i == 3 && n >= 6 ? "magic_col" : "action_col[" + i + "]").ToArray();
 			var holds = new List<Hold>
 			{
@@ -44,7 +44,7 @@ static partial class Levels
 				On("BG_InteriorShop_tv", "HitAction_robot", "FlagInt=1"), On("BG_InteriorShop_tv02", "HitAction_robot", "FlagInt=0") });
 			if (n == 5) holds.AddRange(new[] { On("BG_GameCenter_game02", "HitAction_robot_meshcol", "FlagInt=1"),
 				On("BG_GameCenter_game12", "HitAction_robot_meshcol", "FlagInt=0"), On("archives_game", "HitAction_robot_meshon", "obj=obj_archive"),
-				On(stage, null, "box=obj_box", "archives=obj_archive"), Hidden("obj_box"), Hidden("obj_archive") });
+				On(stage, null, "box=obj_box"), Hidden("obj_box"), Hidden("obj_archive") });
 			if (n == 6) holds.AddRange(new[] { On("obj_ice", "HitAction_ice_noflag"), On(stage, null, "seed=shine_seed", "key=shine_key") });
 			// What the stage hides once taken is the object tapped: stage 02's cards; stage 03's tablet, which locker 3 brings out.
 			if (n == 2) holds.Add(On(stage, null, Enumerable.Range(0, 4).Select(i => "keybox[" + i + "]=shine_key0" + (i + 1)).ToArray()));

@@ -68,6 +68,9 @@ static partial class Levels
 			"action_col[7]", "robot_col", "kita_col", "magic_col", "JK_col", "onmyou_col", "angel_col" }.Take(n).ToArray();
 	}
 
+	/// <summary>The public fields of a scene's script, by name.</summary>
+	static List<string> Fields(string script) { return typeof(Title).Assembly.GetType(script).GetFields().Select(f => f.Name).ToList(); }
+
 	/// <summary>Each companion whose object a stage's script names (its field chara_NAME) reacts to the heroine's
 	/// costumes: HitAction_reaction_NAME on chara_NAME; Stage09's Takuto answers Taromaru's (HitAction_reaction_takuto9th).</summary>
 	static Dictionary<string, Hold[]> Reactions(Dictionary<string, Hold[]> levels)
@@ -75,7 +78,7 @@ static partial class Levels
 		string[] companions = { "bucyo", "dornemex", "homare", "kaicyo", "kasumi", "lcium", "minami", "miwa", "runaru", "takuto" };
 		foreach (string level in levels.Keys.ToList())
 		{
-			var fields = typeof(Title).Assembly.GetType(Scripts[level]).GetFields().Select(f => f.Name).ToList();
+			var fields = Fields(Scripts[level]);
 			levels[level] = levels[level].Concat(companions.Where(c => fields.Contains("chara_" + c))
 				.Select(c => On("chara_" + c, "HitAction_reaction_" + c + (level == "Stage09" && c == "takuto" ? "9th" : "")))).ToArray();
 		}
@@ -88,7 +91,7 @@ static partial class Levels
 	/// <summary>The archive tablet that a stage's script hides once found (its field archives) is the object tapped, obj_archive.</summary>
 	static Dictionary<string, Hold[]> Tablets(Dictionary<string, Hold[]> levels)
 	{
-		foreach (string level in levels.Keys.Where(l => Scripts.GetValueOrDefault(l) != null && typeof(Title).Assembly.GetType(Scripts[l]).GetField("archives") != null).ToList())
+		foreach (string level in levels.Keys.Where(l => Scripts.GetValueOrDefault(l) != null && Fields(Scripts[l]).Contains("archives")).ToList())
 			levels[level] = levels[level].Append(On(Scripts[level], null, "archives=obj_archive")).ToArray();
 		return levels;
 	}

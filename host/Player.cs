@@ -274,12 +274,13 @@ public sealed class Player
 				Frame();
 				break;
 			case "touch":
+				GameObject trigger = Object(w[1]);
 				Collider other = Object(w[2]).collider;
 				// A hidden object's trigger, or a switched-off collider, meets nothing, as in Unity.
-				if (Object(w[1]).activeSelf && other.gameObject.activeSelf && Object(w[1]).collider.enabled && other.enabled)
+				if (trigger.activeSelf && other.gameObject.activeSelf && trigger.collider.enabled && other.enabled)
 				{
-					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerEnter", other);
-					foreach (MonoBehaviour mb in Object(w[1]).Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerStay", other);
+					foreach (MonoBehaviour mb in trigger.Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerEnter", other);
+					foreach (MonoBehaviour mb in trigger.Components.OfType<MonoBehaviour>().ToList()) Send(mb, "OnTriggerStay", other);
 				}
 				Frame();
 				break;
