@@ -455,7 +455,7 @@ public class Scene_Stage01minami : MonoBehaviour
 						yield return new WaitForSeconds(1.4f);
 						// The flag is set after both waits, so a scene change during the fade
 						// skips it.
-						StageSaveFlag.stage02 = 1;
+						StageSaveFlag.stage02minami = 1;
 						Application.LoadLevel(/*nq*/"Stage_select");
 				}
 		}
