@@ -312,8 +312,7 @@ public class Scene_Stage02nagara : MonoBehaviour {
 			StartCoroutine_Auto(speaknext2());	
 			}
 		}else{
-		// Here a wrong pick only plays clip 3; QUIZ_NG is not started.
-		BGMplay(3);//失敗
+		StartCoroutine_Auto(QUIZ_NG());//失敗
 		}
 	}
 	
