@@ -213,6 +213,7 @@ public class Story_14ss : MonoBehaviour {
 			val = 16;
 		}
 		if (val == 16) {
+			nameflame.SetActive(true);
 			minami.animation.CrossFade("chara_minami@panic", 0.3f);
 			miko.animation.CrossFade("chara_miko@idel", 0.3f);
 			nametext.text = "[ffff00]ミナミちゃん";
