@@ -688,7 +688,7 @@ using System.Collections;
 				yield return new WaitForSeconds(1.4f);
 			
 
-				StageSaveFlag.stage02 = 1;
+				StageSaveFlag.stage12minami = 1;
 				Application.LoadLevel("Stage_select");
 			}
 		}
