@@ -1,5 +1,6 @@
 // Stand-in for iTween, the camera and object mover: MoveTo moves the object's position in a straight
-// line over its time, stepped by the host's frames.
+// line over its time, stepped by the host's frames. A call repeating the move that is running on the
+// target leaves that move going, so a script may ask for it on every frame.
 using UnityEngine;
 
 public class iTween : MonoBehaviour
@@ -34,6 +35,7 @@ public class iTween : MonoBehaviour
 
 	public static void MoveTo(GameObject target, Vector3 position, float time)
 	{
+		if (Engine.Stepped.Exists(s => s is Move m && m.target == target && m.to == position && m.time == time)) return;
 		Engine.Print("move " + target.name + " " + position);
 		Engine.Stepped.RemoveAll(s => s is Move m && m.target == target);
 		Engine.Stepped.Add(new Move { target = target, from = target.transform.position, to = position, time = time });
