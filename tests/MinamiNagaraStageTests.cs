@@ -97,6 +97,21 @@ public class MinamiNagaraStageTests
 		}
 	}
 
+	[Theory]
+	[InlineData("stage01_minami", "Scene_Stage01minami", "stage02minami")]
+	[InlineData("stage05_minami", "Scene_Stage05minami", "stage12minami")]
+	public void MinamiAtTheExitSavesTheFlagThatTheClosingDialogueSaves(string level, string script, string flag)
+	{
+		using (var p = new Play(level))
+		{
+			p.Do("click SpeakFalse", "touch " + script + " chara_minami", "wait 2.1");
+			Assert.Equal(1, (int)typeof(StageSaveFlag).GetField(flag).GetValue(null));
+			Assert.Equal(0, StageSaveFlag.stage02);
+			Assert.Equal("Stage_select", p.Level);
+			p.NoException();
+		}
+	}
+
 	[Fact]
 	public void Stage01MinamiAnyOtherDrinkEndsTheGameWithoutTheFlag()
 	{
@@ -208,14 +223,17 @@ public class MinamiNagaraStageTests
 		}
 	}
 
-	[Fact]
-	public void Stage02NagaraAWrongNameEndsTheGame()
+	[Theory]
+	[InlineData(null)]
+	[InlineData("bucyo")]
+	public void Stage02NagaraAWrongNameEndsTheGame(string pick)
 	{
 		using (var p = new Play("stage02_nagara"))
 		{
 			var s = p.Script<Scene_Stage02nagara>();
 			p.Do("click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "click speaknext", "wait 1.6");
-			string wrong = People.Where((n, i) => i != s.chara01_num && n != "bucyo").First();
+			while (People[s.chara01_num] == pick) p.Do("click Sel_" + pick, "click speaknext2", "wait 1.6");
+			string wrong = pick ?? People.Where((n, i) => i != s.chara01_num && n != "bucyo").First();
 			p.Do("click Sel_" + wrong, "wait 1.1");
 			Assert.True(p.Obj("gameend").activeSelf);
 			p.Do("wait 2.5");

@@ -53,6 +53,19 @@ public class StoryTests
 		}
 	}
 
+	[Fact]
+	public void Stage14StoryShowsTheNameFrameAgainAfterTheAnnouncement()
+	{
+		using (var p = new Play("Stage14ss"))
+		{
+			for (int i = 0; i < 8; i++) p.Do("click speaknext");
+			Assert.False(p.Obj("nameflame").activeSelf);
+			for (int i = 0; i < 5; i++) p.Do("click speaknext");
+			Assert.Equal("[ffff00]ミナミちゃん", p.Obj("nametext").GetComponent<UILabel>().text);
+			Assert.True(p.Obj("nameflame").activeSelf);
+		}
+	}
+
 	[Theory]
 	[InlineData("OP_miko", "stage01")]
 	[InlineData("OP_belbevik", "stage01taro")]
