@@ -108,13 +108,13 @@ public class Scene_Stage01minami : MonoBehaviour
 						BGMBOX.SetActive(true);
 						audioSource2.mute = false;
 						audioSource2.Play();
-						BGMicon_onoff.spriteName = /*nq*/"miniicon_sound";
+						BGMicon_onoff.spriteName = "miniicon_sound";
 				}
 				if (StageSaveFlag.soundONOFF == 1) {
 						audioSource2.mute = true;
 						audioSource2.Stop();
 						BGMBOX.SetActive(false);
-						BGMicon_onoff.spriteName = /*nq*/"miniicon_sound-";
+						BGMicon_onoff.spriteName = "miniicon_sound-";
 				}
 
 				// Blocks movement and input so that the opening message is read first; SpeakFalse
@@ -123,7 +123,7 @@ public class Scene_Stage01minami : MonoBehaviour
 				BGMplay(0);
 
 				speak.SetActive(true);
-				speaktext.text = /*nq*/"\n[FFFF00]　ステージ01　クリア条件\n「状況を進展させよう」";
+				speaktext.text = "\n[FFFF00]　ステージ01　クリア条件\n「状況を進展させよう」";
 		}
 
 
@@ -146,23 +146,23 @@ public class Scene_Stage01minami : MonoBehaviour
 								return;
 						}
 
-						if (sc.name == /*nq*/"Sel_col") {
+						if (sc.name == "Sel_col") {
 								UIcamera2.SetActive(false);
 						}
 
-						if (sc.name == /*nq*/"obj_archive") {
+						if (sc.name == "obj_archive") {
 								CHARASTOP();
 								BGMplay(2);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
+								speaktext.text = "\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
 								StageSaveFlag.archives07 = 1;
 								archives.SetActive(false);
-						} else if (sc.name == /*nq*/"BG_passage_shutterA02") {
+						} else if (sc.name == "BG_passage_shutterA02") {
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"防火シャッターみたいっす\n開く気配がないっすねぇ\nミコっちと合流したいっすけど…";
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages01") {
+								speaktext.text = "防火シャッターみたいっす\n開く気配がないっすねぇ\nミコっちと合流したいっすけど…";
+						} else if (sc.name == "BG_CrossPassage_Beverages01") {
 							// gameflag[0] means the coin is held. Buying spends it and sets one
 							// drink flag (1 to 6), so only one drink can ever be bought. It also
 							// clears gameflag[7], which switches the character from her hint to
@@ -172,9 +172,9 @@ public class Scene_Stage01minami : MonoBehaviour
 								// Every index passed to BGMplay must be below the length of BGM as
 								// set in the inspector.
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can04";
+								get_miniitem1.spriteName = "MiniGet_can04";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「ホットコーラ」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「ホットコーラ」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [1] = true;
 								js.gameflag [7] = false;
@@ -182,16 +182,16 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「ホットコーラ」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「ホットコーラ」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
 							}
 
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages02") {
+						} else if (sc.name == "BG_CrossPassage_Beverages02") {
 							if (js.gameflag [0]) {
 								CHARASTOP();
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can02";
+								get_miniitem1.spriteName = "MiniGet_can02";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「おしるこ」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「おしるこ」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [2] = true;
 								js.gameflag [7] = false;
@@ -199,15 +199,15 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「おしるこ」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「おしるこ」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
 							}
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages03") {
+						} else if (sc.name == "BG_CrossPassage_Beverages03") {
 							if (js.gameflag [0]) {
 								CHARASTOP();
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can05";
+								get_miniitem1.spriteName = "MiniGet_can05";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「どろり濃厚ピーチ」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「どろり濃厚ピーチ」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [3] = true;
 								js.gameflag [7] = false;
@@ -215,15 +215,15 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「どろり濃厚ピーチ」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「どろり濃厚ピーチ」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
 							}
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages04") {
+						} else if (sc.name == "BG_CrossPassage_Beverages04") {
 							if (js.gameflag [0]) {
 								CHARASTOP();
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can03";
+								get_miniitem1.spriteName = "MiniGet_can03";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「お味噌汁」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「お味噌汁」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [4] = true;
 								js.gameflag [7] = false;
@@ -231,15 +231,15 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「お味噌汁」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「お味噌汁」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
 							}
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages05") {
+						} else if (sc.name == "BG_CrossPassage_Beverages05") {
 							if (js.gameflag [0]) {
 								CHARASTOP();
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can01";
+								get_miniitem1.spriteName = "MiniGet_can01";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「スポーツドリンク」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「スポーツドリンク」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [5] = true;
 								js.gameflag [7] = false;
@@ -247,15 +247,15 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「スポーツドリンク」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「スポーツドリンク」[FFFFFF]っす\nまあ小銭持ってないんすけど…";
 							}
-						} else if (sc.name == /*nq*/"BG_CrossPassage_Beverages06") {
+						} else if (sc.name == "BG_CrossPassage_Beverages06") {
 							if (js.gameflag [0]) {
 								CHARASTOP();
 								BGMplay(12);
-								get_miniitem1.spriteName = /*nq*/"MiniGet_can06";
+								get_miniitem1.spriteName = "MiniGet_can06";
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"あっ…！\nついつい買っちゃったっす\n「カレー」っすけど…";
+								speaktext.text = "あっ…！\nついつい買っちゃったっす\n「カレー」っすけど…";
 								js.gameflag [0] = false;
 								js.gameflag [6] = true;
 								js.gameflag [7] = false;
@@ -263,18 +263,18 @@ public class Scene_Stage01minami : MonoBehaviour
 								CHARASTOP();
 								BGMplay(0);
 								speak.SetActive(true);
-								speaktext.text = /*nq*/"自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「カレー」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
+								speaktext.text = "自動販売機っすね\nなぜか売り切ればっかで\n買えそうなのは[FFFF00]「カレー」[FFFFFF]くらいっす\nまあ小銭持ってないんすけど…";
 							}
-						} else if (sc.name == /*nq*/"shine_coin") {
+						} else if (sc.name == "shine_coin") {
 								CHARASTOP();
 								speak.SetActive(true);
 								BGMplay(13);
-								speaktext.text = /*nq*/"\n[FFFF00]　　　小銭[FFFFFF]　を手にいれた！\n　　少ししかない…大事に使おう";
+								speaktext.text = "\n[FFFF00]　　　小銭[FFFFFF]　を手にいれた！\n　　少ししかない…大事に使おう";
 								coin.SetActive(false);
 								miniitem1.SetActive(true);
 								// Picking up the coin enables any one of the six machines.
 								js.gameflag [0] = true;
-						} else if (sc.name == /*nq*/"chara_miwa") {
+						} else if (sc.name == "chara_miwa") {
 								BGMplay(0);
 								// Once she has been spoken to, SpeakFalse keeps her in the
 								// collapsed pose.
@@ -284,7 +284,7 @@ public class Scene_Stage01minami : MonoBehaviour
 								if (js.gameflag [7]) {
 									CHARASTOP();
 									speak.SetActive(true);
-									speaktext.text = /*nq*/"お金を落としてしまって…\nの…喉が…[FFFF00]何か冷たくて…\nスッと飲みやすいものをぉ……\nあ…事前にチェック…大切ですよぉ…";
+									speaktext.text = "お金を落としてしまって…\nの…喉が…[FFFF00]何か冷たくて…\nスッと飲みやすいものをぉ……\nあ…事前にチェック…大切ですよぉ…";
 								} else if (js.gameflag [5]) {
 									CHARASTOP();
 									speak.SetActive(true);
@@ -317,24 +317,24 @@ public class Scene_Stage01minami : MonoBehaviour
 				BGMplay(0);
 
 				if (val == 1) {
-						mainchara.animation.CrossFade(/*nq*/"chara_miko@think", 0.3f);
-						speaktext.text = /*nq*/"はい…飲み物っす\nこれなら飲めると思うんすけど…";
+						mainchara.animation.CrossFade("chara_miko@think", 0.3f);
+						speaktext.text = "はい…飲み物っす\nこれなら飲めると思うんすけど…";
 				}
 
 				if (val == 2) {
 						miniitem1.SetActive(false);
 						BGMplay(15);
-						mainchara.animation.CrossFade(/*nq*/"chara_minami@idel", 0.3f);
-						chara_miwa.animation.CrossFade(/*nq*/"chara_miko@down03", 0.3f);
-						speaktext.text = /*nq*/"ごくごくごくり…\nふう…助かりました…ふひひ…";
+						mainchara.animation.CrossFade("chara_minami@idel", 0.3f);
+						chara_miwa.animation.CrossFade("chara_miko@down03", 0.3f);
+						speaktext.text = "ごくごくごくり…\nふう…助かりました…ふひひ…";
 				}
 
 				if (val == 3) {
 						charapic.SetActive(true);
 						charapic_face.SetActive(true);
-						picturesprite_chara.spriteName = /*nq*/"chara_miwa00";
-						picturesprite_chara_face.spriteName = /*nq*/"chara_miwa04";
-						speaktext.text = /*nq*/"あれ…ミナミさん？\nミナミさんじゃないですか！？";
+						picturesprite_chara.spriteName = "chara_miwa00";
+						picturesprite_chara_face.spriteName = "chara_miwa04";
+						speaktext.text = "あれ…ミナミさん？\nミナミさんじゃないですか！？";
 				}
 				if (val == 4) {
 						speak.SetActive(false);
@@ -352,7 +352,7 @@ public class Scene_Stage01minami : MonoBehaviour
 						// The save flag is written just before the scene change, so leaving
 						// earlier does not unlock the next stage.
 						StageSaveFlag.stage02minami = 1;
-						Application.LoadLevel(/*nq*/"Stage_select");
+						Application.LoadLevel("Stage_select");
 				}
 		}
 
@@ -366,28 +366,28 @@ public class Scene_Stage01minami : MonoBehaviour
 				BGMplay(0);
 
 				if (val == 1) {
-						mainchara.animation.CrossFade(/*nq*/"chara_miko@think", 0.3f);
-						speaktext.text = /*nq*/"はい…飲み物っす\n是非お試しくださいっすー";
+						mainchara.animation.CrossFade("chara_miko@think", 0.3f);
+						speaktext.text = "はい…飲み物っす\n是非お試しくださいっすー";
 				}
 				if (val == 2) {
 						miniitem1.SetActive(false);
-						mainchara.animation.CrossFade(/*nq*/"chara_minami@idel", 0.3f);
-						chara_miwa.animation.CrossFade(/*nq*/"chara_miko@down03", 0.1f);
+						mainchara.animation.CrossFade("chara_minami@idel", 0.3f);
+						chara_miwa.animation.CrossFade("chara_miko@down03", 0.1f);
 						// Only one drink flag can be set, so the order of these checks does not
 						// matter. Flag 5 never reaches this point.
 						if (js.gameflag [1])
-								speaktext.text = /*nq*/"ごくごくり…\nぬるい炭酸とか…私死んぢゃいます…\nほひひひひ…"; else if (js.gameflag [2])
-								speaktext.text = /*nq*/"ごくご…\nふ…ふひ…間違い買いの定番とはいえ…\n実際やられるとキツイ…ですねェ…"; else if (js.gameflag [3])
-								speaktext.text = /*nq*/"ごごご……\nどろどろしすぎてて飲めないィィィ…\n飲みやすいものを…所望します…"; else if (js.gameflag [4])
-								speaktext.text = /*nq*/"ごくり…\nお味噌汁…熱くて具だくさんで…\nいやキツイ…キツイですから…"; else if (js.gameflag [6])
-								speaktext.text = /*nq*/"………\nくはっ…カレーは飲み物…？\nも…いいです飲むのを拒否しますゥー";
+								speaktext.text = "ごくごくり…\nぬるい炭酸とか…私死んぢゃいます…\nほひひひひ…"; else if (js.gameflag [2])
+								speaktext.text = "ごくご…\nふ…ふひ…間違い買いの定番とはいえ…\n実際やられるとキツイ…ですねェ…"; else if (js.gameflag [3])
+								speaktext.text = "ごごご……\nどろどろしすぎてて飲めないィィィ…\n飲みやすいものを…所望します…"; else if (js.gameflag [4])
+								speaktext.text = "ごくり…\nお味噌汁…熱くて具だくさんで…\nいやキツイ…キツイですから…"; else if (js.gameflag [6])
+								speaktext.text = "………\nくはっ…カレーは飲み物…？\nも…いいです飲むのを拒否しますゥー";
 				}
 
 				if (val == 3) {
 						BGMplay(9);
-						chara_miwa.animation.CrossFade(/*nq*/"chara_miko@down02", 0.3f);
-						mainchara.animation.CrossFade(/*nq*/"chara_minami@panic", 0.3f);
-						speaktext.text = /*nq*/"ああっ！！\n気絶しちゃったっす！！\n事前にちゃんと確認しておけば\nなんとかなったのに…っす";
+						chara_miwa.animation.CrossFade("chara_miko@down02", 0.3f);
+						mainchara.animation.CrossFade("chara_minami@panic", 0.3f);
+						speaktext.text = "ああっ！！\n気絶しちゃったっす！！\n事前にちゃんと確認しておけば\nなんとかなったのに…っす";
 				}
 				if (val == 4) {
 						speak.SetActive(false);
@@ -400,7 +400,7 @@ public class Scene_Stage01minami : MonoBehaviour
 							gameend.SetActive(true);
 						BGMplay(14);
 						yield return new WaitForSeconds(2.2f);
-						Application.LoadLevel(/*nq*/"Stage_select");
+						Application.LoadLevel("Stage_select");
 				}
 		}
 
@@ -436,7 +436,7 @@ public class Scene_Stage01minami : MonoBehaviour
 				clickstop.SetActive(true);
 				itemselect.SetActive(false);
 				iconset.SetActive(false);
-				mainchara.animation.CrossFade(/*nq*/"chara_minami@idel", 0.3f);
+				mainchara.animation.CrossFade("chara_minami@idel", 0.3f);
 		}
 
 		//接触時、ステージクリア
@@ -444,7 +444,7 @@ public class Scene_Stage01minami : MonoBehaviour
 		{
 				// Only the object named "chara_minami" triggers the clear; other colliders are
 				// ignored.
-				if (other.gameObject.name == /*nq*/"chara_minami") {
+				if (other.gameObject.name == "chara_minami") {
 						ef2 = fadein.GetComponent(typeof(TweenAlpha)) as TweenAlpha;
 						ef2.Play(true);
 						fadein.SetActive(true);
@@ -456,7 +456,7 @@ public class Scene_Stage01minami : MonoBehaviour
 						// The flag is set after both waits, so a scene change during the fade
 						// skips it.
 						StageSaveFlag.stage02minami = 1;
-						Application.LoadLevel(/*nq*/"Stage_select");
+						Application.LoadLevel("Stage_select");
 				}
 		}
 
@@ -473,11 +473,11 @@ public class Scene_Stage01minami : MonoBehaviour
 				speak.SetActive(false);
 				itemselect.SetActive(true);
 				iconset.SetActive(true);
-				mainchara.animation.CrossFade(/*nq*/"chara_minami@idel", 0.3f);
+				mainchara.animation.CrossFade("chara_minami@idel", 0.3f);
 			// Keeps the fainted character in her collapsed pose after any dialogue once she has
 			// been talked to.
 			if (chara_val == 1) {
-				chara_miwa.animation.CrossFade (/*nq*/"chara_miko@down02", 0.3f);
+				chara_miwa.animation.CrossFade ("chara_miko@down02", 0.3f);
 			}
 		}
 
@@ -489,7 +489,7 @@ public class Scene_Stage01minami : MonoBehaviour
 				if (js.equipitem [0]) {
 						CHARASTOP();
 						yield return new WaitForSeconds(0.1f);
-						mainchara.animation.CrossFade(/*nq*/"chara_miwa@action01", 0.3f);
+						mainchara.animation.CrossFade("chara_miwa@action01", 0.3f);
 						yield return new WaitForSeconds(0.5f);
 						// The action collider exists for only 0.1 s. WakeUp makes the rigidbody
 						// register contacts as soon as it is re-enabled.
@@ -498,7 +498,7 @@ public class Scene_Stage01minami : MonoBehaviour
 						yield return new WaitForSeconds(0.1f);
 						action_col [0].SetActive(false);
 						yield return new WaitForSeconds(0.3f);
-						mainchara.animation.CrossFade(/*nq*/"chara_minami@idel", 0.3f);
+						mainchara.animation.CrossFade("chara_minami@idel", 0.3f);
 						yield return new WaitForSeconds(0.3f);
 						SpeakFalse();
 				}
@@ -513,15 +513,15 @@ public class Scene_Stage01minami : MonoBehaviour
 						BGMONOFF.mute = true;
 						BGMONOFF.Stop();
 						BGMBASE.SetActive(false);
-						BGMicon_onoff.spriteName = /*nq*/"miniicon_sound-";
-						MonoBehaviour.print(/*nq*/"off");
+						BGMicon_onoff.spriteName = "miniicon_sound-";
+						MonoBehaviour.print("off");
 				} else {
 						BGMBASE.SetActive(true);
 						StageSaveFlag.soundONOFF = 0;
 						BGMONOFF.mute = false;
 						BGMONOFF.Play();
-						BGMicon_onoff.spriteName = /*nq*/"miniicon_sound";
-						MonoBehaviour.print(/*nq*/"on");
+						BGMicon_onoff.spriteName = "miniicon_sound";
+						MonoBehaviour.print("on");
 				}
 		}
 
@@ -539,7 +539,7 @@ public class Scene_Stage01minami : MonoBehaviour
 		public virtual void GiveupOK()
 		{
 				BGMplay(0);
-				Application.LoadLevel(/*nq*/"Stage_select");
+				Application.LoadLevel("Stage_select");
 		}
 
 		public virtual void GiveupNG()
@@ -576,8 +576,8 @@ public class Scene_Stage01minami : MonoBehaviour
 		public virtual void HELP()
 		{
 				memopic.SetActive(true);
-				picturesprite_memo.spriteName = /*nq*/"tutorial_04";
-				helptext.text = /*nq*/"[FFFF00]-ステージ01・ミナミ-\n[FFFFFF]「事前チェックは大事っす」\n[FFFF00]-クリア条件-\n[FFFFFF]「状況を進展させよう」";
+				picturesprite_memo.spriteName = "tutorial_04";
+				helptext.text = "[FFFF00]-ステージ01・ミナミ-\n[FFFFFF]「事前チェックは大事っす」\n[FFFF00]-クリア条件-\n[FFFFFF]「状況を進展させよう」";
 				help.SetActive(true);
 				CHARASTOP();
 				BGMplay(0);
@@ -595,7 +595,7 @@ public class Scene_Stage01minami : MonoBehaviour
 		public virtual void TWT()
 		{
 				// Only the share text is URL-escaped; the url parameter is passed as written.
-				Application.OpenURL(/*nq*/"http://twitter.com/share?url=http://syvenex.net/regebu_app.htm&text=" + WWW.EscapeURL(/*nq*/"現在Ｍ１面攻略中！ コスプレ系脱出ゲーム「れげぶ！結」"));
+				Application.OpenURL("http://twitter.com/share?url=http://syvenex.net/regebu_app.htm&text=" + WWW.EscapeURL("現在Ｍ１面攻略中！ コスプレ系脱出ゲーム「れげぶ！結」"));
 		}
 
 		//BGM
