@@ -96,6 +96,6 @@ static partial class Levels
 		return levels;
 	}
 
-	public static readonly Dictionary<string, Hold[]> Holds = Tablets(new[] { Menus(), Stories(), Reactions(Miko()), Reactions(Taro()), MinamiNagara(), Reactions(Joint1()), Reactions(Joint2()), Reactions(Stage12()), Scenes(), Gacha() }
+	public static readonly Dictionary<string, Hold[]> Holds = Tablets(new[] { Menus(), Stories(), Reactions(Miko()), Reactions(Taro()), MinamiNagara(), Reactions(Joint1()), Reactions(Joint2()), Reactions(Stage12()), Gacha() }
 		.SelectMany(x => x).ToDictionary(x => x.Key, x => x.Value));
 }
