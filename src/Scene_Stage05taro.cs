@@ -99,35 +99,34 @@ public class Scene_Stage05taro : MonoBehaviour {
 
 	public virtual void Start(){
 
-		Scene_Stage05taro self_ = this;
 		CharaMainCamera.cameraPoint=0;
 
 
 		// The archive tablet saves a global flag, so on later visits its HitAction_robot_meshon
 		// stays off.
 		if(StageSaveFlag.archives06==1){
-			((HitAction_robot_meshon) self_.archives_game.GetComponent(typeof(HitAction_robot_meshon))).enabled = false;
+			((HitAction_robot_meshon) archives_game.GetComponent(typeof(HitAction_robot_meshon))).enabled = false;
 		}
 
 
 		
 		//抽出
-		self_.js = (Game_item_miko) (self_.aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko);
+		js = aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
 		
 		//オーディオ
 		if(StageSaveFlag.soundONOFF==0){
 			this.BGMBOX.SetActive(true);
-			self_.audioSource2.mute = false;
-			self_.audioSource2.Play();
-			self_.BGMicon_onoff.spriteName = "miniicon_sound";
+			audioSource2.mute = false;
+			audioSource2.Play();
+			BGMicon_onoff.spriteName = "miniicon_sound";
 		}
 		// 0 means sound on and 1 means off. Any other value leaves audioSource2 and BGMBOX as they
 		// are set in the scene.
 		if(StageSaveFlag.soundONOFF==1){
-			self_.audioSource2.mute = true;
-			self_.audioSource2.Stop();
+			audioSource2.mute = true;
+			audioSource2.Stop();
 			this.BGMBOX.SetActive(false);
-			self_.BGMicon_onoff.spriteName = "miniicon_sound-";
+			BGMicon_onoff.spriteName = "miniicon_sound-";
 		}
 
 
@@ -135,132 +134,131 @@ public class Scene_Stage05taro : MonoBehaviour {
 		
 		
 		
-		self_.CHARASTOP();
+		CHARASTOP();
 		
-		self_.BGMplay(((int)0));
-		self_.speak.SetActive( true);
-		self_.speaktext.text = "\n[FFFF00]　ステージ05　クリア条件\n　「隠された衣装を手に入れよう」";
+		BGMplay(0);
+		speak.SetActive( true);
+		speaktext.text = "\n[FFFF00]　ステージ05　クリア条件\n　「隠された衣装を手に入れよう」";
 
 		// item slots 0 and 1 are granted when the stage starts; slot 2 is the costume won from the
 		// box.
-		self_.js.item[0]=true;
-		self_.js.item[1]=true;
+		js.item[0]=true;
+		js.item[1]=true;
 
 	}
 	
 	public virtual void Update(){
 
-		Scene_Stage05taro self_ = this;
 		// The action effects are spawned at this X and Z every frame, so they follow efeectcol
 		// rather than mainchara.
-		self_.maincharaPT=self_.efeectcol.transform.position;
-		self_.maincharaX=self_.maincharaPT.x;
-		self_.maincharaZ=self_.maincharaPT.z;
+		maincharaPT=efeectcol.transform.position;
+		maincharaX=maincharaPT.x;
+		maincharaZ=maincharaPT.z;
 		
 		// UIcamera2 is switched back on every frame, so the Sel_col click below hides it for the
 		// rest of that frame only.
-		self_.UIcamera2.SetActive(true);
+		UIcamera2.SetActive(true);
 		
 		// equipitem[2] turns wallcol off each frame, so the wall blocks movement only while that
 		// costume is not worn.
-		if(self_.js.equipitem[2]){
-			self_.wallcol.SetActive(false);
+		if(js.equipitem[2]){
+			wallcol.SetActive(false);
 		}
-		if(!self_.js.equipitem[2]){
-			self_.wallcol.SetActive(true);
+		if(!js.equipitem[2]){
+			wallcol.SetActive(true);
 		}
 		
 		if (Input.GetMouseButtonDown (0)) {
-			self_.sc=self_.CLICK();
+			sc=CLICK();
 			// A click that hits no collider within 100 units gives null, and the frame ends here
 			// so none of the name checks below run.
-			if (!(bool)(Object) self_.sc) {
+			if (!sc) {
 				return;
 			}
-			if (self_.sc.name == "Sel_col") {
-				self_.UIcamera2.SetActive(false);
+			if (sc.name == "Sel_col") {
+				UIcamera2.SetActive(false);
 			}
-			if (self_.sc.name == "obj_archive") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)2));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
+			if (sc.name == "obj_archive") {
+				CHARASTOP();
+				BGMplay(2);
+				speak.SetActive( true);
+				speaktext.text = "\n　　[F8E0E6]アーカイブ石版を見つけた！\n　　アーカイブルームで確認できます";
 				StageSaveFlag.archives06=1;
-				self_.archives.SetActive(false);
+				archives.SetActive(false);
 			}
-			if (self_.sc.name == "BG_warehouse2_shutter") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)0));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "あれ…？また動かなくなってる\nということはこのフロアで何か\nしなきゃいけないってことだよね";
+			if (sc.name == "BG_warehouse2_shutter") {
+				CHARASTOP();
+				BGMplay(0);
+				speak.SetActive( true);
+				speaktext.text = "あれ…？また動かなくなってる\nということはこのフロアで何か\nしなきゃいけないってことだよね";
 			}
-			if (self_.sc.name == "BG_GameCenter_poster") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)0));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "格闘ゲーム[FFFD77]「鬼魂」のポスターだ\n[FFFFFF]オニスピって略すんだよね～\n格ゲーは２Ｄの方が好きかな\nお店では乱入が怖いんだけど";
+			if (sc.name == "BG_GameCenter_poster") {
+				CHARASTOP();
+				BGMplay(0);
+				speak.SetActive( true);
+				speaktext.text = "格闘ゲーム[FFFD77]「鬼魂」のポスターだ\n[FFFFFF]オニスピって略すんだよね～\n格ゲーは２Ｄの方が好きかな\nお店では乱入が怖いんだけど";
 			}
-			if (self_.sc.name == "BG_GameCenter_Beverages") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)0));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "青色のジュースの自動販売機だ\n小銭もってても今は喉かわいてないから\n別にいいかなー";
+			if (sc.name == "BG_GameCenter_Beverages") {
+				CHARASTOP();
+				BGMplay(0);
+				speak.SetActive( true);
+				speaktext.text = "青色のジュースの自動販売機だ\n小銭もってても今は喉かわいてないから\n別にいいかなー";
 			}
-			if (self_.sc.name == "BG_GameCenter_UFO") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)0));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "ＵＦＯキャッチャーだね！\nでもクレーンが無くて故障中みたい…\n中の景品は[FFFD77]猫のぬいぐるみと\nワニのぬいぐるみかな";
+			if (sc.name == "BG_GameCenter_UFO") {
+				CHARASTOP();
+				BGMplay(0);
+				speak.SetActive( true);
+				speaktext.text = "ＵＦＯキャッチャーだね！\nでもクレーンが無くて故障中みたい…\n中の景品は[FFFD77]猫のぬいぐるみと\nワニのぬいぐるみかな";
 			}
-			if (self_.sc.name == "BG_GameCenter_game") {
-				self_.CHARASTOP();
-				self_.BGMplay(((int)0));
-				self_.speak.SetActive( true);
-				self_.speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
+			if (sc.name == "BG_GameCenter_game") {
+				CHARASTOP();
+				BGMplay(0);
+				speak.SetActive( true);
+				speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
 			}
-			if (self_.sc.name == "obj_exchanger") {
+			if (sc.name == "obj_exchanger") {
 				// The exchanger pays out only once; gameflag[2] is the coin the quiz machine
 				// checks before it starts.
-				if(self_.js.gameflag[2]){
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "もう小銭は十分だよ…";
+				if(js.gameflag[2]){
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "もう小銭は十分だよ…";
 				}
 				else{
-					self_.CHARASTOP();
-					self_.BGMplay(((int)13));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "\n　[FFFD77]両替をして100円玉を手に入れた";
-					self_.js.gameflag[2]=true;
-					self_.itempic_mini.SetActive( true);
+					CHARASTOP();
+					BGMplay(13);
+					speak.SetActive( true);
+					speaktext.text = "\n　[FFFD77]両替をして100円玉を手に入れた";
+					js.gameflag[2]=true;
+					itempic_mini.SetActive( true);
 				}
 			}
-			if (self_.sc.name == "BG_GameCenter_game12") {
-				if(self_.js.gameflag[0]){
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "[FFFD77]なにか映像が映ってる…\nなんだろう…？これは僕…？\nうーん…でも何してるんだろう？";
-					self_.itempic.SetActive( true);
-					self_.picturesprite_item.spriteName = "Ivent_icon01";
+			if (sc.name == "BG_GameCenter_game12") {
+				if(js.gameflag[0]){
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "[FFFD77]なにか映像が映ってる…\nなんだろう…？これは僕…？\nうーん…でも何してるんだろう？";
+					itempic.SetActive( true);
+					picturesprite_item.spriteName = "Ivent_icon01";
 				}
 				else{
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
 				}
 			}
-			if (self_.sc.name == "BG_GameCenter_game02") {
+			if (sc.name == "BG_GameCenter_game02") {
 				
-				if(self_.js.gameflag[3]){
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "クイズっていうか\n記憶力テストっていうか…\nまあそれはそれでいっか";
-					self_.itempic.SetActive( true);
-					self_.picturesprite_item.spriteName = "Ivent_icon02";
+				if(js.gameflag[3]){
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "クイズっていうか\n記憶力テストっていうか…\nまあそれはそれでいっか";
+					itempic.SetActive( true);
+					picturesprite_item.spriteName = "Ivent_icon02";
 					// Once the quiz has been cleared, the machine only replays this line;
 					// returning skips the coin and quiz-start branches below.
 					return;
@@ -269,116 +267,116 @@ public class Scene_Stage05taro : MonoBehaviour {
 				// The quiz needs both flags: gameflag[1] unlocks the machine and gameflag[2] is
 				// the coin from the exchanger. Starting it swaps the normal frame for flame03 and
 				// hides cicon; QUIZ_NG and QUIZ_07 swap them back.
-				if(self_.js.gameflag[1]){
-					if(self_.js.gameflag[2]){
-						self_.CHARASTOP();
-						self_.BGMplay(((int)18));
-						self_.speak.SetActive( true);
-						self_.flame.SetActive( false);
-						self_.flame03.SetActive( true);
-						self_.cicon.SetActive( false);
-						self_.BGM2play(((int)1));
-						self_.speaktext.text = "\n[FFFD77]クイズ開始！　正しい答えを選択しよう！";
-						self_.QUIZ.SetActive( true);
-						self_.picturesprite_item.spriteName = "Ivent_icon01";
+				if(js.gameflag[1]){
+					if(js.gameflag[2]){
+						CHARASTOP();
+						BGMplay(18);
+						speak.SetActive( true);
+						flame.SetActive( false);
+						flame03.SetActive( true);
+						cicon.SetActive( false);
+						BGM2play(1);
+						speaktext.text = "\n[FFFD77]クイズ開始！　正しい答えを選択しよう！";
+						QUIZ.SetActive( true);
+						picturesprite_item.spriteName = "Ivent_icon01";
 					}
 					else{
-						self_.CHARASTOP();
-						self_.BGMplay(((int)0));
-						self_.speak.SetActive( true);
-						self_.speaktext.text = "クイズゲームかなぁ？\nそれにしても…これ…気になるなぁ\nあ…でも僕[FFFD77]小銭を持ってないよ…";
-						self_.itempic.SetActive( true);
-						self_.picturesprite_item.spriteName = "Ivent_icon02";
+						CHARASTOP();
+						BGMplay(0);
+						speak.SetActive( true);
+						speaktext.text = "クイズゲームかなぁ？\nそれにしても…これ…気になるなぁ\nあ…でも僕[FFFD77]小銭を持ってないよ…";
+						itempic.SetActive( true);
+						picturesprite_item.spriteName = "Ivent_icon02";
 						return;
 					}
 				}
 				else{
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "アーケード筐体が置いてある\n…けど画面には何も映ってないよ";
 					return;
 				}
 			}
 			//会話系
 			
-			if (self_.sc.name == "chara_lcium") {
-				self_.BGMplay(((int)0));
+			if (sc.name == "chara_lcium") {
+				BGMplay(0);
 				// chara_val is set before CHARASTOP so that SpeakFalse later returns this
 				// companion to idle.
-				self_.chara_val=1;
-				self_.CHARASTOP();
-				self_.charapic.SetActive( true);
-				self_.picturesprite_chara.spriteName = "chara_lcium00";
+				chara_val=1;
+				CHARASTOP();
+				charapic.SetActive( true);
+				picturesprite_chara.spriteName = "chara_lcium00";
 				// The costume checks go in order, and the first one that is true wins. With
 				// equipitem[1] and equipitem[2] both set, the equipitem[1] line is shown.
-				if(self_.js.equipitem[1]){
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "プラモデル…でしたっけ？\nそれはこういうショーケースの中には\n入ってたりはしないんですの？";
-					self_.sc.animation.CrossFade ("chara_lcium@speak",0.3f);
+				if(js.equipitem[1]){
+					speak.SetActive( true);
+					speaktext.text = "プラモデル…でしたっけ？\nそれはこういうショーケースの中には\n入ってたりはしないんですの？";
+					sc.animation.CrossFade ("chara_lcium@speak",0.3f);
 				}
-				else if(self_.js.equipitem[2]){
-					self_.charapic_face.SetActive( true);
-					self_.picturesprite_chara_face.spriteName = "chara_lcium01";
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "暖かそうなコートですわね\n私もそこそこのいい毛皮をもってますのよ\nまだお姉さまほど着こなせないですけど";
-					self_.sc.animation.CrossFade ("chara_lcium@speak",0.3f);
+				else if(js.equipitem[2]){
+					charapic_face.SetActive( true);
+					picturesprite_chara_face.spriteName = "chara_lcium01";
+					speak.SetActive( true);
+					speaktext.text = "暖かそうなコートですわね\n私もそこそこのいい毛皮をもってますのよ\nまだお姉さまほど着こなせないですけど";
+					sc.animation.CrossFade ("chara_lcium@speak",0.3f);
 				}
 				else{
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "ぬいぐるみが飾られてますわね！\nえ？これもゲーム？景品？\n買う訳にはいかないんですの？";
-					self_.sc.animation.CrossFade ("chara_lcium@speak",0.3f);
+					speak.SetActive( true);
+					speaktext.text = "ぬいぐるみが飾られてますわね！\nえ？これもゲーム？景品？\n買う訳にはいかないんですの？";
+					sc.animation.CrossFade ("chara_lcium@speak",0.3f);
 				}
 			}
-			if (self_.sc.name == "chara_bucyo") {
-				self_.BGMplay(((int)0));
-				self_.chara_val=2;
-				self_.CHARASTOP();
-				self_.charapic.SetActive( true);
-				self_.picturesprite_chara.spriteName = "chara_bucyo00";
-				if(self_.js.equipitem[1]){
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "このフロアもなんやかんや\n[FFFD77]電気で起動しそうなものは多そうやな…\n[FFFFFF]とはいえ全部が全部思い通りに\n動く保証もないやろけどな";
-					self_.sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
+			if (sc.name == "chara_bucyo") {
+				BGMplay(0);
+				chara_val=2;
+				CHARASTOP();
+				charapic.SetActive( true);
+				picturesprite_chara.spriteName = "chara_bucyo00";
+				if(js.equipitem[1]){
+					speak.SetActive( true);
+					speaktext.text = "このフロアもなんやかんや\n[FFFD77]電気で起動しそうなものは多そうやな…\n[FFFFFF]とはいえ全部が全部思い通りに\n動く保証もないやろけどな";
+					sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
 				}
-				else if(self_.js.equipitem[2]){
-					self_.charapic_face.SetActive( true);
-					self_.picturesprite_chara_face.spriteName = "chara_bucyo01";
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "暖かそうな服やな…\nまあ普通に考えて寒さには強いんやろな\n冷属性耐性ってやつやな！";
-					self_.sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
+				else if(js.equipitem[2]){
+					charapic_face.SetActive( true);
+					picturesprite_chara_face.spriteName = "chara_bucyo01";
+					speak.SetActive( true);
+					speaktext.text = "暖かそうな服やな…\nまあ普通に考えて寒さには強いんやろな\n冷属性耐性ってやつやな！";
+					sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
 				}
-				else if(self_.js.gameflag[1]){
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "おーゲーセンやん！\nショッピングモールとかに入ってるけど\nこういうレトロな雰囲気の店は\nもう珍しいわなー";
-					self_.sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
+				else if(js.gameflag[1]){
+					speak.SetActive( true);
+					speaktext.text = "おーゲーセンやん！\nショッピングモールとかに入ってるけど\nこういうレトロな雰囲気の店は\nもう珍しいわなー";
+					sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
 				}
 				else{
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "100円玉か？遊びたいんか？\n今こまいの持ってなくてなぁ…\nどっかに両替機でもないやろか";
-					self_.sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
+					speak.SetActive( true);
+					speaktext.text = "100円玉か？遊びたいんか？\n今こまいの持ってなくてなぁ…\nどっかに両替機でもないやろか";
+					sc.animation.CrossFade ("chara_bucyo@speak",0.3f);
 				}
 			}
 			
 			
 			// item[2] is set on the first step of speaknext, so a second tap on the box only shows
 			// the empty line.
-			if (self_.sc.name == "obj_box") {
-				if(self_.js.item[2]){
-					self_.CHARASTOP();
-					self_.BGMplay(((int)0));
-					self_.speak.SetActive( true);
-					self_.speaktext.text = "\n　からっぽ！";
+			if (sc.name == "obj_box") {
+				if(js.item[2]){
+					CHARASTOP();
+					BGMplay(0);
+					speak.SetActive( true);
+					speaktext.text = "\n　からっぽ！";
 				}
 				else {
-					self_.CHARASTOP();
-					self_.speak.SetActive( true);
-					self_.flame02.SetActive( true);
-					self_.flame.SetActive( false);
+					CHARASTOP();
+					speak.SetActive( true);
+					flame02.SetActive( true);
+					flame.SetActive( false);
 					// val must be reset to 0 before speaknext runs, because speaknext adds one
 					// first and branches on the result; 0 becomes 1, the item step.
-					self_.val=0;
-					self_.StartCoroutine (self_.speaknext ());
+					val=0;
+					StartCoroutine (speaknext ());
 				}
 			}
 
@@ -389,22 +387,21 @@ public class Scene_Stage05taro : MonoBehaviour {
 		//QUIZ
 	public virtual void QUIZ_NG(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)17));
-		self_.BGM2play(((int)0));
-		self_.speak.SetActive( true);
-		self_.speaktext.text = "\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！";
-		self_.flame.SetActive( true);
-		self_.flame03.SetActive( false);
-		self_.QUIZ.SetActive( false);
-		self_.cicon.SetActive( true);
+		BGMplay(17);
+		BGM2play(0);
+		speak.SetActive( true);
+		speaktext.text = "\n　　　　　[F24242]ざんねん！\n　　もう一度最初から挑戦しよう！";
+		flame.SetActive( true);
+		flame03.SetActive( false);
+		QUIZ.SetActive( false);
+		cicon.SetActive( true);
 		//正解リセット
-		self_.QUIZ_no[1].SetActive( true);
-		self_.QUIZ_no[2].SetActive( false);
-		self_.QUIZ_no[3].SetActive( false);
-		self_.QUIZ_no[4].SetActive( false);
-		self_.QUIZ_no[5].SetActive( false);
-		self_.QUIZ_no[6].SetActive( false);
+		QUIZ_no[1].SetActive( true);
+		QUIZ_no[2].SetActive( false);
+		QUIZ_no[3].SetActive( false);
+		QUIZ_no[4].SetActive( false);
+		QUIZ_no[5].SetActive( false);
+		QUIZ_no[6].SetActive( false);
 	}
 	/// <summary>
 	/// QUIZ_02 to QUIZ_06 each hide the current question and show the next one; QUIZ_07 runs after
@@ -412,69 +409,63 @@ public class Scene_Stage05taro : MonoBehaviour {
 	/// </summary>
 	public virtual void QUIZ_02(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.QUIZ_no[1].SetActive( false);
-		self_.QUIZ_no[2].SetActive( true);
+		BGMplay(16);
+		QUIZ_no[1].SetActive( false);
+		QUIZ_no[2].SetActive( true);
 	}
 	public virtual void QUIZ_03(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.QUIZ_no[2].SetActive( false);
-		self_.QUIZ_no[3].SetActive( true);
+		BGMplay(16);
+		QUIZ_no[2].SetActive( false);
+		QUIZ_no[3].SetActive( true);
 	}
 	public virtual void QUIZ_04(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.QUIZ_no[3].SetActive( false);
-		self_.QUIZ_no[4].SetActive( true);
+		BGMplay(16);
+		QUIZ_no[3].SetActive( false);
+		QUIZ_no[4].SetActive( true);
 	}
 	public virtual void QUIZ_05(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.QUIZ_no[4].SetActive( false);
-		self_.QUIZ_no[5].SetActive( true);
+		BGMplay(16);
+		QUIZ_no[4].SetActive( false);
+		QUIZ_no[5].SetActive( true);
 	}
 	public virtual void QUIZ_06(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.QUIZ_no[5].SetActive( false);
-		self_.QUIZ_no[6].SetActive( true);
+		BGMplay(16);
+		QUIZ_no[5].SetActive( false);
+		QUIZ_no[6].SetActive( true);
 	}
 	public virtual void QUIZ_07(){
 
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)16));
-		self_.BGM2play(((int)0));
-		self_.speak.SetActive( true);
-		self_.speaktext.text = "\n　　　　[FFFD77]おめでとう！\n　　オールクリア！景品をどうぞ！";
-		self_.flame.SetActive( true);
-		self_.flame03.SetActive( false);
-		self_.QUIZ.SetActive( false);
-		self_.cicon.SetActive( true);
-		self_.box.SetActive( true);
+		BGMplay(16);
+		BGM2play(0);
+		speak.SetActive( true);
+		speaktext.text = "\n　　　　[FFFD77]おめでとう！\n　　オールクリア！景品をどうぞ！";
+		flame.SetActive( true);
+		flame03.SetActive( false);
+		QUIZ.SetActive( false);
+		cicon.SetActive( true);
+		box.SetActive( true);
 		
 		// The prize box slides to this point over 2 seconds.
-		iTween.MoveTo(self_.box, new Vector3(18.672f, 1.096f, 7.785f),2);
+		iTween.MoveTo(box, new Vector3(18.672f, 1.096f, 7.785f),2);
 		
 		// gameflag[3] marks the quiz as cleared; from then on the machine shows only its replay
 		// line.
-		self_.js.gameflag[3]=true;
+		js.gameflag[3]=true;
 	}
 	
 		//クリック処理
 	public virtual GameObject CLICK(){
 		
-		Ray hit_ray=default(Ray);
-		RaycastHit hit_rayhit=default(RaycastHit);
-		hit_ray = Camera.main.ScreenPointToRay (Input.mousePosition);
+		Ray ray=default(Ray);
+		RaycastHit hit=default(RaycastHit);
+		ray = Camera.main.ScreenPointToRay (Input.mousePosition);
 		// Returns the hit object, or null when the ray from the main camera hits nothing within
 		// 100 units.
-		return !Physics.Raycast(hit_ray, out hit_rayhit, ((float)100)) ? null : (hit_rayhit.collider as Collider).gameObject;
+		return !Physics.Raycast(ray, out hit, 100) ? null : hit.collider.gameObject;
 	}
 	/// <summary>
 	/// Freezes input for dialogue: it turns off the PuniCon_belbevik on UIcamera2 and clears its flag,
@@ -482,85 +473,82 @@ public class Scene_Stage05taro : MonoBehaviour {
 	/// SpeakFalse undoes these steps.
 	/// </summary>
 	public virtual void CHARASTOP(){
-		Scene_Stage05taro self_ = this;
-		((PuniCon_belbevik) self_.UIcamera2.GetComponent(typeof(PuniCon_belbevik))).enabled = false;
-		((PuniCon_belbevik) self_.UIcamera2.GetComponent(typeof(PuniCon_belbevik))).flg = false;
+		((PuniCon_belbevik) UIcamera2.GetComponent(typeof(PuniCon_belbevik))).enabled = false;
+		((PuniCon_belbevik) UIcamera2.GetComponent(typeof(PuniCon_belbevik))).flg = false;
 		// Destroy is also called when insObj or insObj2 has not been spawned.
-		UnityEngine.Object.Destroy(((PuniCon_belbevik) self_.UIcamera2.GetComponent(typeof(PuniCon_belbevik))).insObj);
-		UnityEngine.Object.Destroy(((PuniCon_belbevik) self_.UIcamera2.GetComponent(typeof(PuniCon_belbevik))).insObj2);
+		UnityEngine.Object.Destroy(((PuniCon_belbevik) UIcamera2.GetComponent(typeof(PuniCon_belbevik))).insObj);
+		UnityEngine.Object.Destroy(((PuniCon_belbevik) UIcamera2.GetComponent(typeof(PuniCon_belbevik))).insObj2);
 
-		self_.clickstop.SetActive( true);
+		clickstop.SetActive( true);
 
-		self_.itemselect.SetActive( false);
+		itemselect.SetActive( false);
 
-		self_.iconset.SetActive( false);
+		iconset.SetActive( false);
 		
 		
-		self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+		mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 	}
 	/// <summary>
 	/// Only the collider named chara_belbevik triggers the exit. The stage flag is written after the 2
 	/// s wait in total, so the clear is saved only if the scene is still running then.
 	/// </summary>
 	public virtual IEnumerator OnTriggerEnter (Collider other) {
-		Scene_Stage05taro self_ = this;
-		if (((other as Collider).gameObject as GameObject).name == "chara_belbevik") {
-			self_.ef2 = (TweenAlpha) (self_.fadein.GetComponent(typeof(TweenAlpha)));
-			self_.ef2.Play(true);
-			self_.fadein.SetActive( true);
-			self_.CHARASTOP();
+		if (other.gameObject.name == "chara_belbevik") {
+			ef2 = (TweenAlpha) (fadein.GetComponent(typeof(TweenAlpha)));
+			ef2.Play(true);
+			fadein.SetActive( true);
+			CHARASTOP();
 			
 			yield return new WaitForSeconds (0.6f);
 			
-			self_.stageclear.SetActive( true);
-			self_.BGMplay(((int)6));
+			stageclear.SetActive( true);
+			BGMplay(6);
 			yield return new WaitForSeconds (1.4f);
 			StageSaveFlag.stage06taro=1;
 			Application.LoadLevel("Stage_select");
 		}
 	}
 	public virtual IEnumerator speaknext(){
-		Scene_Stage05taro self_ = this;
 		// Each call moves the box dialogue on by one step. 1 gives the costume, 2 and 3 are lines,
 		// and 4 fades out and leaves the stage. Steps after 1 run only when this coroutine is
 		// started again.
-		self_.val=val + 1;
+		val=val + 1;
 		print(val + 1);
-		self_.BGMplay(((int)0));
-		if(self_.val==1){
-			self_.itempic.SetActive( true);
-			self_.picturesprite_item.spriteName = "Get_icon13";
-			self_.BGMplay(((int)2));
-			self_.speaktext.text = "　\n[FFFF00]　マジシャン服を手に入れた！\n[FFFFFF]　手品師！タネも仕掛けもございます！";
-			self_.js.item[2]=true;
-			self_.sc.animation.CrossFade ("box@open",0.3f);
+		BGMplay(0);
+		if(val==1){
+			itempic.SetActive( true);
+			picturesprite_item.spriteName = "Get_icon13";
+			BGMplay(2);
+			speaktext.text = "　\n[FFFF00]　マジシャン服を手に入れた！\n[FFFFFF]　手品師！タネも仕掛けもございます！";
+			js.item[2]=true;
+			sc.animation.CrossFade ("box@open",0.3f);
 		}
-		if(self_.val==2){
-			self_.itempic.SetActive( false);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@smile",0.3f);
-			self_.speaktext.text = "わぁ！マジシャンだー\nこういう服一度着てみたかったんだよね！";
+		if(val==2){
+			itempic.SetActive( false);
+			mainchara.animation.CrossFade ("chara_taromaru@smile",0.3f);
+			speaktext.text = "わぁ！マジシャンだー\nこういう服一度着てみたかったんだよね！";
 		}
-		if(self_.val==3){
-			self_.mainchara.animation.CrossFade ("chara_bucyo@think",0.3f);
-			self_.speaktext.text = "なんか順調に衣装が増えてるけど\n肝心のミコちゃんには\n全然行き当たらず…か…";
+		if(val==3){
+			mainchara.animation.CrossFade ("chara_bucyo@think",0.3f);
+			speaktext.text = "なんか順調に衣装が増えてるけど\n肝心のミコちゃんには\n全然行き当たらず…か…";
 		}
 		
 		
 		// Reaching step 4 ends the stage the same way as the exit trigger: fade, 0.6 s, clear
 		// banner, 1.4 s, then the save flag and the scene load.
-		if(self_.val==4){
-			self_.speak.SetActive( false);
-			self_.charapic.SetActive( false);
-			self_.charapic_face.SetActive( false);
+		if(val==4){
+			speak.SetActive( false);
+			charapic.SetActive( false);
+			charapic_face.SetActive( false);
 
-			self_.ef2 = (TweenAlpha) (self_.fadein.GetComponent(typeof(TweenAlpha)));
-			self_.ef2.Play(true);
-			self_.fadein.SetActive( true);
+			ef2 = (TweenAlpha) (fadein.GetComponent(typeof(TweenAlpha)));
+			ef2.Play(true);
+			fadein.SetActive( true);
 			
 			yield return new WaitForSeconds (0.6f);
 			
-			self_.stageclear.SetActive( true);
-			self_.BGMplay(((int)6));
+			stageclear.SetActive( true);
+			BGMplay(6);
 			yield return new WaitForSeconds (1.4f);
 			StageSaveFlag.stage06taro=1;
 			Application.LoadLevel("Stage_select");
@@ -595,135 +583,133 @@ public class Scene_Stage05taro : MonoBehaviour {
 	public virtual IEnumerator ACTION(){
 		// The ifs are not exclusive: each equipped slot plays its action in turn, slot 0 first,
 		// and each ends with SpeakFalse.
-		Scene_Stage05taro self_ = this;
-		if(self_.js.equipitem[0]){
-			self_.CHARASTOP();
+		if(js.equipitem[0]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_miko@action01",0.3f);
+			mainchara.animation.CrossFade ("chara_miko@action01",0.3f);
 			yield return new WaitForSeconds (0.5f);
 			// The hit collider is live for only 0.1 s. WakeUp makes the rigidbody's contacts
 			// register even if it was sleeping when it was activated.
-			self_.action_col[0].SetActive( true);
-			self_.action_col[0].rigidbody.WakeUp();
+			action_col[0].SetActive( true);
+			action_col[0].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[0].SetActive( false);
+			action_col[0].SetActive( false);
 			yield return new WaitForSeconds (0.3f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
-		if(self_.js.equipitem[1]){
-			self_.CHARASTOP();
+		if(js.equipitem[1]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_belbevik@robot",0.3f);
+			mainchara.animation.CrossFade ("chara_belbevik@robot",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.BGMplay(((int)12));
+			BGMplay(12);
 			yield return new WaitForSeconds (0.4f);
-			self_.BGMplay(((int)19));
+			BGMplay(19);
 			// The spawned effect is stored in action_ins[1], replacing the reference to any effect
 			// spawned earlier.
-			self_.action_ins[1]=(GameObject) UnityEngine.Object.Instantiate(self_.action_efe[1], new Vector3( self_.maincharaX, 0.7f, self_.maincharaZ), Quaternion.Euler( (float) 0, (float) 145, (float) 0));
-			self_.action_ins[1].SetActive( true);
-			self_.action_col[1].SetActive( true);
-			self_.action_col[1].rigidbody.WakeUp();
+			action_ins[1]=(GameObject) UnityEngine.Object.Instantiate(action_efe[1], new Vector3( maincharaX, 0.7f, maincharaZ), Quaternion.Euler( 0, 145, 0));
+			action_ins[1].SetActive( true);
+			action_col[1].SetActive( true);
+			action_col[1].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[1].SetActive( false);
+			action_col[1].SetActive( false);
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
-		if(self_.js.equipitem[2]){
-			self_.CHARASTOP();
+		if(js.equipitem[2]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_belbevik@byebye",0.3f);
+			mainchara.animation.CrossFade ("chara_belbevik@byebye",0.3f);
 			yield return new WaitForSeconds (0.1f);
-			self_.BGMplay(((int)20));
+			BGMplay(20);
 			yield return new WaitForSeconds (0.3f);
 			
-			self_.action_col[2].SetActive( true);
-			self_.action_col[2].rigidbody.WakeUp();
+			action_col[2].SetActive( true);
+			action_col[2].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[2].SetActive( false);
+			action_col[2].SetActive( false);
 			yield return new WaitForSeconds (0.6f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
 		
-		if(self_.js.equipitem[3]){
-			self_.CHARASTOP();
+		if(js.equipitem[3]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_miko@gun",0.3f);
+			mainchara.animation.CrossFade ("chara_miko@gun",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.BGMplay(((int)10));
+			BGMplay(10);
 			yield return new WaitForSeconds (0.1f);
 			
-			self_.action_col[3].SetActive( true);
-			self_.action_col[3].rigidbody.WakeUp();
+			action_col[3].SetActive( true);
+			action_col[3].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[3].SetActive( false);
+			action_col[3].SetActive( false);
 			yield return new WaitForSeconds (0.6f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
-		if(self_.js.equipitem[4]){
-			self_.CHARASTOP();
+		if(js.equipitem[4]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_miko@god",0.3f);
+			mainchara.animation.CrossFade ("chara_miko@god",0.3f);
 			yield return new WaitForSeconds (0.2f);
-			self_.BGMplay(((int)11));
+			BGMplay(11);
 			yield return new WaitForSeconds (0.2f);
 			
-			self_.action_col[4].SetActive( true);
-			self_.action_col[4].rigidbody.WakeUp();
+			action_col[4].SetActive( true);
+			action_col[4].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[4].SetActive( false);
+			action_col[4].SetActive( false);
 			yield return new WaitForSeconds (0.6f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
-		if(self_.js.equipitem[5]){
-			self_.CHARASTOP();
+		if(js.equipitem[5]){
+			CHARASTOP();
 			yield return new WaitForSeconds (0.1f);
-			self_.mainchara.animation.CrossFade ("chara_miko@kime",0.3f);
+			mainchara.animation.CrossFade ("chara_miko@kime",0.3f);
 			yield return new WaitForSeconds (0.1f);
 			yield return new WaitForSeconds (0.3f);
 			
-			self_.action_col[5].SetActive( true);
-			self_.action_col[5].rigidbody.WakeUp();
+			action_col[5].SetActive( true);
+			action_col[5].rigidbody.WakeUp();
 			yield return new WaitForSeconds (0.1f);
-			self_.action_col[5].SetActive( false);
+			action_col[5].SetActive( false);
 			yield return new WaitForSeconds (0.6f);
-			self_.mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
+			mainchara.animation.CrossFade ("chara_taromaru@idel",0.3f);
 			yield return new WaitForSeconds (0.3f);
-			self_.SpeakFalse();
+			SpeakFalse();
 		}
 	}	
 	
 	//オーディオ処理
 	//ONOFF
 	public virtual void SoundONOFF(){
-		Scene_Stage05taro self_ = this;
 		// The flag is global, so it carries across scenes. Start reads it again when the next
 		// scene loads.
 		if(StageSaveFlag.soundONOFF==0){
 			StageSaveFlag.soundONOFF=1;
-			self_.BGMONOFF.mute = true;
-			self_.BGMONOFF.Stop();
-			self_.BGMBASE.SetActive( false);
-			self_.BGMicon_onoff.spriteName = "miniicon_sound-";
+			BGMONOFF.mute = true;
+			BGMONOFF.Stop();
+			BGMBASE.SetActive( false);
+			BGMicon_onoff.spriteName = "miniicon_sound-";
 			print("off");
 			
 		}
 		else{
-			self_.BGMBASE.SetActive( true);
+			BGMBASE.SetActive( true);
 			StageSaveFlag.soundONOFF=0;
-			self_.BGMONOFF.mute = false;
-			self_.BGMONOFF.Play();
-			self_.BGMicon_onoff.spriteName = "miniicon_sound";
+			BGMONOFF.mute = false;
+			BGMONOFF.Play();
+			BGMicon_onoff.spriteName = "miniicon_sound";
 			print("on");
 		}
 	}
@@ -734,65 +720,58 @@ public class Scene_Stage05taro : MonoBehaviour {
 	/// closes the dialog and restores input through SpeakFalse.
 	/// </summary>
 	public virtual void GiveupSel(){
-		Scene_Stage05taro self_ = this;
 		
-		self_.BGMplay(((int)0));
-		self_.giveup.SetActive( true);
-		self_.CHARASTOP();
+		BGMplay(0);
+		giveup.SetActive( true);
+		CHARASTOP();
 	}
 	public virtual void GiveupOK(){
-		Scene_Stage05taro self_ = this;
 		
-		self_.BGMplay(((int)0));
+		BGMplay(0);
 		Application.LoadLevel("Stage_select");
 	}	
 	public virtual void GiveupNG(){
-		Scene_Stage05taro self_ = this;
 		
-		self_.BGMplay(((int)7));
-		self_.giveup.SetActive( false);
+		BGMplay(7);
+		giveup.SetActive( false);
 		
-		self_.SpeakFalse();
+		SpeakFalse();
 	}	
 	
 	public virtual void CamaraIn(){
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)11));
-		self_.ZOOMINicon.SetActive( false);
-		self_.ZOOMINicon2.SetActive( true);
-		self_.ZOOMOUTicon.SetActive( true);
-		self_.ZOOMOUTicon2.SetActive( false);
+		BGMplay(11);
+		ZOOMINicon.SetActive( false);
+		ZOOMINicon2.SetActive( true);
+		ZOOMOUTicon.SetActive( true);
+		ZOOMOUTicon2.SetActive( false);
 		// Zoom in and zoom out write the global camera point, 0 or 1, and swap the icon pairs to
 		// match. Start resets it to 0.
 		CharaMainCamera.cameraPoint=0;
 	}
 	
 	public virtual void CamaraOut(){
-		Scene_Stage05taro self_ = this;
-		self_.BGMplay(((int)10));
-		self_.ZOOMINicon.SetActive( true);
-		self_.ZOOMINicon2.SetActive( false);
-		self_.ZOOMOUTicon.SetActive( false);
-		self_.ZOOMOUTicon2.SetActive( true);
+		BGMplay(10);
+		ZOOMINicon.SetActive( true);
+		ZOOMINicon2.SetActive( false);
+		ZOOMOUTicon.SetActive( false);
+		ZOOMOUTicon2.SetActive( true);
 		CharaMainCamera.cameraPoint=1;
 	}
 	
 	//HELP
 	public virtual void HELP(){
-		Scene_Stage05taro self_ = this;
-		self_.memopic.SetActive( true);
-		self_.picturesprite_memo.spriteName = "tutorial_04";
-		self_.helptext.text = "[FFFF00]-ステージ05・タロウマル-\n[FFFFFF]「ゲームセンターＱＸ」\n[FFFF00]-クリア条件-\n[FFFFFF]「隠された衣装を手に入れよう」";
-		self_.help.SetActive( true);
-		self_.CHARASTOP();
-		self_.BGMplay(((int)0));
+		memopic.SetActive( true);
+		picturesprite_memo.spriteName = "tutorial_04";
+		helptext.text = "[FFFF00]-ステージ05・タロウマル-\n[FFFFFF]「ゲームセンターＱＸ」\n[FFFF00]-クリア条件-\n[FFFFFF]「隠された衣装を手に入れよう」";
+		help.SetActive( true);
+		CHARASTOP();
+		BGMplay(0);
 	}
 	
 	public virtual void Back(){
-		Scene_Stage05taro self_ = this;
-		self_.help.SetActive( false);
-		self_.SpeakFalse();
-		self_.BGMplay(((int)7));
+		help.SetActive( false);
+		SpeakFalse();
+		BGMplay(7);
 	}
 	public virtual void TWT(){
 		Application.OpenURL("http://twitter.com/share?url=http://game-site.example/regebu_app.htm&text="+WWW.EscapeURL("現在５面攻略中！ コスプレ系脱出ゲーム「れげぶ！結」"));
@@ -819,8 +798,7 @@ public class Scene_Stage05taro : MonoBehaviour {
 	/// fresh.
 	/// </summary>
 	public virtual void Main(){
-		Scene_Stage05taro self_ = this;
-		self_.val=0;
-		self_.chara_val=0;
+		val=0;
+		chara_val=0;
 	}
 }
