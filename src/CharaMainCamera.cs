@@ -23,8 +23,7 @@ public class CharaMainCamera : MonoBehaviour
 
 	static CharaMainCamera()
 	{
-		int num = default(int);
-		cameraPoint = num;
+		cameraPoint = 0;
 	}
 
 	public virtual void Start()
@@ -37,13 +36,13 @@ public class CharaMainCamera : MonoBehaviour
 		// steeper 35 degree pitch; any other value uses the 3.5 / -6.7 offset at 25 degrees.
 		if (cameraPoint == 1)
 		{
-			((Component)this).gameObject.transform.position = chaPnt.transform.position + new Vector3(0f, 5.8f, -8.3f);
-			((Component)this).gameObject.transform.rotation = Quaternion.Euler(35f, 0f, 0f);
+			gameObject.transform.position = chaPnt.transform.position + new Vector3(0f, 5.8f, -8.3f);
+			gameObject.transform.rotation = Quaternion.Euler(35f, 0f, 0f);
 		}
 		else
 		{
-			((Component)this).gameObject.transform.position = chaPnt.transform.position + new Vector3(0f, 3.5f, -6.7f);
-			((Component)this).gameObject.transform.rotation = Quaternion.Euler(25f, 0f, 0f);
+			gameObject.transform.position = chaPnt.transform.position + new Vector3(0f, 3.5f, -6.7f);
+			gameObject.transform.rotation = Quaternion.Euler(25f, 0f, 0f);
 		}
 	}
 

@@ -129,16 +129,16 @@ public class Gacya_gacya_buckup : UnityEngine.MonoBehaviour {
             sc = CLICK();
             // CLICK returns null when nothing is hit within range. The early return keeps the name
             // checks below from reading a missing object.
-            if (!((UnityEngine.Object)sc)) return;
-            if (((UnityEngine.Object)sc).name == "button_01") {
+            if (!sc) return;
+            if (sc.name == "button_01") {
                 BGMplay(0);
                 StartCoroutine_Auto(gacya_01());
             }
-            if (((UnityEngine.Object)sc).name == "button_02") {
+            if (sc.name == "button_02") {
                 BGMplay(0);
                 StartCoroutine_Auto(gacya_02());
             }
-            if (((UnityEngine.Object)sc).name == "button_03") {
+            if (sc.name == "button_03") {
                 BGMplay(0);
                 StartCoroutine_Auto(gacya_03());
             }

@@ -31,7 +31,7 @@ public partial class HitAction_downtaro : MonoBehaviour
 	public virtual void Start()
 	{
 		// aa must carry a Game_item_twin, otherwise js stays null and any later use of it fails.
-		js = (Game_item_twin)(object)aa.GetComponent(typeof(Game_item_twin));
+		js = (Game_item_twin)aa.GetComponent(typeof(Game_item_twin));
 	}
 
 	/// <summary>
@@ -97,16 +97,16 @@ public partial class HitAction_downtaro : MonoBehaviour
 				{
 					default:
 					{
-						if (((UnityEngine.Object)((Component)other).gameObject).name == "fighter_col")
+						if (other.gameObject.name == "fighter_col")
 						{
 							// The collider goes off first, as in HitAction_magictaro, so the stay
 							// does not restart this while the waits run.
-							((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = false;
-							owner.ef2 = (TweenAlpha)(object)owner.fadein.GetComponent(typeof(TweenAlpha));
-							((UITweener)owner.ef2).Play(true);
+							((CapsuleCollider)owner.GetComponent(typeof(CapsuleCollider))).enabled = false;
+							owner.ef2 = (TweenAlpha)owner.fadein.GetComponent(typeof(TweenAlpha));
+							owner.ef2.Play(true);
 							owner.fadein.SetActive(true);
 							owner.BGMplay(0);
-							((Component)owner).animation.CrossFade("chara_miko@down01", 1f);
+							owner.animation.CrossFade("chara_miko@down01", 1f);
 							owner.belbevik.SetActive(false);
 							return Yield(2, new WaitForSeconds(0.7f));
 						}
@@ -115,15 +115,15 @@ public partial class HitAction_downtaro : MonoBehaviour
 					}
 					case 2:
 					{
-						((UITweener)owner.ef2).Play(false);
+						owner.ef2.Play(false);
 						return Yield(3, new WaitForSeconds(0.5f));
 					}
 					case 3:
 					{
 						owner.fadein.SetActive(false);
-						((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = true;
+						((CapsuleCollider)owner.GetComponent(typeof(CapsuleCollider))).enabled = true;
 						owner.js.gameflag[owner.FlagInt] = true;
-						((Behaviour)(HitAction_downtaro)(object)((Component)owner).GetComponent(typeof(HitAction_downtaro))).enabled = false;
+						((HitAction_downtaro)owner.GetComponent(typeof(HitAction_downtaro))).enabled = false;
 						YieldDefault(1);
 						return false;
 					}

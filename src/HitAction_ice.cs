@@ -22,7 +22,7 @@ public class HitAction_ice : MonoBehaviour
 	public virtual void Start()
 	{
 		// aa must carry a Game_item_miko, otherwise js stays null.
-		js = (Game_item_miko)(object)aa.GetComponent(typeof(Game_item_miko));
+		js = (Game_item_miko)aa.GetComponent(typeof(Game_item_miko));
 	}
 
 	public virtual void BGMplay(int BGMno)

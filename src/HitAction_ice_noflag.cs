@@ -18,10 +18,10 @@ public class HitAction_ice_noflag : MonoBehaviour
 	/// </summary>
 	public virtual void OnTriggerStay(Collider other)
 	{
-		if (((UnityEngine.Object)((Component)other).gameObject).name == "magic_col")
+		if (other.gameObject.name == "magic_col")
 		{
 			BGMplay(0);
-			((Component)this).gameObject.SetActive(false);
+			gameObject.SetActive(false);
 		}
 	}
 

@@ -21,7 +21,7 @@ public class HitAction_magicstone : MonoBehaviour
 
 	public virtual void Update()
 	{
-		((Component)this).transform.Rotate(0f, 0f, (float)10 * Time.deltaTime);
+		transform.Rotate(0f, 0f, 10f * Time.deltaTime);
 	}
 
 	/// <summary>
@@ -32,14 +32,14 @@ public class HitAction_magicstone : MonoBehaviour
 		// Disabling this behaviour after the first match stops the rotation in Update;
 		// OnTriggerStay is still delivered to disabled behaviours, so the hit branch can run
 		// again.
-		if (((UnityEngine.Object)((Component)other).gameObject).name == "witch_col")
+		if (other.gameObject.name == "witch_col")
 		{
 			Obj_off1.SetActive(false);
 			Obj_off2.SetActive(false);
 			BGMplay(0);
 			// Uses the renderer on this object, so one must be present.
 			renderer.material.mainTexture = playerTexture1;
-			((Behaviour)(HitAction_magicstone)(object)((Component)this).GetComponent(typeof(HitAction_magicstone))).enabled = false;
+			((HitAction_magicstone)GetComponent(typeof(HitAction_magicstone))).enabled = false;
 		}
 	}
 

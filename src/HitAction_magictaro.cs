@@ -28,21 +28,21 @@ public class HitAction_magictaro : MonoBehaviour
 
 	public virtual void Start()
 	{
-		js = (Game_item_twin)(object)aa.GetComponent(typeof(Game_item_twin));
+		js = (Game_item_twin)aa.GetComponent(typeof(Game_item_twin));
 	}
 
 	public virtual IEnumerator OnTriggerStay(Collider other)
 	{
 		// The collider is switched off first so the trigger stops re-entering this coroutine while
 		// the waits run.
-		if (((UnityEngine.Object)((Component)other).gameObject).name == "witch_col")
+		if (other.gameObject.name == "witch_col")
 		{
-			((Collider)(CapsuleCollider)(object)((Component)this).GetComponent(typeof(CapsuleCollider))).enabled = false;
-			ef2 = (TweenAlpha)(object)fadein.GetComponent(typeof(TweenAlpha));
-			((UITweener)ef2).Play(true);
+			((CapsuleCollider)GetComponent(typeof(CapsuleCollider))).enabled = false;
+			ef2 = (TweenAlpha)fadein.GetComponent(typeof(TweenAlpha));
+			ef2.Play(true);
 			fadein.SetActive(true);
 			BGMplay(0);
-			((Component)this).animation.CrossFade("chara_taromaru@action01", 1f);
+			animation.CrossFade("chara_taromaru@action01", 1f);
 			// Equips slot 7 and clears 8 to 13, the same as Game_item_twin.equip_7, leaving slots
 			// 0 to 6 unchanged.
 			js.equipitem[7] = true;
@@ -55,13 +55,13 @@ public class HitAction_magictaro : MonoBehaviour
 			belbevik.SetActive(false);
 			// Waits 0.7 s plus 0.5 s, about 1.2 s in all, before the flag is set.
 			yield return new WaitForSeconds(0.7f);
-			((UITweener)ef2).Play(false);
+			ef2.Play(false);
 			yield return new WaitForSeconds(0.5f);
 			fadein.SetActive(true);
-			((Collider)(CapsuleCollider)(object)((Component)this).GetComponent(typeof(CapsuleCollider))).enabled = true;
+			((CapsuleCollider)GetComponent(typeof(CapsuleCollider))).enabled = true;
 			// FlagInt must be in 0 to 22 to fit gameflag's twenty-three entries.
 			js.gameflag[FlagInt] = true;
-			((Behaviour)(HitAction_magictaro)(object)((Component)this).GetComponent(typeof(HitAction_magictaro))).enabled = false;
+			((HitAction_magictaro)GetComponent(typeof(HitAction_magictaro))).enabled = false;
 		}
 	}
 

@@ -39,7 +39,7 @@ public partial class HitAction_minamistage : MonoBehaviour
 	public virtual void Start()
 	{
 		// aa must carry a Game_item_miko, otherwise js stays null.
-		js = (Game_item_miko)(object)aa.GetComponent(typeof(Game_item_miko));
+		js = (Game_item_miko)aa.GetComponent(typeof(Game_item_miko));
 	}
 
 	/// <summary>
@@ -104,11 +104,11 @@ public partial class HitAction_minamistage : MonoBehaviour
 				{
 					default:
 					{
-						if (((UnityEngine.Object)((Component)other).gameObject).name == "chara_minami")
+						if (other.gameObject.name == "chara_minami")
 						{
-							((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = false;
-							owner.ef2 = (TweenAlpha)(object)owner.fadein.GetComponent(typeof(TweenAlpha));
-							((UITweener)owner.ef2).Play(true);
+							((CapsuleCollider)owner.GetComponent(typeof(CapsuleCollider))).enabled = false;
+							owner.ef2 = (TweenAlpha)owner.fadein.GetComponent(typeof(TweenAlpha));
+							owner.ef2.Play(true);
 							owner.fadein.SetActive(true);
 							owner.BGMplay(0);
 							return Yield(2, new WaitForSeconds(0.7f));
@@ -126,13 +126,13 @@ public partial class HitAction_minamistage : MonoBehaviour
 						owner.DoorObj2.SetActive(true);
 						owner.js.gameflag[owner.FlagIntON] = true;
 						owner.js.gameflag[owner.FlagIntOFF] = false;
-						((UITweener)owner.ef2).Play(false);
+						owner.ef2.Play(false);
 						return Yield(3, new WaitForSeconds(0.5f));
 					}
 					case 3:
 					{
 						owner.fadein.SetActive(false);
-						((Collider)(CapsuleCollider)(object)((Component)owner).GetComponent(typeof(CapsuleCollider))).enabled = true;
+						((CapsuleCollider)owner.GetComponent(typeof(CapsuleCollider))).enabled = true;
 						YieldDefault(1);
 						return false;
 					}

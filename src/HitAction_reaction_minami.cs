@@ -29,9 +29,9 @@ public class HitAction_reaction_minami : UnityEngine.MonoBehaviour
 		// Names are matched exactly and case-sensitively. A GameObject has one name, so at most
 		// one of these blocks runs per call. An unlisted name gives no reaction and leaves the
 		// collider on.
-		if (((UnityEngine.Object)other.gameObject).name == "fighter_col")
+		if (other.gameObject.name == "fighter_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// This clip carries another character's name, so this object's Animation component
 			// must hold a clip under exactly that name.
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
@@ -41,88 +41,88 @@ public class HitAction_reaction_minami : UnityEngine.MonoBehaviour
 			// The idle clip is spelled "idel" and must match the clip name exactly. The 0.3 s fade
 			// ends about 1.1 s after contact, when the collider is already back on.
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "marching_col")
+		if (other.gameObject.name == "marching_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "nurse_col")
+		if (other.gameObject.name == "nurse_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@speak", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "swim_col")
+		if (other.gameObject.name == "swim_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "witch_col")
+		if (other.gameObject.name == "witch_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// Panic fades in over 0.2 s, quicker than the 0.3 s used elsewhere.
 			animation.CrossFade("chara_minami@panic", 0.2f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "robot_col")
+		if (other.gameObject.name == "robot_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "kita_col")
+		if (other.gameObject.name == "kita_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@speak", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "magic_col")
+		if (other.gameObject.name == "magic_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "JK_col")
+		if (other.gameObject.name == "JK_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "onmyou_col")
+		if (other.gameObject.name == "onmyou_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@panic", 0.2f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "angel_col")
+		if (other.gameObject.name == "angel_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_minami@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
 	}
 

@@ -27,9 +27,9 @@ public class HitAction_reaction_miwa : UnityEngine.MonoBehaviour
 	{
 		// Exact, case-sensitive match on the touching object's name. Only one block can match per
 		// call, and unlisted names do nothing.
-		if (((UnityEngine.Object)other.gameObject).name == "fighter_col")
+		if (other.gameObject.name == "fighter_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// This clip is named for another character and must exist under that exact name in
 			// this object's Animation component.
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
@@ -38,89 +38,89 @@ public class HitAction_reaction_miwa : UnityEngine.MonoBehaviour
 			// "idel" must match the idle clip's name exactly. Its fade finishes 0.3 s after the
 			// collider is re-enabled.
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "marching_col")
+		if (other.gameObject.name == "marching_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "nurse_col")
+		if (other.gameObject.name == "nurse_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@speak", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "swim_col")
+		if (other.gameObject.name == "swim_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "witch_col")
+		if (other.gameObject.name == "witch_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// Borrows the panic clip under another character's name, with a 0.2 s fade instead of
 			// 0.3 s.
 			animation.CrossFade("chara_minami@panic", 0.2f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "robot_col")
+		if (other.gameObject.name == "robot_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "kita_col")
+		if (other.gameObject.name == "kita_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "magic_col")
+		if (other.gameObject.name == "magic_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "JK_col")
+		if (other.gameObject.name == "JK_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "onmyou_col")
+		if (other.gameObject.name == "onmyou_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@panic", 0.2f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "angel_col")
+		if (other.gameObject.name == "angel_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_miwa@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_miwa@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
 	}
 

@@ -27,9 +27,9 @@ public class HitAction_reaction_runaru : UnityEngine.MonoBehaviour
 	{
 		// Exact, case-sensitive name match. At most one block runs per call, and other names leave
 		// the collider untouched.
-		if (((UnityEngine.Object)other.gameObject).name == "fighter_col")
+		if (other.gameObject.name == "fighter_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// This clip name belongs to another character and must exist under that exact name in
 			// this object's Animation component.
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
@@ -37,90 +37,90 @@ public class HitAction_reaction_runaru : UnityEngine.MonoBehaviour
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			// "idel" must match the idle clip's name exactly.
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "marching_col")
+		if (other.gameObject.name == "marching_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// Borrows the smile clip under another character's name.
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "nurse_col")
+		if (other.gameObject.name == "nurse_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			// This action fades over 0.4 s. Within the 0.8 s pause it reaches full weight at 0.4 s
 			// and holds for the remaining 0.4 s.
 			animation.CrossFade("chara_runaru@action01", 0.4f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "swim_col")
+		if (other.gameObject.name == "swim_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "witch_col")
+		if (other.gameObject.name == "witch_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "robot_col")
+		if (other.gameObject.name == "robot_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "kita_col")
+		if (other.gameObject.name == "kita_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_runaru@action01", 0.4f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "magic_col")
+		if (other.gameObject.name == "magic_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_taromaru@action01", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "JK_col")
+		if (other.gameObject.name == "JK_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "onmyou_col")
+		if (other.gameObject.name == "onmyou_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_runaru@action01", 0.4f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
-		if (((UnityEngine.Object)other.gameObject).name == "angel_col")
+		if (other.gameObject.name == "angel_col")
 		{
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = false;
 			animation.CrossFade("chara_minami@smile", 0.3f);
 			yield return new UnityEngine.WaitForSeconds(0.8f);
 			animation.CrossFade("chara_runaru@idel", 0.3f);
-			((UnityEngine.Collider)(object)(UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
+			((UnityEngine.CapsuleCollider)GetComponent(typeof(UnityEngine.CapsuleCollider))).enabled = true;
 		}
 	}
 
