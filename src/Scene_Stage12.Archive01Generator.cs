@@ -3,9 +3,9 @@ using System.Collections;
 
 public partial class Scene_Stage12 : MonoBehaviour
 {
-	internal sealed partial class ha : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class Archive01Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
-		internal sealed partial class hb : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed partial class Archive01Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// Generator steps: the first call fades out and waits 0.7 s, state 2 changes the seats

@@ -9,7 +9,7 @@ public partial class Scene_Stage12 : MonoBehaviour
 	/// A desk_val outside 0 to 9 matches no branch, so the table and positions stay as they were,
 	/// but the fade and the interface restore still run.
 	/// </summary>
-	private IEnumerator changechara()
+	private IEnumerator ToggleRunaruAtDesk()
 	{
 		// Flag 10 is held false for the whole swap and set back to true only as the last step.
 		// Code that waits on it therefore sees the change only once the interface is restored.

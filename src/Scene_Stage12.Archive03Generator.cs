@@ -4,21 +4,21 @@ using System.Collections.Generic;
 
 public partial class Scene_Stage12 : MonoBehaviour 
 {
-	internal sealed partial class StartGenerator : Boo.Lang.GenericGenerator<WaitForSeconds>
+	internal sealed partial class Archive03Generator : Boo.Lang.GenericGenerator<WaitForSeconds>
 	{
 		/// <summary>
-		/// The enumerator behind StartGenerator. Its _state value picks which step MoveNext runs
+		/// The enumerator behind Archive03Generator. Its _state value picks which step MoveNext runs
 		/// next, and every wait it yields is a WaitForSeconds.
 		/// </summary>
 		[System.Serializable]
-		internal sealed class StartEnumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
+		internal sealed class Archive03Enumerator : Boo.Lang.GenericGeneratorEnumerator<WaitForSeconds>, System.Collections.IEnumerator
 		{
 			/// <summary>
 			/// The scene whose objects and fields every step reads and writes. It is set once in
 			/// the constructor.
 			/// </summary>
 			internal Scene_Stage12 self;
-			public StartEnumerator(Scene_Stage12 self_) => self = self_;
+			public Archive03Enumerator(Scene_Stage12 self_) => self = self_;
 			/// <summary>
 			/// Steps through the scene in order. The default case fades in and waits 0.7 s. Case 2
 			/// updates the seating and starts the fade-out, then waits 0.5 s. Case 3 restores the

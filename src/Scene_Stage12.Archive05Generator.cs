@@ -7,7 +7,7 @@ using UnityEngine;
 
 public partial class Scene_Stage12 : MonoBehaviour
 {
-	internal sealed partial class hg : GenericGenerator<WaitForSeconds>
+	internal sealed partial class Archive05Generator : GenericGenerator<WaitForSeconds>
 	{
 		/// <summary>
 		/// Each enumeration starts a fresh DeskEnumerator over the scene, so the sequence can be

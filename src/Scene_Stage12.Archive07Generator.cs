@@ -10,7 +10,7 @@ public partial class Scene_Stage12 : MonoBehaviour {
     /// chara_X2) is left active. If desk_val is outside 0 to 9, no branch runs: only the fade and
     /// the interface restore happen, and desk_chara is left as it was.
     /// </summary>
-    IEnumerator Stage03()
+    IEnumerator ToggleKasumiAtDesk()
     {
         // Flag 10 is held false for the whole sequence and set back to true only on the last line.
         // If this coroutine is stopped between the two, the flag stays false.

@@ -9,7 +9,7 @@ public partial class Scene_Stage12 : MonoBehaviour
 	/// an empty string. A desk_val outside 0 to 9 matches no branch below: the record is left
 	/// unchanged, yet chara_minami is still hidden and chara_minami2 shown wherever it last stood.
 	/// </summary>
-	IEnumerator  ani (){
+	IEnumerator  ToggleMinamiAtDesk (){
 
 		// gameflag[10] stays false for the whole sequence, across both waits. It is set back to
 		// true only as the last step, after the dialogue controls are restored.

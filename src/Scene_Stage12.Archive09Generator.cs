@@ -10,7 +10,7 @@ public partial class Scene_Stage12 : MonoBehaviour
     /// every other desk. Then the chosen desk is toggled, and chara_miwa2 is moved to that desk's
     /// seat.
     /// </summary>
-    System.Collections.IEnumerator _c1(){
+    System.Collections.IEnumerator ToggleMiwaAtDesk(){
         
         // Whatever reads js.gameflag[10] sees false for the whole swap. It only becomes true again
         // after the fade has been reversed and the overlay switched off.

@@ -7,9 +7,9 @@ using System.Collections;
 using Boo.Lang;
 
 public partial class Scene_Stage12: MonoBehaviour {
-  internal sealed partial class hq: Boo.Lang.GenericGenerator < WaitForSeconds > {
+  internal sealed partial class Archive10Generator: Boo.Lang.GenericGenerator < WaitForSeconds > {
     public override System.Collections.Generic.IEnumerator < WaitForSeconds > GetEnumerator() => 
-      new Scene_Stage12.hq.DeskSeatEnumerator(alk);
+      new Scene_Stage12.Archive10Generator.DeskSeatEnumerator(alk);
     [Serializable]
     internal sealed class DeskSeatEnumerator: Boo.Lang.GenericGeneratorEnumerator < WaitForSeconds >, 
     System.Collections.IEnumerator {

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public partial class Scene_Stage12 : MonoBehaviour
 {
-   IEnumerator Start () 	
+   IEnumerator ToggleKaicyoAtDesk () 	
    {
       // The flag is cleared here and set again only on the last line, so anything reading
       // js.gameflag[10] sees false for the whole sequence, including both waits.
