@@ -431,7 +431,7 @@ public class Scene_Stage01miko : MonoBehaviour
 			// The punch effect spawns at the position cached in Update from efeectcol, at a fixed
 			// height of 0.6 and a fixed 145 degree yaw, so it follows wherever that object was on
 			// the last frame.
-			action_ins[1] = (GameObject)Instantiate(action_efe[1], new Vector3(maincharaX, 0.6f, maincharaZ), Quaternion.Euler((float)0, (float)145, (float)0));
+			action_ins[1] = (GameObject)Instantiate(action_efe[1], new Vector3(maincharaX, 0.6f, maincharaZ), Quaternion.Euler(0, 145, 0));
 			action_ins[1].SetActive(true);
 			action_col[1].SetActive(true);
 			action_col[1].rigidbody.WakeUp();

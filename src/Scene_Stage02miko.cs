@@ -836,13 +836,13 @@ public class Scene_Stage02miko : MonoBehaviour
 	public void  BGMplay (int BGMno)
 	{
 		// BGMno must be a valid index into BGM as it is filled in the inspector.
-		audioSource.clip = BGM[BGMno] as AudioClip;
+		audioSource.clip = BGM[BGMno];
 		audioSource.Play();
 	}
 	
 	public void BGM2play(int BGMno)
 	{
-		audioSource2.clip = BGM2[BGMno] as AudioClip;
+		audioSource2.clip = BGM2[BGMno];
 		audioSource2.Play();
 	}
 	

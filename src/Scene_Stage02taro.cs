@@ -96,7 +96,7 @@ public class Scene_Stage02taro : MonoBehaviour
     public void Start() {
 		CharaMainCamera.cameraPoint=0;
 		
-		js = (Game_item_miko)aa.GetComponent(typeof(Game_item_miko)) as Game_item_miko;
+		js = (Game_item_miko)aa.GetComponent(typeof(Game_item_miko));
 		if(StageSaveFlag.soundONOFF== 0){
 			this.BGMBOX.SetActive(true);
 			audioSource2.mute = false;

@@ -178,7 +178,7 @@ public class Scene_Stage05miko : MonoBehaviour
 		{
 			sc = CLICK();
 			// A tap that hits nothing ends the frame's input handling.
-			if (!(bool)sc)
+			if (!sc)
 			{
 				return;
 			}
@@ -494,7 +494,7 @@ public class Scene_Stage05miko : MonoBehaviour
 		Ray ray = default(Ray);
 		RaycastHit hit = default(RaycastHit);
 		ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		if (!Physics.Raycast(ray, out hit, (float)100))
+		if (!Physics.Raycast(ray, out hit, 100f))
 		{
 			return null;
 		}

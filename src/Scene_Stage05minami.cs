@@ -491,7 +491,7 @@ using System.Collections;
 			RaycastHit hit;
 			hit = new RaycastHit();
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			return (Physics.Raycast(ray, out hit, (float)100) ? hit.collider.gameObject : null);
+			return (Physics.Raycast(ray, out hit, 100f) ? hit.collider.gameObject : null);
 		}
 
 
@@ -513,8 +513,8 @@ using System.Collections;
 			
 			yield return new WaitForSeconds(1f);
 				
-			mainchara.transform.position = new Vector3(-27.652f, (float)0, 24.886f);
-			mainchara.transform.rotation = Quaternion.Euler((float)0, (float)38, (float)0);
+			mainchara.transform.position = new Vector3(-27.652f, 0f, 24.886f);
+			mainchara.transform.rotation = Quaternion.Euler(0, 38, 0);
 
 			chara_homare.transform.position = new Vector3(-27.59f,0.9f, 26.4f);
 			chara_miwa.transform.position = new Vector3(-27.9f, 0.58f, 25.8f);
@@ -671,7 +671,7 @@ using System.Collections;
 		public IEnumerator OnTriggerEnter(Collider other)
 		{
 			
-			if (((Component)other).gameObject.name == "chara_minami") 
+			if (other.gameObject.name == "chara_minami") 
 			{
 				ef2 = (TweenAlpha)fadein.GetComponent(typeof(TweenAlpha));
 				ef2.Play(true);

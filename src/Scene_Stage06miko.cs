@@ -115,7 +115,7 @@ public class Scene_Stage06miko : MonoBehaviour
 		if (Input.GetMouseButtonDown(0))
 		{
 			sc = CLICK();
-			if (!(bool)sc)
+			if (!sc)
 			{
 				return;
 			}

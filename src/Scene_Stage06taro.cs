@@ -145,7 +145,7 @@ public class Scene_Stage06taro : MonoBehaviour
             sc = CLICK();
 			
 			// Leaves on a miss before any name test, so sc.name is never read from a null object.
-			if(! (bool) sc) return;
+			if(!sc) return;
 				//UIパネル以外
 			if(sc.name == "Sel_col"){ UIcamera2.SetActive(false); }
 			

@@ -865,7 +865,7 @@ public class Scene_Stage11 : MonoBehaviour
 			RaycastHit hit;
 			hit = new RaycastHit();
 			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			return !Physics.Raycast(ray, out hit, 100f) ? null : ((Component)hit.collider).gameObject;
+			return !Physics.Raycast(ray, out hit, 100f) ? null : hit.collider.gameObject;
 	}
 
 	/// <summary>
