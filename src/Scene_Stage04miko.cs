@@ -432,10 +432,10 @@ public class Scene_Stage04miko : MonoBehaviour{
 		//カメラ一の正面、マウスの位置が写されている
 		Ray ray = new Ray ();
 		ray = Camera.main.ScreenPointToRay (Input.mousePosition);
-		RaycastHit clickPos = new RaycastHit ();//レイに当たったオブジェクトを取得
+		RaycastHit hit = new RaycastHit ();//レイに当たったオブジェクトを取得
 		
-		if (Physics.Raycast (ray, out clickPos, 100)){//レイを飛ばし接触したオブジェクト情報を取得
-			return clickPos.collider.gameObject;
+		if (Physics.Raycast (ray, out hit, 100)){//レイを飛ばし接触したオブジェクト情報を取得
+			return hit.collider.gameObject;
 		} else {
 			return null;
 		}
