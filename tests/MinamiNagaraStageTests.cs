@@ -105,7 +105,7 @@ public class MinamiNagaraStageTests
 		using (var p = new Play(level))
 		{
 			p.Do("click SpeakFalse", "touch " + script + " chara_minami", "wait 2.1");
-			Assert.Equal(1, (int)typeof(StageSaveFlag).GetField(flag).GetValue(null));
+			Assert.Equal(1, Play.Flag(flag));
 			Assert.Equal(0, StageSaveFlag.stage02);
 			Assert.Equal("Stage_select", p.Level);
 			p.NoException();
