@@ -523,9 +523,7 @@ public class Scene_Stage06taro : MonoBehaviour
 			BGMplay(6);
 			yield return new WaitForSeconds(1.4f);
 			
-			// This path marks stage06taro, the current stage, while the trigger exit in
-			// OnTriggerEnter sets stage07taro. The two clear routes unlock different flags.
-			StageSaveFlag.stage06taro=1;
+			StageSaveFlag.stage07taro=1;
 			//LEVEL決定後
 			Application.LoadLevel("Stage_select");
 		}
