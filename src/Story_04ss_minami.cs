@@ -155,7 +155,7 @@ public class Story_04ss_minami : MonoBehaviour {
 			// This step plays animations named for other characters on minami and homare, so those
 			// clips have to exist on those objects' Animation components.
 			minami.animation.CrossFade("chara_miko@think",0.3f);
-			nametext.text = "[ffff00]ミワさん";
+			nametext.text = "[ffff00]ミナミちゃん";
 			speaktext.text = "「どーしゅうアイス食う\n　ってどういう意味っす？」";
 			effect[4].SetActive(false);
 			effect[5].SetActive(true);

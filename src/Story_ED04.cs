@@ -205,11 +205,12 @@ public class Story_ED04 : MonoBehaviour {
 			"　白昼夢だと結論付けるナガラ\n"+
 			"　しかし彼はこの日を境に部活に\n"+
 			"　たまに顔を出すようになったのだった";						
-		// Unlike the other endings, EDpic is never turned on here.
 		if (val == 14)
+		{EDpic.SetActive (true);
 		speaktext.text = "\n"+ 
 				"[FFFF00]　ゲームクリア！\n"+
 				"　ＥＤ-Ｎ-「よみがえる記憶」";							
+		}
 
 		if (val == 15)
 		StartCoroutine (END());

@@ -50,6 +50,9 @@ public class StoryTests
 			var lines = p.Lines.ToList();
 			lines.AddRange(Advance(p, "speaknext"));
 			Ended(p, lines, flag);
+			if (level == "stageED04") Assert.Contains("active EDpic True", lines);
+			if (level == "stage04ss_minami")
+				Assert.Equal("text nametext [ffff00]ミナミちゃん", lines[lines.FindIndex(l => l.Contains("どーしゅう")) - 1]);
 		}
 	}
 
