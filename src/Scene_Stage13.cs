@@ -763,9 +763,9 @@ public virtual void select_takuto ()
 public virtual void select_belbevik ()
 {
   BGMplay(0);
-  // Belbevik is the only pick that opens sel_OK, the confirmation for the correct answer. sel_text is
-  // not set here, so the label keeps whatever text it showed before.
+  // Belbevik is the only pick that opens sel_OK, the confirmation for the correct answer.
   chara_val = 4;
+  sel_text.text = "タロウマルでいいですか？";
   sel_OK.SetActive(true);
 }
 
@@ -1320,11 +1320,11 @@ public virtual IEnumerator speak_OK () //正解展開
 }
 
 /// <summary>
-/// The gameover scene runs in 5 steps. Unlike the other step handlers it has no multi-touch guard,
-/// so each touch that reaches it counts as a step.
+/// The gameover scene runs in 5 steps. Like the other step handlers it ignores a multi-touch.
 /// </summary>
 public virtual IEnumerator gameover () //不正解アイテム画面
 {
+  if (Input.touchCount > 1) yield break;
   val_gameover = val_gameover+1;
   print(val_gameover+1);
 

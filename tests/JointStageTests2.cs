@@ -31,6 +31,7 @@ public class JointStageTests2
 			Assert.True(p.Printed("texture monitor playerTexture[1]"));
 			p.Do("click select_belbevik");
 			Assert.True(p.Obj("sel_OK").activeSelf);
+			Assert.Equal("タロウマルでいいですか？", p.Obj("sel_text").GetComponent<UILabel>().text);
 			Assert.False(p.Obj("sel_NG").activeSelf);
 			p.Do("click speak_OK", "wait 2.1", "click speak_OK", "click speak_OK");
 			Assert.True(p.Obj("stageclear").activeSelf);
