@@ -219,9 +219,8 @@ public class Game_item_twin : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Only the first group gets a default; no model in mk_07 to mk_13 changes until a slot
-		// from 7 to 13 is set.
 		equipitem[0] = true;
+		equipitem[7] = true;
 	}
 
 	public virtual void Update()

@@ -106,7 +106,7 @@ public class Stage12Tests
 			var s = p.Script<Scene_Stage12>();
 			if (taromaru)
 			{
-				p.Do("click CHANGE", "click aa.equip_7");
+				p.Do("click CHANGE");
 				Assert.Equal(1, s.change_val);
 				Assert.True(p.Script<Game_item_twin>().gameflag[1]);
 				Assert.True(p.Obj("belbevik_set").activeSelf);
