@@ -221,7 +221,7 @@ public class Gacya_story_17 : MonoBehaviour {
 			belbevik.animation.CrossFade("chara_miko@action01",0.3f);
 			num02.SetActive(true);
 			efe02.SetActive(true);
-			// Taromaru's total sums eight counters; 218 sums Takuto's two.
+			// Taromaru's total sums eight counters; 218 sums Takuto's three.
 			numtext02.text = (GacyaFlag.G_02 + GacyaFlag.G_10 + GacyaFlag.G_22 + GacyaFlag.G_30 + GacyaFlag.G_42 + GacyaFlag.G_54 + GacyaFlag.G_59 + GacyaFlag.G_64).ToString();
 			speaktext.text = "　タロウマルのトータルポイント\n\n"+"　　　　　　　　[ffff00]"+(GacyaFlag.G_02 + GacyaFlag.G_10 + GacyaFlag.G_22 + GacyaFlag.G_30 + GacyaFlag.G_42 + GacyaFlag.G_54 + GacyaFlag.G_59 + GacyaFlag.G_64).ToString();
 		}
@@ -230,20 +230,20 @@ public class Gacya_story_17 : MonoBehaviour {
 			BGMplay(8);
 			num03.SetActive(true);
 			efe03.SetActive(true);
-			numtext03.text = (GacyaFlag.G_38 + GacyaFlag.G_40).ToString();
+			numtext03.text = (GacyaFlag.G_38 + GacyaFlag.G_40 + GacyaFlag.G_50).ToString();
 			takuto.animation.CrossFade("chara_miko@china",0.3f);
-			speaktext.text = "　タクトのトータルポイント\n\n"+"　　　　　　　　[ffff00]"+(GacyaFlag.G_38 + GacyaFlag.G_40).ToString();
+			speaktext.text = "　タクトのトータルポイント\n\n"+"　　　　　　　　[ffff00]"+(GacyaFlag.G_38 + GacyaFlag.G_40 + GacyaFlag.G_50).ToString();
 		}
 		
-		// This sums all 15 counters from steps 15 to 17. For example, 90 + 80 + 30 = 200.
-		if(val == 18)speaktext.text = "　全員のトータルポイント\n\n"+"　　　　　　　　[ffff00]"+(GacyaFlag.G_02 + GacyaFlag.G_10 + GacyaFlag.G_22 + GacyaFlag.G_30 + GacyaFlag.G_42 + GacyaFlag.G_54 + GacyaFlag.G_59 + GacyaFlag.G_64 +GacyaFlag.G_06 + GacyaFlag.G_14 + GacyaFlag.G_26 + GacyaFlag.G_34 + GacyaFlag.G_46 + GacyaFlag.G_38 + GacyaFlag.G_40).ToString();
+		// This sums all 16 counters from steps 15 to 17. For example, 90 + 80 + 30 = 200.
+		if(val == 18)speaktext.text = "　全員のトータルポイント\n\n"+"　　　　　　　　[ffff00]"+(GacyaFlag.G_02 + GacyaFlag.G_10 + GacyaFlag.G_22 + GacyaFlag.G_30 + GacyaFlag.G_42 + GacyaFlag.G_54 + GacyaFlag.G_59 + GacyaFlag.G_64 +GacyaFlag.G_06 + GacyaFlag.G_14 + GacyaFlag.G_26 + GacyaFlag.G_34 + GacyaFlag.G_46 + GacyaFlag.G_38 + GacyaFlag.G_40 + GacyaFlag.G_50).ToString();
 
 		
 		// The else belongs to the inner if. At step 19, a total of 200 or more jumps to 31 (win)
 		// and anything less jumps to 21 (lose), so values 20 and 26 to 30 are never reached. The
 		// total is computed again here rather than read from the labels.
 		if (val == 19)if((GacyaFlag.G_02 + GacyaFlag.G_10 + GacyaFlag.G_22 + GacyaFlag.G_30 + GacyaFlag.G_42 + GacyaFlag.G_54 + GacyaFlag.G_59 + GacyaFlag.G_64 +
-		                 GacyaFlag.G_06 + GacyaFlag.G_14 + GacyaFlag.G_26 + GacyaFlag.G_34 + GacyaFlag.G_46 + GacyaFlag.G_38 + GacyaFlag.G_40)>=200)val = 31;
+		                 GacyaFlag.G_06 + GacyaFlag.G_14 + GacyaFlag.G_26 + GacyaFlag.G_34 + GacyaFlag.G_46 + GacyaFlag.G_38 + GacyaFlag.G_40 + GacyaFlag.G_50)>=200)val = 31;
 		else val = 21;
 		
 		

@@ -246,8 +246,8 @@ public class Gacya_story_18:MonoBehaviour {
 
 			num01.SetActive(true);
 			efe01.SetActive(true);
-			numtext01.text=GacyaFlag.G_19.ToString();
-			speaktext.text="　ハイ猫のトータルポイント\n\n　　　　　　　　[ffff00]"+GacyaFlag.G_19.ToString();//本文
+			numtext01.text=GacyaFlag.G_16.ToString();
+			speaktext.text="　ハイ猫のトータルポイント\n\n　　　　　　　　[ffff00]"+GacyaFlag.G_16.ToString();//本文
 		}
 		if (val == 16) {
 			BGMplay(10);
@@ -273,8 +273,8 @@ public class Gacya_story_18:MonoBehaviour {
 
 			num04.SetActive(true);
 			efe04.SetActive(true);
-			numtext04.text=GacyaFlag.G_16.ToString();
-			speaktext.text="　シロ猫のトータルポイント\n\n　　　　　　　　[ffff00]"+GacyaFlag.G_16.ToString();//本文
+			numtext04.text=GacyaFlag.G_19.ToString();
+			speaktext.text="　シロ猫のトータルポイント\n\n　　　　　　　　[ffff00]"+GacyaFlag.G_19.ToString();//本文
 		}
 
 		if (val == 19) {

@@ -125,9 +125,12 @@ public class GachaTests
 	{
 		using (var p = new Play())
 		{
-			foreach (var f in typeof(GacyaFlag).GetFields().Where(f => f.Name.StartsWith("G_") && f.Name != "G_CLEAR")) f.SetValue(null, 100);
+			foreach (var f in typeof(GacyaFlag).GetFields().Where(f => f.Name.StartsWith("G_") && f.Name != "G_CLEAR"))
+				f.SetValue(null, 100 + int.Parse(f.Name.Substring(2)));
 			p.Go(level);
 			PlayThrough(p);
+			if (level == "Gacya_story_17") Assert.Contains("text numtext03 " + (138 + 140 + 150), p.Lines);
+			if (level == "Gacya_story_18") Assert.Contains("text numtext01 116", p.Lines);
 			Assert.Contains(p.Lines, l => l.StartsWith("play audioSource2 BGM2[2]"));
 			Assert.DoesNotContain("active gameend True", p.Lines);
 			Assert.Contains(level == "Gacya_story_19" ? "active ENDpic True" : "active gameclear True", p.Lines);
