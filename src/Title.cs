@@ -43,11 +43,11 @@ public virtual  void Start()
 	}
 	
 	/// <summary>
-	/// Clears every progress flag and starts again from the opening; it does not play the tap sound
-	/// first.
+	/// Plays the tap sound, clears every progress flag and starts again from the opening.
 	/// </summary>
 	public virtual void FARSTSelect_OK()
 	{
+		BGMplay(0);
 		StageSaveFlag.stage01=0;
 		StageSaveFlag.stage02=0;
 		StageSaveFlag.stage03=0;

@@ -32,7 +32,8 @@ public class TitleTests
 			Assert.Equal("Title", p.Level);
 
 			foreach (var f in typeof(StageSaveFlag).GetFields()) f.SetValue(null, 1);
-			p.Do("click FARSTPLAY", "click FARSTSelect_OK");
+			p.Do("click FARSTPLAY");
+			Assert.Equal(new[] { "play audioSource BGM[0]", "LoadLevel OP_miko" }, p.Do("click FARSTSelect_OK").GetRange(0, 2));
 			Assert.Equal("OP_miko", p.Level);
 			// The opening sets stage01 as it starts; every other flag stays cleared.
 			foreach (var f in typeof(StageSaveFlag).GetFields())
