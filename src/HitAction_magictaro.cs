@@ -57,7 +57,7 @@ public class HitAction_magictaro : MonoBehaviour
 			yield return new WaitForSeconds(0.7f);
 			ef2.Play(false);
 			yield return new WaitForSeconds(0.5f);
-			fadein.SetActive(true);
+			fadein.SetActive(false);
 			((CapsuleCollider)GetComponent(typeof(CapsuleCollider))).enabled = true;
 			// FlagInt must be in 0 to 22 to fit gameflag's twenty-three entries.
 			js.gameflag[FlagInt] = true;

@@ -728,7 +728,7 @@ public IEnumerator CHARAOK () {
   
  yield return new WaitForSeconds(0.5f);
  
- fadein.SetActive(true);
+ fadein.SetActive(false);
  
  // Reset before SpeakFalse so the check at its end does not start CHARAOK again in a loop.
  charaOK_val = 0;

@@ -219,6 +219,7 @@ public class JointStageTests2
 			c.AddRange(new[] { "tap tarobox", "click SpeakFalse", "tap chara_belbevik", "click SpeakFalse", "wait 1.3" });
 			p.Do(c.ToArray());
 			Assert.False(p.Obj("exitcol").activeSelf);
+			Assert.False(p.Obj("fadein").activeSelf);
 			Assert.Equal("icon_chara02", p.Obj("icon_chara[10]").GetComponent<UISprite>().spriteName);
 			if (metDouble)
 			{

@@ -39,6 +39,7 @@ public class SceneScriptTests
 			p.Do("touch hit " + costume, "wait " + seconds);
 			if (flag != null) Assert.Equal(flag.Value, Flags(p)[5]);
 			if (obj != "") Assert.Equal(shown, p.Obj(obj).activeSelf);
+			if (script == "HitAction_magictaro") Assert.False(p.Obj("fadein").activeSelf);
 			p.NoException();
 		}
 	}
